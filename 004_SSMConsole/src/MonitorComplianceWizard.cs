@@ -1,0 +1,3137 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using SchemaManager;
+using System.Security.Principal;
+
+namespace SSMConsole
+{
+    /// <summary>
+    /// Wizard that creates a schema monitoring plan.
+    /// </summary>
+    public class MonitorComplianceWizard : System.Windows.Forms.Form
+    {
+        SSMContext m_context;
+        /// <summary>
+        /// Holds existing plan short names, trimmed and lower-cased for the uniqueness check.
+        /// </summary>
+        List<string> m_shortNames;
+        /// <summary>
+        /// May be null; HandlePreSelects then does nothing.
+        /// </summary>
+        WizardPreselects m_preselects;  // If the app calls this wizard specifying some preselects
+
+        /// <summary>
+        /// Set by the Finish handler; null before then.
+        /// </summary>
+        public SchemaManager.MonitoringPlan m_plan;
+
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.Container components = null;
+        private DevComponents.DotNetBar.Wizard PlanWizard;
+        private DevComponents.DotNetBar.WizardPage Welcome;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label5;
+        private DevComponents.DotNetBar.WizardPage SelectObjects;
+        private System.Windows.Forms.Label label14;
+        private MibeDexObjectsCheckedListBox clbObjects;
+        private System.Windows.Forms.Button bnSelectAll;
+        private System.Windows.Forms.Button bnDefaults;
+        private DevComponents.DotNetBar.WizardPage SelectOptions;
+        private MibeDexOptionsCheckedListBox clbCompareOptions;
+        private System.Windows.Forms.Button bnAllOptions;
+        private System.Windows.Forms.Button bnDefaultOptions;
+        private DevComponents.DotNetBar.WizardPage NamePlan;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.TextBox tbComments;
+        private System.Windows.Forms.TextBox tbPlanName;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.Label label9;
+        private DevComponents.DotNetBar.WizardPage SelectTargets;
+        private System.Windows.Forms.ListBox lbTargetDatabases;
+        private System.Windows.Forms.Label label10;
+		private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.Button bnAddTarget;
+		private DevComponents.DotNetBar.WizardPage Finish;
+		private System.Windows.Forms.Button bnRemoveSelected;
+		private DevComponents.DotNetBar.WizardPage DefineSchedule;
+		private System.Windows.Forms.DateTimePicker dtStartTime;
+		private System.Windows.Forms.Panel pnSchedule;
+		private System.Windows.Forms.Panel pnMonthly;
+        private System.Windows.Forms.Label label21;
+        private System.Windows.Forms.Label label22;
+        private System.Windows.Forms.ComboBox comboMonthlyWeekday;
+        private System.Windows.Forms.ComboBox comboMonthlyWeekCount;
+        private System.Windows.Forms.RadioButton rbMonthlyWeek;
+        private System.Windows.Forms.Label label20;
+		private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.RadioButton rbMonthlyDay;
+        private System.Windows.Forms.RadioButton rbMonthly;
+		private System.Windows.Forms.Panel pnWeekly;
+        private System.Windows.Forms.CheckBox cbSunday;
+		private System.Windows.Forms.CheckBox cbSaturday;
+		private System.Windows.Forms.CheckBox cbFriday;
+		private System.Windows.Forms.CheckBox cbTuesday;
+		private System.Windows.Forms.CheckBox cbThurday;
+		private System.Windows.Forms.CheckBox cbWednesday;
+		private System.Windows.Forms.CheckBox cbMonday;
+		private System.Windows.Forms.Label label16;
+		private System.Windows.Forms.Label label23;
+		private System.Windows.Forms.RadioButton rbWeekly;
+		private System.Windows.Forms.RadioButton rbDaily;
+		private System.Windows.Forms.Panel pnDaily;
+        private System.Windows.Forms.Label lbDailyDays;
+		private System.Windows.Forms.RadioButton rbDailyWeekday;
+        private System.Windows.Forms.RadioButton rbDailyEvery;
+		private System.Windows.Forms.Label label25;
+        private DevComponents.DotNetBar.WizardPage SelectSource;
+		private System.Windows.Forms.Panel pnMonitorLive;
+        private System.Windows.Forms.Label label4;
+		private System.Windows.Forms.ComboBox comboRunningDatabase;
+        private System.Windows.Forms.Label label2;
+		private System.Windows.Forms.Panel pnMonitorArchive;
+        private System.Windows.Forms.Label label7;
+		private SavedSchemaServersComboBox comboArchivedServer;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label label8;
+		private System.Windows.Forms.ComboBox comboArchivedDatabase;
+		private System.Windows.Forms.RadioButton rbMonitorSelf;
+		private System.Windows.Forms.RadioButton rbRunningServer;
+		private System.Windows.Forms.RadioButton rbArchivedSchema;
+		private System.Windows.Forms.Label lbWarning;
+        private RegistredServersComboBox comboTargetServer;
+        private RegistredServersComboBox comboRunningServer;
+        private Infragistics.Win.UltraWinEditors.UltraNumericEditor tbDailyDays;
+        private Infragistics.Win.UltraWinEditors.UltraNumericEditor tbMonthlyDayMonthCount;
+        private Infragistics.Win.UltraWinEditors.UltraNumericEditor tbMonthlyDayDayCount;
+        private Infragistics.Win.UltraWinEditors.UltraNumericEditor tbRecurWeeks;
+        private Infragistics.Win.UltraWinEditors.UltraNumericEditor tbMonthlyWeekMonthCount;
+        private System.Windows.Forms.CheckBox cbDisable;
+        private System.Windows.Forms.GroupBox gbExclusionFilter;
+        private System.Windows.Forms.Button bnAddExclusionFilter;
+        private System.Windows.Forms.Button bnRemoveExclusionSelected;
+        private System.Windows.Forms.ListBox lbExclusionFilters;
+        private System.Windows.Forms.Button bnEditExclusionFilter;
+        private Infragistics.Win.Misc.UltraButton ubnShowCurrentPlans;
+        private System.Windows.Forms.TextBox tbShortName;
+        private System.Windows.Forms.ListBox lbDatabases;
+        private System.Windows.Forms.Button bnClearAll;
+        private System.Windows.Forms.Button bnUnSelectAllOptions;
+        private System.Windows.Forms.Label lbPlanDescription;
+        private System.Windows.Forms.Label label33;
+        private System.Windows.Forms.Label lbPlanName;
+        private System.Windows.Forms.Label label32;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.GroupBox groupBox4;
+        private System.Windows.Forms.Label lbSummaryTargetDatabase;
+        private System.Windows.Forms.Label lbSummaryTargetServer;
+        private System.Windows.Forms.Label label24;
+        private System.Windows.Forms.Label label26;
+        private System.Windows.Forms.GroupBox groupBox3;
+        private System.Windows.Forms.Label lbSummarySourceLabel;
+        private System.Windows.Forms.Label lbSummarySourceDatabase;
+        private System.Windows.Forms.Label lbSummarySourceServer;
+        private System.Windows.Forms.Label lbSummarySourceType;
+        private System.Windows.Forms.Label label27;
+        private System.Windows.Forms.Label label28;
+        private System.Windows.Forms.Label label29;
+        private System.Windows.Forms.Label label30;
+        private System.Windows.Forms.Label label31;
+        private Infragistics.Win.UltraWinGrid.UltraCombo comboArchivedLabel;
+        private DevComponents.DotNetBar.WizardPage DefineAlerts;
+        private DevComponents.DotNetBar.WizardPage wizardPage2;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel2;
+        private System.Windows.Forms.Label label36;
+        private Infragistics.Win.UltraWinEditors.UltraCheckEditor ucbAlertOnError;
+        private System.Windows.Forms.Label label37;
+        private Infragistics.Win.UltraWinEditors.UltraCheckEditor ucbGenerateEventLog;
+        private Infragistics.Win.UltraWinEditors.UltraCheckEditor ucbSendEMail;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel4;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor utbSendToEmail;
+        private Infragistics.Win.UltraWinEditors.UltraCheckEditor ucbAlertOnSchemaDifference;
+
+        public MonitorComplianceWizard(SSMContext context, WizardPreselects preselects)
+        {
+            m_context = context;
+            m_preselects = preselects;
+
+            //
+            // Required for Windows Form Designer support
+            //
+            InitializeComponent();
+
+            // Each server combo gets the controls it fills when its server changes.
+            comboRunningServer.SetUpControl(m_context, comboRunningDatabase);
+            comboTargetServer.SetUpControl(m_context, lbDatabases, lbTargetDatabases);
+            comboArchivedServer.SetUpControl(m_context, comboArchivedDatabase, comboArchivedLabel);
+            // Starting both combos at index 0 keeps FigureOutScheduleDetails from ever reading a
+            // -1 index.
+            comboMonthlyWeekday.SelectedIndex = 0;
+            comboMonthlyWeekCount.SelectedIndex = 0;
+
+            // Ties the exclusion filter list to the object list, so filters follow the selected
+            // object type.
+            clbObjects.SetUpControl(lbExclusionFilters);
+
+            m_shortNames = new List<string>();
+            List<string> tempShortNames = new List<string>();
+            m_context.m_schemaManager.EnumPlanShortNames(ref tempShortNames);
+            foreach (string name in tempShortNames)
+            {
+                // Existing names are stored trimmed and lower-cased, and the typed name gets the
+                // same treatment in HandleGrayItems, so "Plan1" and " plan1" count as duplicates.
+                m_shortNames.Add(name.Trim().ToLower());
+            }
+
+            //
+            // If we are in a reconnect dialog,
+            // none of the below is important
+            //
+            if (m_context.m_bInReconnectDialog)
+                return;
+            // When the connection cannot be restored the whole application exits, not just this
+            // dialog.
+            if (m_context.TestAndReconnect() == false)
+            {
+                Application.Exit();
+                return;
+            }
+
+			// Seeds the start time from the service's clock, not the local one. This line is
+			// skipped when reconnecting or when the reconnect test fails.
+			dtStartTime.Value = m_context.m_SSMService.GetServerTime();
+        }
+
+		private void SaveSettings()
+		{
+			SSMSupport.SaveSetting(m_context, this.Name, rbMonitorSelf);
+			SSMSupport.SaveSetting(m_context, this.Name, rbRunningServer);
+            SSMSupport.SaveSetting(m_context, this.Name, comboRunningServer);
+			SSMSupport.SaveSetting(m_context, this.Name, comboRunningDatabase);
+			SSMSupport.SaveSetting(m_context, this.Name, rbArchivedSchema);
+            SSMSupport.SaveSetting(m_context, this.Name, comboArchivedServer);
+			SSMSupport.SaveSetting(m_context, this.Name, comboArchivedDatabase);
+            SSMSupport.SaveSetting(m_context, this.Name, comboArchivedLabel);
+		}
+
+		private void LoadSettings()
+		{
+			SSMSupport.LoadSetting(m_context, this.Name, ref rbMonitorSelf);
+			SSMSupport.LoadSetting(m_context, this.Name, ref rbRunningServer);
+            SSMSupport.LoadSetting(m_context, this.Name, ref comboRunningServer);
+			SSMSupport.LoadSetting(m_context, this.Name, ref comboRunningDatabase);
+			SSMSupport.LoadSetting(m_context, this.Name, ref rbArchivedSchema);
+            SSMSupport.LoadSetting(m_context, this.Name, ref comboArchivedServer);
+			SSMSupport.LoadSetting(m_context, this.Name, ref comboArchivedDatabase);
+            SSMSupport.LoadSetting(m_context, this.Name, ref comboArchivedLabel);
+
+            comboArchivedServer.HandleBadValues();
+        }
+
+        /// <summary>
+        /// Recomputes every panel, button and Next state from the current control values alone.
+        /// Nearly every change handler calls it, so it must not depend on the order or number of
+        /// calls.
+        /// </summary>
+        private void HandleGrayItems()
+        {
+			pnDaily.Enabled = rbDaily.Checked;
+			pnWeekly.Enabled = rbWeekly.Checked;
+			pnMonthly.Enabled = rbMonthly.Checked;
+
+            pnMonitorLive.Enabled = rbRunningServer.Checked;
+			pnMonitorArchive.Enabled = rbArchivedSchema.Checked;
+			// The self source is always available.
+			rbMonitorSelf.Enabled = true;
+
+            //
+            // Check plan names. We will not accept 
+            // duplicate plan names
+            //
+            string shortName = tbShortName.Text.Trim().ToLower();
+            if (shortName.IndexOf(" ") > 0)
+            {
+                //
+                // No spaces are allowed
+                //
+                lbWarning.Text = "Spaces are not allowed in plan names.";
+                lbWarning.Visible = true;
+				NamePlan.NextButtonEnabled = DevComponents.DotNetBar.eWizardButtonState.False;
+            }
+            else if ((shortName.Length > 0) && (m_shortNames.IndexOf(shortName) == -1))
+            {
+                //
+                // OK, this one is ok
+                //
+                lbWarning.Visible = false;
+				NamePlan.NextButtonEnabled = DevComponents.DotNetBar.eWizardButtonState.True;
+            }
+            else
+            {
+                if (shortName.Length == 0)
+                    lbWarning.Text = "Blank Plan names are not allowed";
+                else
+                    lbWarning.Text = "Plan names must be unique. Do not specify a name previously assigned to a plan.";
+                lbWarning.Visible = true;
+				NamePlan.NextButtonEnabled = DevComponents.DotNetBar.eWizardButtonState.False;
+            }
+
+			//
+			// Figure out if user has selected any dbs to monitor
+			//
+            if (lbTargetDatabases.Items.Count > 0)
+            {
+				SelectTargets.NextButtonEnabled = DevComponents.DotNetBar.eWizardButtonState.True;
+            }
+            else
+            {
+				SelectTargets.NextButtonEnabled = DevComponents.DotNetBar.eWizardButtonState.False;
+            }
+
+			//
+			// Now handle the scheduling page
+			//
+			pnSchedule.Enabled = !cbDisable.Checked;
+            // The start time is disabled together with the schedule panel, because a disabled
+            // schedule records no start time.
+            dtStartTime.Enabled = !cbDisable.Checked;
+			ScheduleDetails ss = FigureOutScheduleDetails();
+			if (ss.ValidSchedule())
+			{
+				DefineSchedule.NextButtonEnabled = DevComponents.DotNetBar.eWizardButtonState.True;
+			}
+			else
+			{
+				DefineSchedule.NextButtonEnabled = DevComponents.DotNetBar.eWizardButtonState.False;
+			}
+
+            //
+            // Grey out object exclusion filters if not applicable
+            //
+            gbExclusionFilter.Enabled = (clbObjects.SelectedIndices.Count > 0);
+
+            bool bSupports = clbObjects.SelectedIndexSupportsExcludes();
+            gbExclusionFilter.Enabled = bSupports;
+            // Edit and remove are only recalculated when excludes apply and an object is selected.
+            if (bSupports && (clbObjects.SelectedIndices.Count > 0))
+            {
+                bnRemoveExclusionSelected.Enabled = (lbExclusionFilters.SelectedIndices.Count > 0);
+                bnEditExclusionFilter.Enabled = (lbExclusionFilters.SelectedIndices.Count > 0);
+            }
+
+			bnRemoveSelected.Enabled = (lbTargetDatabases.SelectedItems.Count > 0);
+
+			bnAddTarget.Enabled = (lbDatabases.SelectedItems.Count > 0);
+
+            // Event log and e-mail destinations only make sense once at least one trigger is
+            // checked, so both stay disabled until then.
+            bool bAlertStipulator = (ucbAlertOnError.Checked || ucbAlertOnSchemaDifference.Checked);
+
+            utbSendToEmail.Enabled = bAlertStipulator;
+            ucbSendEMail.Enabled = bAlertStipulator;
+            ucbGenerateEventLog.Enabled = bAlertStipulator;
+
+            if (ucbSendEMail.Checked && (bAlertStipulator == true))
+            {
+                //
+                // Send e-mail. 
+                //
+                utbSendToEmail.Enabled = true;
+                // A whitespace-only address counts as missing because of the Trim.
+                if (utbSendToEmail.Text.Trim().Length == 0)
+                {
+                    //
+                    // Missing e-mail and system is asking for e-mail
+                    // cannot let trough
+                    //
+                    DefineAlerts.NextButtonEnabled = DevComponents.DotNetBar.eWizardButtonState.False;
+                }
+                else
+                {
+                    //
+                    // E-mail supplied
+                    //
+                    DefineAlerts.NextButtonEnabled = DevComponents.DotNetBar.eWizardButtonState.True;
+                }
+            }
+            else
+            {
+                DefineAlerts.NextButtonEnabled = DevComponents.DotNetBar.eWizardButtonState.True;
+            }
+
+            // Runs last so that it overrides the two earlier assignments. The address box is
+            // editable only while e-mail is both checked and enabled.
+            utbSendToEmail.Enabled = ucbSendEMail.Checked && ucbSendEMail.Enabled;
+        }
+
+        /// <summary>
+        /// Does nothing with null preselects or a blank server name. A blank database name means
+        /// every database on that server; otherwise one server-qualified entry is added.
+        /// </summary>
+        private void HandlePreSelects()
+        {
+            if (m_preselects == null)
+                return;
+            if (m_preselects.m_serverName.Trim().Length == 0)
+                return;
+
+            //
+            // Set the server name equal to the preselect
+            //
+            comboTargetServer.Text = m_preselects.m_serverName;
+
+            if (m_preselects.m_databaseName.Trim().Length == 0)
+            {
+                //
+                // If the database name is empty, what we are being asked to do is
+                // "select all databases on this server", so add all databases available
+                // 
+                foreach (object o in lbDatabases.Items)
+                {
+                    string dbname = (string)o;
+                    List<string> selectedDBs = comboTargetServer.GetAllDatabaseNames();
+                    foreach (string db in selectedDBs)
+                    {
+                        if (lbTargetDatabases.FindStringExact(db) == -1)
+                        {
+                            int addIndex = lbTargetDatabases.Items.Add(db);
+                            // Scrolls so the newly added entry is visible.
+                            lbTargetDatabases.TopIndex = addIndex;        // Ensure new entry is visible
+                        }
+                    }
+                }
+            }
+            else
+            {
+                //
+                // Specific database name. Just insert it at the end.
+                //
+                if (lbTargetDatabases.FindStringExact(m_preselects.m_databaseName.Trim()) == -1)
+                {
+                    //
+                    // But first construct a fully qualified server name
+                    // in case we are on another server
+                    //
+                    lbTargetDatabases.Items.Add(SSMSupport.FormatServerDatabase(comboTargetServer.Text, m_preselects.m_databaseName.Trim()));
+                }
+            }
+        }
+
+        private void CreateMonitoringPlanWizard_Load(object sender, System.EventArgs e)
+        {
+            // The object and option masks are not among the saved settings, so every run of the
+            // wizard starts from these defaults.
+            clbCompareOptions.m_checkedMask = 620958809971ul;
+            clbObjects.m_checkedMask = 4502496833044476ul;
+
+            // Saved source choices load first, then preselects, and the gray-out pass runs last so
+            // enabled states reflect both.
+            LoadSettings();
+            HandlePreSelects();
+
+			HandleGrayItems();
+        }
+
+        private void bnDefaults_Click(object sender, System.EventArgs e)
+        {
+            // Must match the object mask set in the Load handler.
+            clbObjects.m_checkedMask = 4502496833044476ul;
+        }
+
+        private void bnSelectAll_Click(object sender, System.EventArgs e)
+        {
+            clbObjects.m_checkedMask = 1152921504606846975ul;
+        }
+
+        private void bnDefaultOptions_Click(object sender, System.EventArgs e)
+        {
+            // Must match the options mask set in the Load handler.
+            clbCompareOptions.m_checkedMask = 620958809971ul;
+        }
+
+        private void bnAllOptions_Click(object sender, System.EventArgs e)
+        {
+            clbCompareOptions.m_checkedMask = 281474976710655ul;
+        }
+
+		private void rbDaily_CheckedChanged(object sender, System.EventArgs e)
+		{
+			HandleGrayItems();
+		}
+
+		private void rbWeekly_CheckedChanged(object sender, System.EventArgs e)
+		{
+			HandleGrayItems();
+		}
+
+		private void rbMonthly_CheckedChanged(object sender, System.EventArgs e)
+		{
+			HandleGrayItems();
+		}
+
+		private void rbDB1RunningServer_CheckedChanged(object sender, System.EventArgs e)
+		{
+			HandleGrayItems();
+		}
+
+		private void rbDB1ArchivedSchema_CheckedChanged(object sender, System.EventArgs e)
+		{
+			HandleGrayItems();
+		}
+
+		private void rbMonitorSelf_CheckedChanged(object sender, System.EventArgs e)
+		{
+			HandleGrayItems();
+		}
+
+		private void tbShortName_TextChanged(object sender, System.EventArgs e)
+		{
+			HandleGrayItems();
+		}
+
+		private void cbDisable_CheckedChanged(object sender, System.EventArgs e)
+		{
+			HandleGrayItems();
+		}
+
+		private void cbMonday_CheckedChanged(object sender, System.EventArgs e)
+		{
+			HandleGrayItems();		
+		}
+
+		private void cbTuesday_CheckedChanged(object sender, System.EventArgs e)
+		{
+			HandleGrayItems();		
+		}
+
+		private void cbWednesday_CheckedChanged(object sender, System.EventArgs e)
+		{
+			HandleGrayItems();		
+		}
+
+		private void cbThurday_CheckedChanged(object sender, System.EventArgs e)
+		{
+			HandleGrayItems();		
+		}
+
+		private void cbFriday_CheckedChanged(object sender, System.EventArgs e)
+		{
+			HandleGrayItems();		
+		}
+
+		private void cbSaturday_CheckedChanged(object sender, System.EventArgs e)
+		{
+			HandleGrayItems();		
+		}
+
+		private void cbSunday_CheckedChanged(object sender, System.EventArgs e)
+		{
+			HandleGrayItems();		
+		}
+
+        private void clbObjects_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            HandleGrayItems();
+        }
+
+        private void lbExclusionFilters_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            HandleGrayItems();
+        }
+
+        private void bnAddExclusionFilter_Click(object sender, System.EventArgs e)
+        {
+            clbObjects.AddStringClicked();
+        }
+
+        private void bnEditExclusionFilter_Click(object sender, System.EventArgs e)
+        {
+            clbObjects.EditStringClicked();
+        }
+
+        private void bnRemoveExclusionSelected_Click(object sender, System.EventArgs e)
+        {
+            clbObjects.RemoveSelectedClicked();
+        }
+
+		private ScheduleDetails FigureOutScheduleDetails()
+		{
+            ScheduleDetails ss = new ScheduleDetails();
+
+			// When scheduling is disabled only the type is set; start time and contexts keep their
+			// defaults.
+			if (cbDisable.Checked == true)
+			{
+				ss.m_scheduleType = ScheduleDetails.SCHEDULETYPE.DISABLED;
+				return ss;
+			}
+
+			ss.m_starttime = dtStartTime.Value;
+
+			if (rbDaily.Checked == true)
+			{
+				ss.m_scheduleType = ScheduleDetails.SCHEDULETYPE.DAILY;
+				// Mode 1 is "every N days" with N in context2; mode 2 is "every weekday" and
+				// leaves context2 unset.
+				if (rbDailyEvery.Checked == true)
+				{
+					ss.m_schedulecontext1 = 1;
+					// The editor limits this to 1..999, so the cast cannot lose anything.
+					ss.m_schedulecontext2 = (int)tbDailyDays.Value;
+				}
+				else
+				{
+					ss.m_schedulecontext1 = 2;
+				}
+			}
+
+			if (rbWeekly.Checked == true)
+			{
+				ss.m_scheduleType = ScheduleDetails.SCHEDULETYPE.WEEKLY;
+				// Recurrence interval in weeks, 1..999 per the editor limits.
+				ss.m_schedulecontext1 = (int)tbRecurWeeks.Value;
+				ss.m_schedulecontext2 = 0;
+
+				ScheduleDetails.DAYS b = 0;
+				if (cbMonday.Checked == true)
+				{
+					b |= SchemaManager.ScheduleDetails.DAYS.Monday;
+				}
+				if (cbTuesday.Checked == true)
+				{
+					b |= SchemaManager.ScheduleDetails.DAYS.Tuesday;
+				}
+				if (cbWednesday.Checked == true)
+				{
+					b |= SchemaManager.ScheduleDetails.DAYS.Wednesday;
+				}
+				if (cbThurday.Checked == true)
+				{
+					b |= SchemaManager.ScheduleDetails.DAYS.Thursday;
+				}
+				if (cbFriday.Checked == true)
+				{
+					b |= SchemaManager.ScheduleDetails.DAYS.Friday;
+				}
+				if (cbSaturday.Checked == true)
+				{
+					b |= SchemaManager.ScheduleDetails.DAYS.Saturday;
+				}
+				if (cbSunday.Checked == true)
+				{
+					b |= SchemaManager.ScheduleDetails.DAYS.Sunday;
+				}
+				// Holds the OR of the checked DAYS flags, so Monday and Friday together store
+				// DAYS.Monday | DAYS.Friday. It stays 0 when no day is checked.
+				ss.m_schedulecontext2 = (int)b;
+			}
+
+			if (rbMonthly.Checked == true)
+			{
+				ss.m_scheduleType = ScheduleDetails.SCHEDULETYPE.MONTHLY;
+				if (rbMonthlyDay.Checked == true)
+				{
+					// Mode 1 means day D of every M months. D is 1..31 and M is 1..999, per the
+					// editor limits, so "day 15 of every 2 months" stores 1, 15, 2.
+					ss.m_schedulecontext1 = 1;
+					ss.m_schedulecontext2 = (int)tbMonthlyDayDayCount.Value;
+					ss.m_schedulecontext3 = (int)tbMonthlyDayMonthCount.Value;
+				}
+				else
+				{
+					// Mode 2 means the Nth kind of day of every M months, using four context slots
+					// instead of three.
+					ss.m_schedulecontext1 = 2;
+					// Stored one-based: "first" becomes 1 and "last" becomes 5, because the combo
+					// lists first, second, third, fourth, last.
+					ss.m_schedulecontext2 = comboMonthlyWeekCount.SelectedIndex + 1;
+					// Zero-based index into the ten weekday choices, so 0 means "day", 1
+					// "weekday", 2 "weekend day" and 3 through 9 Sunday through Saturday.
+					ss.m_schedulecontext3 = comboMonthlyWeekday.SelectedIndex;
+					ss.m_schedulecontext4 = (int)tbMonthlyWeekMonthCount.Value;
+				}
+			}
+			return ss;
+		}
+
+		private SchemaManager.DatabaseSource FigureOutSource()
+		{
+			SchemaManager.DatabaseSource source = new SchemaManager.DatabaseSource();
+
+			// Checked in this order. Anything that is neither self nor running is treated as
+			// archived.
+			if (rbMonitorSelf.Checked == true)
+			{
+				// A self source carries only its type, with no server, database or label.
+				source.m_sourceType = SchemaManager.SQLSourceType.SQLSELF;
+				return source;
+			}
+
+			if (rbRunningServer.Checked == true)
+			{
+				source.m_sourceType = SchemaManager.SQLSourceType.RUNNING;
+				source.m_fullServerName = comboRunningServer.Text.Trim();
+				source.m_databaseName = comboRunningDatabase.Text.Trim();
+			}
+			else 
+			{
+				source.m_sourceType = SchemaManager.SQLSourceType.ARCHIVED;
+				source.m_fullServerName = comboArchivedServer.Text.Trim();
+				source.m_databaseName = comboArchivedDatabase.Text.Trim();
+                source.m_savedSchemaLabel = comboArchivedLabel.Text.Trim();
+                // recno is the hidden ValueMember column of the label grid. It is left unset when
+                // no row is active.
+                if (comboArchivedLabel.ActiveRow != null)
+                {
+                    source.m_archiveIndex = (int)comboArchivedLabel.ActiveRow.Cells["recno"].Value;
+                }
+            }
+			return source;
+		}
+
+		private void PlanWizard_FinishButtonClick(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			// m_plan stays null until Finish and is what the caller reads after DialogResult.OK.
+			m_plan = new MonitoringPlan();
+
+			m_plan.m_bActive = true;
+			m_plan.m_shortName = tbShortName.Text.Trim();
+			m_plan.m_longName = tbPlanName.Text.Trim();
+			m_plan.m_comments = tbComments.Text.Trim();
+			m_plan.m_planType = SQLPlanType.MONITORING;
+			m_plan.m_compareSyncOptions = clbCompareOptions.m_checkedMask;
+			m_plan.m_compareSyncObjectTypes = clbObjects.m_checkedMask;
+            m_plan.m_excludeLists = clbObjects.GetObjectExcludes();
+			m_plan.m_source = this.FigureOutSource();
+            if (m_plan.m_source.m_sourceType == SQLSourceType.ARCHIVED)
+            {
+                m_plan.m_source.m_archiveIndex = (int)comboArchivedLabel.ActiveRow.Cells["recno"].Value;
+            }
+            m_plan.m_targetDatabases = new List<DatabaseLocation>();
+			foreach (String s in lbTargetDatabases.Items)
+			{
+				m_plan.m_targetDatabases.Add(new DatabaseLocation(s));
+			}
+			m_plan.m_schedule = this.FigureOutScheduleDetails();
+			m_plan.m_preSyncScript = "";
+			m_plan.m_postSyncScript = "";
+			// Creator and last modifier both start as the current Windows user.
+			m_plan.m_createdByUserName = WindowsIdentity.GetCurrent().Name;
+			// Uses the local clock, unlike the start time, which comes from the service.
+			m_plan.m_creationTime = System.DateTime.Now;
+			m_plan.m_lastModifiedByUserName = WindowsIdentity.GetCurrent().Name;
+			m_plan.m_lastModifiedTime = System.DateTime.Now;
+
+            m_plan.m_emailSentToAddress = utbSendToEmail.Text.Trim();
+            m_plan.m_emailBody = "";
+            m_plan.m_emailSubjectText = "";
+            m_plan.m_eventDetails = "";
+
+            //
+            // If we do not want to generate anything, just send default e-mail and contine on
+            //
+            if (!ucbSendEMail.Checked)
+                m_plan.m_EmailAlertFlags = SQLAlertEvents.DEFAULT;
+            else
+            {
+                //
+                // We specifically want stuff generated
+                //
+                m_plan.m_EmailAlertFlags = SQLAlertEvents.NONE;
+                if (ucbAlertOnSchemaDifference.Checked)
+                    m_plan.m_EmailAlertFlags |= SQLAlertEvents.SCHEMA_DIFFERENCE;
+                if (ucbAlertOnError.Checked)
+                    m_plan.m_EmailAlertFlags |= SQLAlertEvents.OTHER_ERROR;
+            }
+
+            // Same rule as the e-mail flags, but driven by the event-log box.
+            if (!ucbGenerateEventLog.Checked)
+                m_plan.m_EventLogAlertFlags = SQLAlertEvents.DEFAULT;
+            else
+            {
+                //
+                // We specifically want stuff generated
+                //
+                m_plan.m_EventLogAlertFlags = SQLAlertEvents.NONE;
+                if (ucbAlertOnSchemaDifference.Checked)
+                    m_plan.m_EventLogAlertFlags |= SQLAlertEvents.SCHEMA_DIFFERENCE;
+                if (ucbAlertOnError.Checked)
+                    m_plan.m_EventLogAlertFlags |= SQLAlertEvents.OTHER_ERROR;
+            }
+
+			// Source choices are persisted only on Finish, so a cancelled wizard saves nothing.
+			SaveSettings();
+			DialogResult = DialogResult.OK;
+			Close();
+		}
+
+		private void tbShortName_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		{
+            // Spaces are refused at the keystroke. Pasted text skips KeyPress, so HandleGrayItems
+            // still checks for spaces on every text change.
+            if ((e.KeyChar == ' ') || (tbShortName.Text.Length > 100))
+            {
+                e.Handled = true;
+                System.Media.SystemSounds.Beep.Play();
+            }
+		}
+
+		private void lbDatabases_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			HandleGrayItems();
+		}
+
+		private void lbTargetDatabases_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			HandleGrayItems();
+		}
+
+		private void ubnShowCurrentPlans_Click(object sender, System.EventArgs e)
+		{
+			ShowCurrentPlansDlg d = new ShowCurrentPlansDlg(m_context);
+			d.ShowDialog();
+		}
+
+		private void bnClearAll_Click(object sender, System.EventArgs e)
+		{
+			clbObjects.m_checkedMask = 0;
+		}
+
+		private void bnUnSelectAllOptions_Click(object sender, System.EventArgs e)
+		{
+			clbCompareOptions.m_checkedMask = 0;
+		}
+
+        private void AddTarget()
+        {
+            List<string> multi = comboTargetServer.GetSelectedDatabaseNames();
+            foreach (string db in multi)
+            {
+                if (lbTargetDatabases.FindStringExact(db) == -1)
+                {
+                    int addIndex = lbTargetDatabases.Items.Add(db);
+                    lbTargetDatabases.TopIndex = addIndex;        // Ensure new entry is visible
+                }
+            }
+
+            HandleGrayItems();
+        }
+
+        private void RemoveSelected()
+        {
+            //
+			// Remove anything that was selected
+			//
+			while (lbTargetDatabases.SelectedItems.Count > 0)
+			{
+				// Each removal shrinks SelectedItems, so the loop ends once nothing is selected.
+				lbTargetDatabases.Items.Remove(lbTargetDatabases.SelectedItem);
+			}
+
+			HandleGrayItems();
+		}
+
+		private void bnAddTarget_Click(object sender, System.EventArgs e)
+		{
+            AddTarget();
+		}
+
+		private void bnRemoveSelected_Click(object sender, System.EventArgs e)
+		{
+            RemoveSelected();
+		}
+
+		private void SelectSource_NextButtonClick(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			//
+			// Make sure we do not leave this page until we have every thing checked out
+			//
+			SchemaManager.DatabaseSource source = FigureOutSource();
+			// Setting Cancel keeps the user on this page until the source is valid.
+			if (source.IsValid() == false)
+			{
+				MessageBox.Show("Invalid source database. Please try again.", "Cannot proceed.");
+				e.Cancel = true;		// Do not proceed
+			}
+		}
+
+		/// <summary>
+		/// The summary is built when leaving the schedule page. Reaching Finish by going forward
+		/// always passes here, so earlier edits are reflected.
+		/// </summary>
+		private void DefineSchedule_NextButtonClick(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			//
+			// Update final page
+			//
+			DatabaseSource source = FigureOutSource();
+			switch (source.m_sourceType)
+			{
+				case SQLSourceType.SQLSELF:
+                {
+                    lbSummarySourceType.Text = "Self";
+                    lbSummarySourceServer.Text = "N/A";
+                    lbSummarySourceDatabase.Text = "N/A";
+                    lbSummarySourceLabel.Text = "N/A";
+                    break;
+                }
+
+				case SQLSourceType.ARCHIVED:
+                {
+				    lbSummarySourceServer.Text = source.m_fullServerName;
+				    lbSummarySourceDatabase.Text = source.m_databaseName;
+				    lbSummarySourceType.Text = "Archived schema";
+				    lbSummarySourceLabel.Text = source.m_savedSchemaLabel;
+                    break;
+                }
+
+				case SQLSourceType.RUNNING:
+                {
+                    lbSummarySourceServer.Text = source.m_fullServerName;
+                    lbSummarySourceDatabase.Text = source.m_databaseName;
+                    lbSummarySourceType.Text = "Live";
+                    lbSummarySourceLabel.Text = "N/A";
+                    break;
+                }
+			}
+
+            // With several targets the summary shows one server name only when every entry splits
+            // to the same server; otherwise it shows "Multiple". Three entries on one server read
+            // as that server and "3 different databases".
+            if (lbTargetDatabases.Items.Count > 1)
+            {
+                //
+                // Expecting string of form (server)\(db)
+                //
+                bool bAllOnSameServer = true;
+                string firstServer = "";
+                string firstDB = "";
+                SSMSupport.SplitSQLDBName((string) lbTargetDatabases.Items[0], ref firstServer, ref firstDB);
+                foreach (string dbname in lbTargetDatabases.Items)
+                {
+                    string workingServer = "";
+                    string workingDB = "";
+                    SSMSupport.SplitSQLDBName(dbname, ref workingServer, ref workingDB);
+                    if (workingServer != firstServer)
+                    {
+                        bAllOnSameServer = false;
+                        break;
+                    }
+                }
+                if (bAllOnSameServer == true)
+                {
+				    lbSummaryTargetServer.Text = firstServer;
+                }
+                else
+                {
+                    lbSummaryTargetServer.Text = "Multiple";
+                }
+                lbSummaryTargetDatabase.Text = lbTargetDatabases.Items.Count.ToString() + " different databases";
+            }
+            else
+            {
+                // SelectTargets' Next stays disabled while this list is empty, so forward
+                // navigation guarantees an entry at index 0.
+                string targetSoleDB = (string)lbTargetDatabases.Items[0];
+                string targetServer = "";
+                string targetDatabase = "";
+                SSMSupport.SplitSQLDBName(targetSoleDB, ref targetServer, ref targetDatabase);
+                lbSummaryTargetServer.Text = targetServer;
+                lbSummaryTargetDatabase.Text = targetDatabase;
+            }
+
+            //
+            // Plan Name and Short Name now
+            //
+            lbPlanName.Text = tbShortName.Text;
+            lbPlanDescription.Text = tbPlanName.Text;
+		}
+
+        private void LaunchHelp()
+        {
+			// Each page's Tag holds its help file name, so help follows the current page.
+			string HelpPageName = (string)PlanWizard.SelectedPage.Tag;
+            SSMSupport.LaunchHelp(this, HelpPageName);
+        }
+
+        private void PlanWizard_HelpButtonClick(object sender, CancelEventArgs e)
+        {
+            LaunchHelp();
+        }
+
+        private void PlanWizard_HelpRequested(object sender, HelpEventArgs hlpevent)
+        {
+            LaunchHelp();
+        }
+
+        private void ultraCheckEditor1_CheckedChanged(object sender, EventArgs e)
+        {
+            HandleGrayItems();
+        }
+
+        private void ucbAlertOnSchemaDifference_CheckedChanged(object sender, EventArgs e)
+        {
+            HandleGrayItems();
+        }
+
+        private void ultraCheckEditor2_CheckedChanged(object sender, EventArgs e)
+        {
+            HandleGrayItems();
+        }
+
+        private void ultraCheckEditor3_CheckedChanged(object sender, EventArgs e)
+        {
+            HandleGrayItems();
+        }
+
+        private void ultraTextEditor1_ValueChanged(object sender, EventArgs e)
+        {
+            HandleGrayItems();
+        }
+
+        private void PlanWizard_WizardPageChanged(object sender, DevComponents.DotNetBar.WizardPageChangeEventArgs e)
+        {
+            // Puts the cursor in the name box on arrival, since the name gates this page's Next.
+            if (e.NewPage == NamePlan)
+            {
+                tbShortName.Focus();
+            }
+        }
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose( bool disposing )
+        {
+            if( disposing )
+            {
+                if(components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            base.Dispose( disposing );
+        }
+
+        #region Windows Form Designer generated code
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MonitorComplianceWizard));
+            Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
+            Infragistics.Win.UltraWinGrid.UltraGridBand ultraGridBand1 = new Infragistics.Win.UltraWinGrid.UltraGridBand("Band 0", -1);
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn1 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("Label");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn2 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("CaptureTime", -1, null, 0, Infragistics.Win.UltraWinGrid.SortIndicator.Ascending, false);
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn3 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("recno");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn4 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("SchemaStatus");
+            Infragistics.Win.Appearance appearance5 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance6 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance7 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance8 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance9 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance10 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance11 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance12 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance13 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance14 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance15 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance16 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance17 = new Infragistics.Win.Appearance();
+            this.PlanWizard = new DevComponents.DotNetBar.Wizard();
+            this.Welcome = new DevComponents.DotNetBar.WizardPage();
+            this.label5 = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
+            this.label3 = new System.Windows.Forms.Label();
+            this.NamePlan = new DevComponents.DotNetBar.WizardPage();
+            this.tbShortName = new System.Windows.Forms.TextBox();
+            this.ubnShowCurrentPlans = new Infragistics.Win.Misc.UltraButton();
+            this.lbWarning = new System.Windows.Forms.Label();
+            this.label9 = new System.Windows.Forms.Label();
+            this.label17 = new System.Windows.Forms.Label();
+            this.tbComments = new System.Windows.Forms.TextBox();
+            this.tbPlanName = new System.Windows.Forms.TextBox();
+            this.label18 = new System.Windows.Forms.Label();
+            this.SelectTargets = new DevComponents.DotNetBar.WizardPage();
+            this.lbDatabases = new System.Windows.Forms.ListBox();
+            this.bnRemoveSelected = new System.Windows.Forms.Button();
+            this.bnAddTarget = new System.Windows.Forms.Button();
+            this.label12 = new System.Windows.Forms.Label();
+            this.label11 = new System.Windows.Forms.Label();
+            this.label10 = new System.Windows.Forms.Label();
+            this.comboTargetServer = new SSMConsole.RegistredServersComboBox();
+            this.lbTargetDatabases = new System.Windows.Forms.ListBox();
+            this.SelectSource = new DevComponents.DotNetBar.WizardPage();
+            this.pnMonitorLive = new System.Windows.Forms.Panel();
+            this.comboRunningServer = new SSMConsole.RegistredServersComboBox();
+            this.label4 = new System.Windows.Forms.Label();
+            this.comboRunningDatabase = new System.Windows.Forms.ComboBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.pnMonitorArchive = new System.Windows.Forms.Panel();
+            this.comboArchivedLabel = new Infragistics.Win.UltraWinGrid.UltraCombo();
+            this.label7 = new System.Windows.Forms.Label();
+            this.comboArchivedServer = new SSMConsole.SavedSchemaServersComboBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.label8 = new System.Windows.Forms.Label();
+            this.comboArchivedDatabase = new System.Windows.Forms.ComboBox();
+            this.rbMonitorSelf = new System.Windows.Forms.RadioButton();
+            this.rbRunningServer = new System.Windows.Forms.RadioButton();
+            this.rbArchivedSchema = new System.Windows.Forms.RadioButton();
+            this.SelectObjects = new DevComponents.DotNetBar.WizardPage();
+            this.bnClearAll = new System.Windows.Forms.Button();
+            this.gbExclusionFilter = new System.Windows.Forms.GroupBox();
+            this.bnEditExclusionFilter = new System.Windows.Forms.Button();
+            this.lbExclusionFilters = new System.Windows.Forms.ListBox();
+            this.bnAddExclusionFilter = new System.Windows.Forms.Button();
+            this.bnRemoveExclusionSelected = new System.Windows.Forms.Button();
+            this.label14 = new System.Windows.Forms.Label();
+            this.bnSelectAll = new System.Windows.Forms.Button();
+            this.bnDefaults = new System.Windows.Forms.Button();
+            this.clbObjects = new SSMConsole.MibeDexObjectsCheckedListBox();
+            this.SelectOptions = new DevComponents.DotNetBar.WizardPage();
+            this.bnUnSelectAllOptions = new System.Windows.Forms.Button();
+            this.label15 = new System.Windows.Forms.Label();
+            this.bnAllOptions = new System.Windows.Forms.Button();
+            this.bnDefaultOptions = new System.Windows.Forms.Button();
+            this.clbCompareOptions = new SSMConsole.MibeDexOptionsCheckedListBox();
+            this.DefineSchedule = new DevComponents.DotNetBar.WizardPage();
+            this.cbDisable = new System.Windows.Forms.CheckBox();
+            this.dtStartTime = new System.Windows.Forms.DateTimePicker();
+            this.pnSchedule = new System.Windows.Forms.Panel();
+            this.pnMonthly = new System.Windows.Forms.Panel();
+            this.tbMonthlyWeekMonthCount = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
+            this.tbMonthlyDayMonthCount = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
+            this.tbMonthlyDayDayCount = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
+            this.label21 = new System.Windows.Forms.Label();
+            this.label22 = new System.Windows.Forms.Label();
+            this.comboMonthlyWeekday = new System.Windows.Forms.ComboBox();
+            this.comboMonthlyWeekCount = new System.Windows.Forms.ComboBox();
+            this.rbMonthlyWeek = new System.Windows.Forms.RadioButton();
+            this.label20 = new System.Windows.Forms.Label();
+            this.label19 = new System.Windows.Forms.Label();
+            this.rbMonthlyDay = new System.Windows.Forms.RadioButton();
+            this.rbMonthly = new System.Windows.Forms.RadioButton();
+            this.pnWeekly = new System.Windows.Forms.Panel();
+            this.tbRecurWeeks = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
+            this.cbSunday = new System.Windows.Forms.CheckBox();
+            this.cbSaturday = new System.Windows.Forms.CheckBox();
+            this.cbFriday = new System.Windows.Forms.CheckBox();
+            this.cbTuesday = new System.Windows.Forms.CheckBox();
+            this.cbThurday = new System.Windows.Forms.CheckBox();
+            this.cbWednesday = new System.Windows.Forms.CheckBox();
+            this.cbMonday = new System.Windows.Forms.CheckBox();
+            this.label16 = new System.Windows.Forms.Label();
+            this.label23 = new System.Windows.Forms.Label();
+            this.rbWeekly = new System.Windows.Forms.RadioButton();
+            this.rbDaily = new System.Windows.Forms.RadioButton();
+            this.pnDaily = new System.Windows.Forms.Panel();
+            this.tbDailyDays = new Infragistics.Win.UltraWinEditors.UltraNumericEditor();
+            this.lbDailyDays = new System.Windows.Forms.Label();
+            this.rbDailyWeekday = new System.Windows.Forms.RadioButton();
+            this.rbDailyEvery = new System.Windows.Forms.RadioButton();
+            this.label25 = new System.Windows.Forms.Label();
+            this.DefineAlerts = new DevComponents.DotNetBar.WizardPage();
+            this.wizardPage2 = new DevComponents.DotNetBar.WizardPage();
+            this.ucbAlertOnSchemaDifference = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
+            this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
+            this.label36 = new System.Windows.Forms.Label();
+            this.ucbAlertOnError = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
+            this.label37 = new System.Windows.Forms.Label();
+            this.ucbGenerateEventLog = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
+            this.ucbSendEMail = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
+            this.ultraLabel4 = new Infragistics.Win.Misc.UltraLabel();
+            this.utbSendToEmail = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.Finish = new DevComponents.DotNetBar.WizardPage();
+            this.lbPlanDescription = new System.Windows.Forms.Label();
+            this.label33 = new System.Windows.Forms.Label();
+            this.lbPlanName = new System.Windows.Forms.Label();
+            this.label32 = new System.Windows.Forms.Label();
+            this.label13 = new System.Windows.Forms.Label();
+            this.groupBox4 = new System.Windows.Forms.GroupBox();
+            this.lbSummaryTargetDatabase = new System.Windows.Forms.Label();
+            this.lbSummaryTargetServer = new System.Windows.Forms.Label();
+            this.label24 = new System.Windows.Forms.Label();
+            this.label26 = new System.Windows.Forms.Label();
+            this.groupBox3 = new System.Windows.Forms.GroupBox();
+            this.lbSummarySourceLabel = new System.Windows.Forms.Label();
+            this.lbSummarySourceDatabase = new System.Windows.Forms.Label();
+            this.lbSummarySourceServer = new System.Windows.Forms.Label();
+            this.lbSummarySourceType = new System.Windows.Forms.Label();
+            this.label27 = new System.Windows.Forms.Label();
+            this.label28 = new System.Windows.Forms.Label();
+            this.label29 = new System.Windows.Forms.Label();
+            this.label30 = new System.Windows.Forms.Label();
+            this.label31 = new System.Windows.Forms.Label();
+            this.PlanWizard.SuspendLayout();
+            this.Welcome.SuspendLayout();
+            this.NamePlan.SuspendLayout();
+            this.SelectTargets.SuspendLayout();
+            this.SelectSource.SuspendLayout();
+            this.pnMonitorLive.SuspendLayout();
+            this.pnMonitorArchive.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.comboArchivedLabel)).BeginInit();
+            this.SelectObjects.SuspendLayout();
+            this.gbExclusionFilter.SuspendLayout();
+            this.SelectOptions.SuspendLayout();
+            this.DefineSchedule.SuspendLayout();
+            this.pnSchedule.SuspendLayout();
+            this.pnMonthly.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.tbMonthlyWeekMonthCount)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tbMonthlyDayMonthCount)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tbMonthlyDayDayCount)).BeginInit();
+            this.pnWeekly.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.tbRecurWeeks)).BeginInit();
+            this.pnDaily.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.tbDailyDays)).BeginInit();
+            this.DefineAlerts.SuspendLayout();
+            this.wizardPage2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.utbSendToEmail)).BeginInit();
+            this.Finish.SuspendLayout();
+            this.groupBox4.SuspendLayout();
+            this.groupBox3.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // PlanWizard
+            // 
+            this.PlanWizard.Cursor = System.Windows.Forms.Cursors.Default;
+            this.PlanWizard.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.PlanWizard.FinishButtonTabIndex = 3;
+            // 
+            // 
+            // 
+            this.PlanWizard.FooterStyle.BackColor = System.Drawing.SystemColors.Control;
+            this.PlanWizard.FooterStyle.BackColorGradientAngle = 90;
+            this.PlanWizard.FooterStyle.BorderBottomWidth = 1;
+            this.PlanWizard.FooterStyle.BorderColor = System.Drawing.SystemColors.Control;
+            this.PlanWizard.FooterStyle.BorderLeftWidth = 1;
+            this.PlanWizard.FooterStyle.BorderRightWidth = 1;
+            this.PlanWizard.FooterStyle.BorderTop = DevComponents.DotNetBar.eStyleBorderType.Solid;
+            this.PlanWizard.FooterStyle.BorderTopColor = System.Drawing.SystemColors.Control;
+            this.PlanWizard.FooterStyle.BorderTopWidth = 1;
+            this.PlanWizard.FooterStyle.TextAlignment = DevComponents.DotNetBar.eStyleTextAlignment.Center;
+            this.PlanWizard.FooterStyle.TextColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.ItemText;
+            this.PlanWizard.HeaderDescriptionIndent = 56;
+            this.PlanWizard.HeaderImageSize = new System.Drawing.Size(48, 48);
+            // 
+            // 
+            // 
+            this.PlanWizard.HeaderStyle.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.PlanWizard.HeaderStyle.BackColorGradientAngle = 90;
+            this.PlanWizard.HeaderStyle.BorderBottom = DevComponents.DotNetBar.eStyleBorderType.Solid;
+            this.PlanWizard.HeaderStyle.BorderBottomWidth = 1;
+            this.PlanWizard.HeaderStyle.BorderColor = System.Drawing.SystemColors.Control;
+            this.PlanWizard.HeaderStyle.BorderLeftWidth = 1;
+            this.PlanWizard.HeaderStyle.BorderRightWidth = 1;
+            this.PlanWizard.HeaderStyle.BorderTopWidth = 1;
+            this.PlanWizard.HeaderStyle.TextAlignment = DevComponents.DotNetBar.eStyleTextAlignment.Center;
+            this.PlanWizard.HeaderStyle.TextColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.ItemText;
+            this.PlanWizard.LicenseKey = "YOUR-DOTNETBAR-LICENSE-KEY";
+            this.PlanWizard.Location = new System.Drawing.Point(0, 0);
+            this.PlanWizard.Name = "PlanWizard";
+            this.PlanWizard.Size = new System.Drawing.Size(694, 359);
+            this.PlanWizard.TabIndex = 0;
+            this.PlanWizard.WizardPages.AddRange(new DevComponents.DotNetBar.WizardPage[] {
+            this.Welcome,
+            this.NamePlan,
+            this.SelectTargets,
+            this.SelectSource,
+            this.SelectObjects,
+            this.SelectOptions,
+            this.DefineSchedule,
+            this.DefineAlerts,
+            this.Finish});
+            this.PlanWizard.WizardPageChanged += new DevComponents.DotNetBar.WizardPageChangeEventHandler(this.PlanWizard_WizardPageChanged);
+            this.PlanWizard.FinishButtonClick += new System.ComponentModel.CancelEventHandler(this.PlanWizard_FinishButtonClick);
+            this.PlanWizard.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.PlanWizard_HelpRequested);
+            this.PlanWizard.HelpButtonClick += new System.ComponentModel.CancelEventHandler(this.PlanWizard_HelpButtonClick);
+            // 
+            // Welcome
+            // 
+            this.Welcome.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.Welcome.Controls.Add(this.label5);
+            this.Welcome.Controls.Add(this.label1);
+            this.Welcome.Controls.Add(this.label3);
+            this.Welcome.InteriorPage = false;
+            this.Welcome.Location = new System.Drawing.Point(0, 0);
+            this.Welcome.Name = "Welcome";
+            this.Welcome.Size = new System.Drawing.Size(694, 313);
+            // 
+            // 
+            // 
+            this.Welcome.Style.BackColor = System.Drawing.Color.White;
+            this.Welcome.Style.BackgroundImage = global::SSMConsole.Properties.Resources.WizardBitmap;
+            this.Welcome.Style.BackgroundImagePosition = DevComponents.DotNetBar.eStyleBackgroundImage.TopLeft;
+            this.Welcome.TabIndex = 0;
+            this.Welcome.Tag = "F1_using_the_monitor_compliance_wizard.html";
+            //
+            // label5
+            // 
+            this.label5.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.label5.BackColor = System.Drawing.Color.Transparent;
+            this.label5.Location = new System.Drawing.Point(203, 98);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(477, 159);
+            this.label5.TabIndex = 4;
+            this.label5.Text = "This wizard will guide you through the process of creating a schema monitoring pl" +
+                "an.";
+            // 
+            // label1
+            // 
+            this.label1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.label1.BackColor = System.Drawing.Color.Transparent;
+            this.label1.Font = new System.Drawing.Font("Tahoma", 16F);
+            this.label1.Location = new System.Drawing.Point(210, 18);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(470, 66);
+            this.label1.TabIndex = 0;
+            this.label1.Text = "Welcome to the Monitor Compliance Wizard";
+            // 
+            // label3
+            // 
+            this.label3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.label3.BackColor = System.Drawing.Color.Transparent;
+            this.label3.Location = new System.Drawing.Point(210, 290);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(120, 13);
+            this.label3.TabIndex = 2;
+            this.label3.Text = "To continue, click Next.";
+            // 
+            // NamePlan
+            // 
+            this.NamePlan.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.NamePlan.AntiAlias = false;
+            this.NamePlan.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2003;
+            this.NamePlan.Controls.Add(this.tbShortName);
+            this.NamePlan.Controls.Add(this.ubnShowCurrentPlans);
+            this.NamePlan.Controls.Add(this.lbWarning);
+            this.NamePlan.Controls.Add(this.label9);
+            this.NamePlan.Controls.Add(this.label17);
+            this.NamePlan.Controls.Add(this.tbComments);
+            this.NamePlan.Controls.Add(this.tbPlanName);
+            this.NamePlan.Controls.Add(this.label18);
+            this.NamePlan.PageDescription = "Specify a plan name, description of the plan and any comments.";
+            this.NamePlan.PageHeaderImage = ((System.Drawing.Image)(resources.GetObject("NamePlan.PageHeaderImage")));
+            this.NamePlan.PageTitle = "Plan Summary";
+            this.NamePlan.Location = new System.Drawing.Point(7, 72);
+            this.NamePlan.Name = "NamePlan";
+            this.NamePlan.Size = new System.Drawing.Size(680, 229);
+            // 
+            // 
+            // 
+            this.NamePlan.Style.BackColor = System.Drawing.Color.White;
+            this.NamePlan.TabIndex = 1;
+            this.NamePlan.Tag = "F1_monitor_compliance_plan_information_window.html";
+            this.NamePlan.ThemeAware = true;
+            // 
+            // tbShortName
+            // 
+            this.tbShortName.Location = new System.Drawing.Point(129, 13);
+            this.tbShortName.MaxLength = 100;
+            this.tbShortName.Name = "tbShortName";
+            this.tbShortName.Size = new System.Drawing.Size(165, 20);
+            this.tbShortName.TabIndex = 1;
+            this.tbShortName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbShortName_KeyPress);
+            this.tbShortName.TextChanged += new System.EventHandler(this.tbShortName_TextChanged);
+            // 
+            // ubnShowCurrentPlans
+            // 
+            this.ubnShowCurrentPlans.Location = new System.Drawing.Point(300, 12);
+            this.ubnShowCurrentPlans.Name = "ubnShowCurrentPlans";
+            this.ubnShowCurrentPlans.Size = new System.Drawing.Size(181, 23);
+            this.ubnShowCurrentPlans.TabIndex = 24;
+            this.ubnShowCurrentPlans.Text = "Previously Assigned Plan Names";
+            this.ubnShowCurrentPlans.Click += new System.EventHandler(this.ubnShowCurrentPlans_Click);
+            // 
+            // lbWarning
+            // 
+            this.lbWarning.AutoSize = true;
+            this.lbWarning.BackColor = System.Drawing.Color.Transparent;
+            this.lbWarning.ForeColor = System.Drawing.Color.Red;
+            this.lbWarning.Location = new System.Drawing.Point(129, 38);
+            this.lbWarning.Name = "lbWarning";
+            this.lbWarning.Size = new System.Drawing.Size(275, 13);
+            this.lbWarning.TabIndex = 23;
+            this.lbWarning.Text = "Plan names must be unique and can not contain spaces.";
+            this.lbWarning.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // label9
+            // 
+            this.label9.AutoSize = true;
+            this.label9.BackColor = System.Drawing.Color.Transparent;
+            this.label9.Location = new System.Drawing.Point(63, 17);
+            this.label9.Name = "label9";
+            this.label9.Size = new System.Drawing.Size(60, 13);
+            this.label9.TabIndex = 22;
+            this.label9.Text = "Plan name:";
+            // 
+            // label17
+            // 
+            this.label17.AutoSize = true;
+            this.label17.BackColor = System.Drawing.Color.Transparent;
+            this.label17.Location = new System.Drawing.Point(62, 82);
+            this.label17.Name = "label17";
+            this.label17.Size = new System.Drawing.Size(59, 13);
+            this.label17.TabIndex = 19;
+            this.label17.Text = "Comments:";
+            // 
+            // tbComments
+            // 
+            this.tbComments.AcceptsReturn = true;
+            this.tbComments.Location = new System.Drawing.Point(129, 82);
+            this.tbComments.MaxLength = 200;
+            this.tbComments.Multiline = true;
+            this.tbComments.Name = "tbComments";
+            this.tbComments.Size = new System.Drawing.Size(414, 135);
+            this.tbComments.TabIndex = 3;
+            // 
+            // tbPlanName
+            // 
+            this.tbPlanName.Location = new System.Drawing.Point(129, 58);
+            this.tbPlanName.MaxLength = 100;
+            this.tbPlanName.Name = "tbPlanName";
+            this.tbPlanName.Size = new System.Drawing.Size(414, 20);
+            this.tbPlanName.TabIndex = 2;
+            // 
+            // label18
+            // 
+            this.label18.AutoSize = true;
+            this.label18.BackColor = System.Drawing.Color.Transparent;
+            this.label18.Location = new System.Drawing.Point(62, 62);
+            this.label18.Name = "label18";
+            this.label18.Size = new System.Drawing.Size(63, 13);
+            this.label18.TabIndex = 16;
+            this.label18.Text = "Description:";
+            // 
+            // SelectTargets
+            // 
+            this.SelectTargets.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.SelectTargets.AntiAlias = false;
+            this.SelectTargets.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2003;
+            this.SelectTargets.Controls.Add(this.lbDatabases);
+            this.SelectTargets.Controls.Add(this.bnRemoveSelected);
+            this.SelectTargets.Controls.Add(this.bnAddTarget);
+            this.SelectTargets.Controls.Add(this.label12);
+            this.SelectTargets.Controls.Add(this.label11);
+            this.SelectTargets.Controls.Add(this.label10);
+            this.SelectTargets.Controls.Add(this.comboTargetServer);
+            this.SelectTargets.Controls.Add(this.lbTargetDatabases);
+            this.SelectTargets.Location = new System.Drawing.Point(7, 72);
+            this.SelectTargets.Name = "SelectTargets";
+            this.SelectTargets.PageDescription = "Select the location of the database, then select from the list the databases who" +
+                "se schemas you want to monitor.";
+            this.SelectTargets.PageHeaderImage = ((System.Drawing.Image)(resources.GetObject("SelectTargets.PageHeaderImage")));
+            this.SelectTargets.PageTitle = "Select Databases to Monitor";
+            this.SelectTargets.Size = new System.Drawing.Size(680, 229);
+            this.SelectTargets.TabIndex = 2;
+            this.SelectTargets.Tag = "F1_monitor_compliance_select_databases_to_monitor_window.html";
+            this.SelectTargets.ThemeAware = true;
+            // 
+            // lbDatabases
+            // 
+            this.lbDatabases.FormattingEnabled = true;
+            this.lbDatabases.HorizontalScrollbar = true;
+            this.lbDatabases.Location = new System.Drawing.Point(15, 40);
+            this.lbDatabases.Name = "lbDatabases";
+            this.lbDatabases.Size = new System.Drawing.Size(279, 147);
+            this.lbDatabases.TabIndex = 2;
+            this.lbDatabases.SelectedIndexChanged += new System.EventHandler(this.lbDatabases_SelectedIndexChanged);
+            // 
+            // bnRemoveSelected
+            // 
+            this.bnRemoveSelected.Location = new System.Drawing.Point(405, 193);
+            this.bnRemoveSelected.Name = "bnRemoveSelected";
+            this.bnRemoveSelected.Size = new System.Drawing.Size(153, 21);
+            this.bnRemoveSelected.TabIndex = 5;
+            this.bnRemoveSelected.Text = "Remove Selected";
+            this.bnRemoveSelected.UseVisualStyleBackColor = true;
+            this.bnRemoveSelected.Click += new System.EventHandler(this.bnRemoveSelected_Click);
+            // 
+            // bnAddTarget
+            // 
+            this.bnAddTarget.Location = new System.Drawing.Point(78, 193);
+            this.bnAddTarget.Name = "bnAddTarget";
+            this.bnAddTarget.Size = new System.Drawing.Size(153, 23);
+            this.bnAddTarget.TabIndex = 3;
+            this.bnAddTarget.Text = "Add Selected";
+            this.bnAddTarget.UseVisualStyleBackColor = true;
+            this.bnAddTarget.Click += new System.EventHandler(this.bnAddTarget_Click);
+            // 
+            // label12
+            // 
+            this.label12.AutoSize = true;
+            this.label12.BackColor = System.Drawing.Color.Transparent;
+            this.label12.Location = new System.Drawing.Point(15, 24);
+            this.label12.Name = "label12";
+            this.label12.Size = new System.Drawing.Size(61, 13);
+            this.label12.TabIndex = 8;
+            this.label12.Text = "Databases:";
+            // 
+            // label11
+            // 
+            this.label11.AutoSize = true;
+            this.label11.BackColor = System.Drawing.Color.Transparent;
+            this.label11.Location = new System.Drawing.Point(15, 7);
+            this.label11.Name = "label11";
+            this.label11.Size = new System.Drawing.Size(38, 13);
+            this.label11.TabIndex = 7;
+            this.label11.Text = "Server";
+            // 
+            // label10
+            // 
+            this.label10.AutoSize = true;
+            this.label10.BackColor = System.Drawing.Color.Transparent;
+            this.label10.Location = new System.Drawing.Point(297, 24);
+            this.label10.Name = "label10";
+            this.label10.Size = new System.Drawing.Size(109, 13);
+            this.label10.TabIndex = 1;
+            this.label10.Text = "Monitored databases:";
+            // 
+            // comboTargetServer
+            // 
+            this.comboTargetServer.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboTargetServer.FormattingEnabled = true;
+            this.comboTargetServer.Location = new System.Drawing.Point(59, 3);
+            this.comboTargetServer.Name = "comboTargetServer";
+            this.comboTargetServer.Size = new System.Drawing.Size(235, 21);
+            this.comboTargetServer.TabIndex = 1;
+            // 
+            // lbTargetDatabases
+            // 
+            this.lbTargetDatabases.FormattingEnabled = true;
+            this.lbTargetDatabases.HorizontalScrollbar = true;
+            this.lbTargetDatabases.Location = new System.Drawing.Point(300, 40);
+            this.lbTargetDatabases.Name = "lbTargetDatabases";
+            this.lbTargetDatabases.SelectionMode = System.Windows.Forms.SelectionMode.MultiExtended;
+            this.lbTargetDatabases.Size = new System.Drawing.Size(363, 147);
+            this.lbTargetDatabases.TabIndex = 4;
+            this.lbTargetDatabases.SelectedIndexChanged += new System.EventHandler(this.lbTargetDatabases_SelectedIndexChanged);
+            // 
+            // SelectSource
+            // 
+            this.SelectSource.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.SelectSource.AntiAlias = false;
+            this.SelectSource.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2003;
+            this.SelectSource.Controls.Add(this.pnMonitorLive);
+            this.SelectSource.Controls.Add(this.pnMonitorArchive);
+            this.SelectSource.Controls.Add(this.rbMonitorSelf);
+            this.SelectSource.Controls.Add(this.rbRunningServer);
+            this.SelectSource.Controls.Add(this.rbArchivedSchema);
+            this.SelectSource.Location = new System.Drawing.Point(7, 72);
+            this.SelectSource.Name = "SelectSource";
+            this.SelectSource.PageDescription = "Select the schema to use as the monitoring standard. Monitored databases will be" +
+                " compared to this standard.";
+            this.SelectSource.PageHeaderImage = ((System.Drawing.Image)(resources.GetObject("SelectSource.PageHeaderImage")));
+            this.SelectSource.PageTitle = "Select Comparison Standard";
+            this.SelectSource.Size = new System.Drawing.Size(680, 229);
+            this.SelectSource.TabIndex = 3;
+            this.SelectSource.Tag = "F1_monitoring_plan_select_comparison_standard_window.html";
+            this.SelectSource.ThemeAware = true;
+            this.SelectSource.NextButtonClick += new System.ComponentModel.CancelEventHandler(this.SelectSource_NextButtonClick);
+            // 
+            // pnMonitorLive
+            // 
+            this.pnMonitorLive.BackColor = System.Drawing.Color.Transparent;
+            this.pnMonitorLive.Controls.Add(this.comboRunningServer);
+            this.pnMonitorLive.Controls.Add(this.label4);
+            this.pnMonitorLive.Controls.Add(this.comboRunningDatabase);
+            this.pnMonitorLive.Controls.Add(this.label2);
+            this.pnMonitorLive.Location = new System.Drawing.Point(58, 52);
+            this.pnMonitorLive.Name = "pnMonitorLive";
+            this.pnMonitorLive.Size = new System.Drawing.Size(588, 60);
+            this.pnMonitorLive.TabIndex = 14;
+            // 
+            // comboRunningServer
+            // 
+            this.comboRunningServer.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboRunningServer.FormattingEnabled = true;
+            this.comboRunningServer.Location = new System.Drawing.Point(61, 5);
+            this.comboRunningServer.Name = "comboRunningServer";
+            this.comboRunningServer.Size = new System.Drawing.Size(520, 21);
+            this.comboRunningServer.TabIndex = 8;
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.BackColor = System.Drawing.Color.Transparent;
+            this.label4.Location = new System.Drawing.Point(16, 9);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(38, 13);
+            this.label4.TabIndex = 0;
+            this.label4.Text = "Server";
+            // 
+            // comboRunningDatabase
+            // 
+            this.comboRunningDatabase.FormattingEnabled = true;
+            this.comboRunningDatabase.Location = new System.Drawing.Point(61, 30);
+            this.comboRunningDatabase.Name = "comboRunningDatabase";
+            this.comboRunningDatabase.Size = new System.Drawing.Size(520, 21);
+            this.comboRunningDatabase.TabIndex = 4;
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.BackColor = System.Drawing.Color.Transparent;
+            this.label2.Location = new System.Drawing.Point(1, 32);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(53, 13);
+            this.label2.TabIndex = 3;
+            this.label2.Text = "Database";
+            // 
+            // pnMonitorArchive
+            // 
+            this.pnMonitorArchive.BackColor = System.Drawing.Color.Transparent;
+            this.pnMonitorArchive.Controls.Add(this.comboArchivedLabel);
+            this.pnMonitorArchive.Controls.Add(this.label7);
+            this.pnMonitorArchive.Controls.Add(this.comboArchivedServer);
+            this.pnMonitorArchive.Controls.Add(this.label6);
+            this.pnMonitorArchive.Controls.Add(this.label8);
+            this.pnMonitorArchive.Controls.Add(this.comboArchivedDatabase);
+            this.pnMonitorArchive.Location = new System.Drawing.Point(58, 135);
+            this.pnMonitorArchive.Name = "pnMonitorArchive";
+            this.pnMonitorArchive.Size = new System.Drawing.Size(588, 86);
+            this.pnMonitorArchive.TabIndex = 13;
+            // 
+            // comboArchivedLabel
+            // 
+            this.comboArchivedLabel.AutoEdit = false;
+            this.comboArchivedLabel.CharacterCasing = System.Windows.Forms.CharacterCasing.Normal;
+            appearance1.BackColor = System.Drawing.SystemColors.Window;
+            appearance1.BorderColor = System.Drawing.SystemColors.InactiveCaption;
+            this.comboArchivedLabel.DisplayLayout.Appearance = appearance1;
+            this.comboArchivedLabel.DisplayLayout.AutoFitStyle = Infragistics.Win.UltraWinGrid.AutoFitStyle.ResizeAllColumns;
+            ultraGridColumn1.AllowRowFiltering = Infragistics.Win.DefaultableBoolean.True;
+            ultraGridColumn1.Header.VisiblePosition = 0;
+            ultraGridColumn1.Width = 400;
+            ultraGridColumn2.Format = "g";
+            ultraGridColumn2.Header.Caption = "Capture Time";
+            ultraGridColumn2.Header.VisiblePosition = 1;
+            ultraGridColumn2.Width = 110;
+            ultraGridColumn3.Header.VisiblePosition = 2;
+            ultraGridColumn3.Hidden = true;
+            ultraGridColumn4.AllowRowFiltering = Infragistics.Win.DefaultableBoolean.True;
+            ultraGridColumn4.Header.Caption = "Status";
+            ultraGridColumn4.Header.VisiblePosition = 3;
+            ultraGridColumn4.Width = 86;
+            ultraGridBand1.Columns.AddRange(new object[] {
+            ultraGridColumn1,
+            ultraGridColumn2,
+            ultraGridColumn3,
+            ultraGridColumn4});
+            this.comboArchivedLabel.DisplayLayout.BandsSerializer.Add(ultraGridBand1);
+            this.comboArchivedLabel.DisplayLayout.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            this.comboArchivedLabel.DisplayLayout.CaptionVisible = Infragistics.Win.DefaultableBoolean.False;
+            appearance5.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            appearance5.BackColor2 = System.Drawing.SystemColors.ControlDark;
+            appearance5.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
+            appearance5.BorderColor = System.Drawing.SystemColors.Window;
+            this.comboArchivedLabel.DisplayLayout.GroupByBox.Appearance = appearance5;
+            appearance6.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.comboArchivedLabel.DisplayLayout.GroupByBox.BandLabelAppearance = appearance6;
+            this.comboArchivedLabel.DisplayLayout.GroupByBox.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            appearance7.BackColor = System.Drawing.SystemColors.ControlLightLight;
+            appearance7.BackColor2 = System.Drawing.SystemColors.Control;
+            appearance7.BackGradientStyle = Infragistics.Win.GradientStyle.Vertical;
+            appearance7.ForeColor = System.Drawing.SystemColors.GrayText;
+            this.comboArchivedLabel.DisplayLayout.GroupByBox.PromptAppearance = appearance7;
+            appearance8.BackColor = System.Drawing.SystemColors.Window;
+            appearance8.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.comboArchivedLabel.DisplayLayout.Override.ActiveCellAppearance = appearance8;
+            appearance9.BackColor = System.Drawing.SystemColors.Highlight;
+            appearance9.ForeColor = System.Drawing.SystemColors.HighlightText;
+            this.comboArchivedLabel.DisplayLayout.Override.ActiveRowAppearance = appearance9;
+            this.comboArchivedLabel.DisplayLayout.Override.AllowAddNew = Infragistics.Win.UltraWinGrid.AllowAddNew.Yes;
+            this.comboArchivedLabel.DisplayLayout.Override.AllowDelete = Infragistics.Win.DefaultableBoolean.False;
+            this.comboArchivedLabel.DisplayLayout.Override.AllowUpdate = Infragistics.Win.DefaultableBoolean.False;
+            this.comboArchivedLabel.DisplayLayout.Override.BorderStyleCell = Infragistics.Win.UIElementBorderStyle.Dotted;
+            this.comboArchivedLabel.DisplayLayout.Override.BorderStyleRow = Infragistics.Win.UIElementBorderStyle.Dotted;
+            appearance10.BackColor = System.Drawing.SystemColors.Window;
+            this.comboArchivedLabel.DisplayLayout.Override.CardAreaAppearance = appearance10;
+            appearance11.BorderColor = System.Drawing.Color.Silver;
+            appearance11.TextTrimming = Infragistics.Win.TextTrimming.EllipsisCharacter;
+            this.comboArchivedLabel.DisplayLayout.Override.CellAppearance = appearance11;
+            this.comboArchivedLabel.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.RowSelect;
+            this.comboArchivedLabel.DisplayLayout.Override.CellPadding = 0;
+            this.comboArchivedLabel.DisplayLayout.Override.ColumnAutoSizeMode = Infragistics.Win.UltraWinGrid.ColumnAutoSizeMode.VisibleRows;
+            appearance12.BackColor = System.Drawing.SystemColors.Control;
+            appearance12.BackColor2 = System.Drawing.SystemColors.ControlDark;
+            appearance12.BackGradientAlignment = Infragistics.Win.GradientAlignment.Element;
+            appearance12.BackGradientStyle = Infragistics.Win.GradientStyle.Vertical;
+            appearance12.BorderColor = System.Drawing.SystemColors.Window;
+            this.comboArchivedLabel.DisplayLayout.Override.GroupByRowAppearance = appearance12;
+            appearance13.TextHAlignAsString = "Left";
+            this.comboArchivedLabel.DisplayLayout.Override.HeaderAppearance = appearance13;
+            this.comboArchivedLabel.DisplayLayout.Override.HeaderClickAction = Infragistics.Win.UltraWinGrid.HeaderClickAction.SortMulti;
+            this.comboArchivedLabel.DisplayLayout.Override.HeaderStyle = Infragistics.Win.HeaderStyle.WindowsXPCommand;
+            appearance14.BackColor = System.Drawing.SystemColors.Window;
+            appearance14.BorderColor = System.Drawing.Color.Silver;
+            this.comboArchivedLabel.DisplayLayout.Override.RowAppearance = appearance14;
+            this.comboArchivedLabel.DisplayLayout.Override.RowSelectors = Infragistics.Win.DefaultableBoolean.False;
+            this.comboArchivedLabel.DisplayLayout.Override.SelectTypeCell = Infragistics.Win.UltraWinGrid.SelectType.None;
+            this.comboArchivedLabel.DisplayLayout.Override.SelectTypeCol = Infragistics.Win.UltraWinGrid.SelectType.None;
+            this.comboArchivedLabel.DisplayLayout.Override.SelectTypeRow = Infragistics.Win.UltraWinGrid.SelectType.Single;
+            appearance15.BackColor = System.Drawing.SystemColors.ControlLight;
+            this.comboArchivedLabel.DisplayLayout.Override.TemplateAddRowAppearance = appearance15;
+            this.comboArchivedLabel.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
+            this.comboArchivedLabel.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
+            this.comboArchivedLabel.DisplayLayout.TabNavigation = Infragistics.Win.UltraWinGrid.TabNavigation.NextControl;
+            this.comboArchivedLabel.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
+            this.comboArchivedLabel.DisplayMember = "Label";
+            this.comboArchivedLabel.DisplayStyle = Infragistics.Win.EmbeddableElementDisplayStyle.Standard;
+            this.comboArchivedLabel.DropDownStyle = Infragistics.Win.UltraWinGrid.UltraComboStyle.DropDownList;
+            this.comboArchivedLabel.DropDownWidth = 600;
+            this.comboArchivedLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.comboArchivedLabel.LimitToList = true;
+            this.comboArchivedLabel.Location = new System.Drawing.Point(61, 57);
+            this.comboArchivedLabel.MaxDropDownItems = 20;
+            this.comboArchivedLabel.Name = "comboArchivedLabel";
+            this.comboArchivedLabel.Size = new System.Drawing.Size(520, 22);
+            this.comboArchivedLabel.TabIndex = 18;
+            this.comboArchivedLabel.ValueMember = "recno";
+            // 
+            // label7
+            // 
+            this.label7.AutoSize = true;
+            this.label7.BackColor = System.Drawing.Color.Transparent;
+            this.label7.Location = new System.Drawing.Point(16, 9);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(38, 13);
+            this.label7.TabIndex = 6;
+            this.label7.Text = "Server";
+            // 
+            // comboArchivedServer
+            // 
+            this.comboArchivedServer.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboArchivedServer.FormattingEnabled = true;
+            this.comboArchivedServer.Location = new System.Drawing.Point(61, 5);
+            this.comboArchivedServer.Name = "comboArchivedServer";
+            this.comboArchivedServer.Size = new System.Drawing.Size(520, 21);
+            this.comboArchivedServer.TabIndex = 7;
+            // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.BackColor = System.Drawing.Color.Transparent;
+            this.label6.Location = new System.Drawing.Point(1, 34);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(53, 13);
+            this.label6.TabIndex = 8;
+            this.label6.Text = "Database";
+            // 
+            // label8
+            // 
+            this.label8.AutoSize = true;
+            this.label8.BackColor = System.Drawing.Color.Transparent;
+            this.label8.Location = new System.Drawing.Point(21, 62);
+            this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(33, 13);
+            this.label8.TabIndex = 10;
+            this.label8.Text = "Label";
+            // 
+            // comboArchivedDatabase
+            // 
+            this.comboArchivedDatabase.FormattingEnabled = true;
+            this.comboArchivedDatabase.Location = new System.Drawing.Point(61, 30);
+            this.comboArchivedDatabase.Name = "comboArchivedDatabase";
+            this.comboArchivedDatabase.Size = new System.Drawing.Size(520, 21);
+            this.comboArchivedDatabase.TabIndex = 9;
+            // 
+            // rbMonitorSelf
+            // 
+            this.rbMonitorSelf.AutoSize = true;
+            this.rbMonitorSelf.BackColor = System.Drawing.Color.Transparent;
+            this.rbMonitorSelf.Checked = true;
+            this.rbMonitorSelf.Location = new System.Drawing.Point(38, 5);
+            this.rbMonitorSelf.Name = "rbMonitorSelf";
+            this.rbMonitorSelf.Size = new System.Drawing.Size(466, 17);
+            this.rbMonitorSelf.TabIndex = 12;
+            this.rbMonitorSelf.TabStop = true;
+            this.rbMonitorSelf.Text = "Monitor against itself. This option reports schema changes made since the last ti" +
+                "me monitored.";
+            this.rbMonitorSelf.UseVisualStyleBackColor = false;
+            this.rbMonitorSelf.CheckedChanged += new System.EventHandler(this.rbMonitorSelf_CheckedChanged);
+            // 
+            // rbRunningServer
+            // 
+            this.rbRunningServer.AutoSize = true;
+            this.rbRunningServer.BackColor = System.Drawing.Color.Transparent;
+            this.rbRunningServer.Location = new System.Drawing.Point(38, 33);
+            this.rbRunningServer.Name = "rbRunningServer";
+            this.rbRunningServer.Size = new System.Drawing.Size(242, 17);
+            this.rbRunningServer.TabIndex = 2;
+            this.rbRunningServer.Text = "Monitor against the schema of a live database";
+            this.rbRunningServer.UseVisualStyleBackColor = false;
+            this.rbRunningServer.CheckedChanged += new System.EventHandler(this.rbDB1RunningServer_CheckedChanged);
+            // 
+            // rbArchivedSchema
+            // 
+            this.rbArchivedSchema.AutoSize = true;
+            this.rbArchivedSchema.BackColor = System.Drawing.Color.Transparent;
+            this.rbArchivedSchema.Location = new System.Drawing.Point(38, 116);
+            this.rbArchivedSchema.Name = "rbArchivedSchema";
+            this.rbArchivedSchema.Size = new System.Drawing.Size(192, 17);
+            this.rbArchivedSchema.TabIndex = 5;
+            this.rbArchivedSchema.Text = "Monitor against a schema snapshot";
+            this.rbArchivedSchema.UseVisualStyleBackColor = false;
+            this.rbArchivedSchema.CheckedChanged += new System.EventHandler(this.rbDB1ArchivedSchema_CheckedChanged);
+            // 
+            // SelectObjects
+            // 
+            this.SelectObjects.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.SelectObjects.AntiAlias = false;
+            this.SelectObjects.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2003;
+            this.SelectObjects.Controls.Add(this.bnClearAll);
+            this.SelectObjects.Controls.Add(this.gbExclusionFilter);
+            this.SelectObjects.Controls.Add(this.label14);
+            this.SelectObjects.Controls.Add(this.bnSelectAll);
+            this.SelectObjects.Controls.Add(this.bnDefaults);
+            this.SelectObjects.Controls.Add(this.clbObjects);
+            this.SelectObjects.Location = new System.Drawing.Point(7, 72);
+            this.SelectObjects.Name = "SelectObjects";
+            this.SelectObjects.PageDescription = "Select the schema objects to monitor.";
+            this.SelectObjects.PageHeaderImage = ((System.Drawing.Image)(resources.GetObject("SelectObjects.PageHeaderImage")));
+            this.SelectObjects.PageTitle = "Select Objects";
+            this.SelectObjects.Size = new System.Drawing.Size(680, 229);
+            this.SelectObjects.TabIndex = 4;
+            this.SelectObjects.Tag = "F1_monitor_compliance_select_objects_to_monitor_window.html";
+            this.SelectObjects.ThemeAware = true;
+            // 
+            // bnClearAll
+            // 
+            this.bnClearAll.Location = new System.Drawing.Point(6, 126);
+            this.bnClearAll.Name = "bnClearAll";
+            this.bnClearAll.Size = new System.Drawing.Size(59, 48);
+            this.bnClearAll.TabIndex = 42;
+            this.bnClearAll.Text = "Unselect All Objects";
+            this.bnClearAll.UseVisualStyleBackColor = true;
+            this.bnClearAll.Click += new System.EventHandler(this.bnClearAll_Click);
+            // 
+            // gbExclusionFilter
+            // 
+            this.gbExclusionFilter.BackColor = System.Drawing.Color.Transparent;
+            this.gbExclusionFilter.Controls.Add(this.bnEditExclusionFilter);
+            this.gbExclusionFilter.Controls.Add(this.lbExclusionFilters);
+            this.gbExclusionFilter.Controls.Add(this.bnAddExclusionFilter);
+            this.gbExclusionFilter.Controls.Add(this.bnRemoveExclusionSelected);
+            this.gbExclusionFilter.Location = new System.Drawing.Point(345, 3);
+            this.gbExclusionFilter.Name = "gbExclusionFilter";
+            this.gbExclusionFilter.Size = new System.Drawing.Size(327, 211);
+            this.gbExclusionFilter.TabIndex = 35;
+            this.gbExclusionFilter.TabStop = false;
+            this.gbExclusionFilter.Text = "Object Exclusion Filters";
+            // 
+            // bnEditExclusionFilter
+            // 
+            this.bnEditExclusionFilter.Location = new System.Drawing.Point(256, 76);
+            this.bnEditExclusionFilter.Name = "bnEditExclusionFilter";
+            this.bnEditExclusionFilter.Size = new System.Drawing.Size(65, 54);
+            this.bnEditExclusionFilter.TabIndex = 36;
+            this.bnEditExclusionFilter.Text = "Edit Exclusion Filter";
+            this.bnEditExclusionFilter.UseVisualStyleBackColor = true;
+            this.bnEditExclusionFilter.Click += new System.EventHandler(this.bnEditExclusionFilter_Click);
+            // 
+            // lbExclusionFilters
+            // 
+            this.lbExclusionFilters.FormattingEnabled = true;
+            this.lbExclusionFilters.Location = new System.Drawing.Point(7, 18);
+            this.lbExclusionFilters.Name = "lbExclusionFilters";
+            this.lbExclusionFilters.SelectionMode = System.Windows.Forms.SelectionMode.MultiExtended;
+            this.lbExclusionFilters.Size = new System.Drawing.Size(243, 186);
+            this.lbExclusionFilters.TabIndex = 35;
+            this.lbExclusionFilters.SelectedIndexChanged += new System.EventHandler(this.lbExclusionFilters_SelectedIndexChanged);
+            // 
+            // bnAddExclusionFilter
+            // 
+            this.bnAddExclusionFilter.Location = new System.Drawing.Point(256, 18);
+            this.bnAddExclusionFilter.Name = "bnAddExclusionFilter";
+            this.bnAddExclusionFilter.Size = new System.Drawing.Size(65, 54);
+            this.bnAddExclusionFilter.TabIndex = 33;
+            this.bnAddExclusionFilter.Text = "Add Exclusion Filter";
+            this.bnAddExclusionFilter.UseVisualStyleBackColor = true;
+            this.bnAddExclusionFilter.Click += new System.EventHandler(this.bnAddExclusionFilter_Click);
+            // 
+            // bnRemoveExclusionSelected
+            // 
+            this.bnRemoveExclusionSelected.Location = new System.Drawing.Point(256, 156);
+            this.bnRemoveExclusionSelected.Name = "bnRemoveExclusionSelected";
+            this.bnRemoveExclusionSelected.Size = new System.Drawing.Size(65, 48);
+            this.bnRemoveExclusionSelected.TabIndex = 34;
+            this.bnRemoveExclusionSelected.Text = "Remove Selected Filter";
+            this.bnRemoveExclusionSelected.UseVisualStyleBackColor = true;
+            this.bnRemoveExclusionSelected.Click += new System.EventHandler(this.bnRemoveExclusionSelected_Click);
+            // 
+            // label14
+            // 
+            this.label14.AutoSize = true;
+            this.label14.BackColor = System.Drawing.Color.Transparent;
+            this.label14.Location = new System.Drawing.Point(72, 0);
+            this.label14.Name = "label14";
+            this.label14.Size = new System.Drawing.Size(155, 13);
+            this.label14.TabIndex = 32;
+            this.label14.Text = "Object to compare/synchronize";
+            // 
+            // bnSelectAll
+            // 
+            this.bnSelectAll.Location = new System.Drawing.Point(6, 72);
+            this.bnSelectAll.Name = "bnSelectAll";
+            this.bnSelectAll.Size = new System.Drawing.Size(59, 48);
+            this.bnSelectAll.TabIndex = 30;
+            this.bnSelectAll.Text = "Select All Objects";
+            this.bnSelectAll.UseVisualStyleBackColor = true;
+            this.bnSelectAll.Click += new System.EventHandler(this.bnSelectAll_Click);
+            // 
+            // bnDefaults
+            // 
+            this.bnDefaults.Location = new System.Drawing.Point(6, 14);
+            this.bnDefaults.Name = "bnDefaults";
+            this.bnDefaults.Size = new System.Drawing.Size(59, 52);
+            this.bnDefaults.TabIndex = 29;
+            this.bnDefaults.Text = "Select Default Objects";
+            this.bnDefaults.UseVisualStyleBackColor = true;
+            this.bnDefaults.Click += new System.EventHandler(this.bnDefaults_Click);
+            // 
+            // clbObjects
+            // 
+            this.clbObjects.CheckOnClick = true;
+            this.clbObjects.FormattingEnabled = true;
+            this.clbObjects.Items.AddRange(new object[] {
+            "Table",
+            "View",
+            "Stored procedure",
+            "User-defined data type",
+            "User-defined function",
+            "Database user",
+            "Database role",
+            "Primary key constraint",
+            "Unique key constraint",
+            "Index",
+            "Foreign key constraint",
+            "Default constraint",
+            "Check constraint",
+            "Trigger",
+            "Default",
+            "Rule",
+            "Permission",
+            "Extended property",
+            "Full-text catalog",
+            "2005 Schema",
+            "2005 certificate",
+            "2005 asymmetric key",
+            "2005 symmetric key",
+            "2005 partition function",
+            "2005 partition scheme",
+            "2005 synonym",
+            "2005 assembly",
+            "2005 user-defined aggregate",
+            "2005 user-defined type",
+            "2005 xml schema collection",
+            "2005 message type for Service Broker",
+            "2005 contract for Service Broker",
+            "2005 queue for Service Broker",
+            "2005 Service Broker route",
+            "2005 Service Broker service",
+            "2005 database DDL trigger",
+            "Table",
+            "View",
+            "Stored procedure",
+            "User-defined data type",
+            "User-defined function",
+            "Database user",
+            "Database role",
+            "Primary key constraint",
+            "Unique key constraint",
+            "Index",
+            "Foreign key constraint",
+            "Default constraint",
+            "Check constraint",
+            "Trigger",
+            "Default",
+            "Rule",
+            "Permission",
+            "Extended property",
+            "Full-text catalog",
+            "2005 Schema",
+            "2005 certificate",
+            "2005 asymmetric key",
+            "2005 symmetric key",
+            "2005 partition function",
+            "2005 partition scheme",
+            "2005 synonym",
+            "2005 assembly",
+            "2005 user-defined aggregate",
+            "2005 user-defined type",
+            "2005 xml schema collection",
+            "2005 message type for Service Broker",
+            "2005 contract for Service Broker",
+            "2005 queue for Service Broker",
+            "2005 Service Broker route",
+            "2005 Service Broker service",
+            "2005 database DDL trigger",
+            "Table",
+            "View",
+            "Stored procedure",
+            "User-defined data type",
+            "User-defined function",
+            "Database user",
+            "Database role",
+            "Primary key constraint",
+            "Unique key constraint",
+            "Index",
+            "Foreign key constraint",
+            "Default constraint",
+            "Check constraint",
+            "Trigger",
+            "Default",
+            "Rule",
+            "Permission",
+            "Extended property",
+            "Full-text catalog",
+            "2005 Schema",
+            "2005 certificate",
+            "2005 asymmetric key",
+            "2005 symmetric key",
+            "2005 partition function",
+            "2005 partition scheme",
+            "2005 synonym",
+            "2005 assembly",
+            "2005 user-defined aggregate",
+            "2005 user-defined type",
+            "2005 xml schema collection",
+            "2005 message type for Service Broker",
+            "2005 contract for Service Broker",
+            "2005 queue for Service Broker",
+            "2005 Service Broker route",
+            "2005 Service Broker service",
+            "2005 database DDL trigger",
+            "Table",
+            "View",
+            "Stored procedure",
+            "User-defined data type",
+            "User-defined function",
+            "Database user",
+            "Database role",
+            "Primary key constraint",
+            "Unique key constraint",
+            "Index",
+            "Foreign key constraint",
+            "Default constraint",
+            "Check constraint",
+            "Trigger",
+            "Default",
+            "Rule",
+            "Permission",
+            "Extended property",
+            "Full-text catalog",
+            "2005 Schema",
+            "2005 certificate",
+            "2005 asymmetric key",
+            "2005 symmetric key",
+            "2005 partition function",
+            "2005 partition scheme",
+            "2005 synonym",
+            "2005 assembly",
+            "2005 user-defined aggregate",
+            "2005 user-defined type",
+            "2005 xml schema collection",
+            "2005 message type for Service Broker",
+            "2005 contract for Service Broker",
+            "2005 queue for Service Broker",
+            "2005 Service Broker route",
+            "2005 Service Broker service",
+            "2005 database DDL trigger"});
+            this.clbObjects.Location = new System.Drawing.Point(71, 15);
+            this.clbObjects.m_checkedMask = ((ulong)(0ul));
+            this.clbObjects.Name = "clbObjects";
+            this.clbObjects.Size = new System.Drawing.Size(268, 199);
+            this.clbObjects.TabIndex = 31;
+            this.clbObjects.SelectedIndexChanged += new System.EventHandler(this.clbObjects_SelectedIndexChanged);
+            // 
+            // SelectOptions
+            // 
+            this.SelectOptions.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.SelectOptions.AntiAlias = false;
+            this.SelectOptions.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2003;
+            this.SelectOptions.Controls.Add(this.bnUnSelectAllOptions);
+            this.SelectOptions.Controls.Add(this.label15);
+            this.SelectOptions.Controls.Add(this.bnAllOptions);
+            this.SelectOptions.Controls.Add(this.bnDefaultOptions);
+            this.SelectOptions.Controls.Add(this.clbCompareOptions);
+            this.SelectOptions.Location = new System.Drawing.Point(7, 72);
+            this.SelectOptions.Name = "SelectOptions";
+            this.SelectOptions.PageDescription = "Select comparison options to use in monitoring.";
+            this.SelectOptions.PageHeaderImage = ((System.Drawing.Image)(resources.GetObject("SelectOptions.PageHeaderImage")));
+            this.SelectOptions.PageTitle = "Select Comparison Options";
+            this.SelectOptions.Size = new System.Drawing.Size(680, 229);
+            this.SelectOptions.TabIndex = 5;
+            this.SelectOptions.Tag = "F1_monitor_compliance_select_comparison_options_window.html";
+            this.SelectOptions.ThemeAware = true;
+            // 
+            // bnUnSelectAllOptions
+            // 
+            this.bnUnSelectAllOptions.Location = new System.Drawing.Point(5, 130);
+            this.bnUnSelectAllOptions.Name = "bnUnSelectAllOptions";
+            this.bnUnSelectAllOptions.Size = new System.Drawing.Size(59, 48);
+            this.bnUnSelectAllOptions.TabIndex = 40;
+            this.bnUnSelectAllOptions.Text = "Unselect All Options";
+            this.bnUnSelectAllOptions.UseVisualStyleBackColor = true;
+            this.bnUnSelectAllOptions.Click += new System.EventHandler(this.bnUnSelectAllOptions_Click);
+            // 
+            // label15
+            // 
+            this.label15.AutoSize = true;
+            this.label15.BackColor = System.Drawing.Color.Transparent;
+            this.label15.Location = new System.Drawing.Point(70, 2);
+            this.label15.Name = "label15";
+            this.label15.Size = new System.Drawing.Size(99, 13);
+            this.label15.TabIndex = 34;
+            this.label15.Text = "Comparison options";
+            // 
+            // bnAllOptions
+            // 
+            this.bnAllOptions.Location = new System.Drawing.Point(5, 76);
+            this.bnAllOptions.Name = "bnAllOptions";
+            this.bnAllOptions.Size = new System.Drawing.Size(59, 48);
+            this.bnAllOptions.TabIndex = 32;
+            this.bnAllOptions.Text = "Select All Options";
+            this.bnAllOptions.UseVisualStyleBackColor = true;
+            this.bnAllOptions.Click += new System.EventHandler(this.bnAllOptions_Click);
+            // 
+            // bnDefaultOptions
+            // 
+            this.bnDefaultOptions.Location = new System.Drawing.Point(5, 18);
+            this.bnDefaultOptions.Name = "bnDefaultOptions";
+            this.bnDefaultOptions.Size = new System.Drawing.Size(59, 52);
+            this.bnDefaultOptions.TabIndex = 31;
+            this.bnDefaultOptions.Text = "Select Default Options";
+            this.bnDefaultOptions.UseVisualStyleBackColor = true;
+            this.bnDefaultOptions.Click += new System.EventHandler(this.bnDefaultOptions_Click);
+            // 
+            // clbCompareOptions
+            // 
+            this.clbCompareOptions.CheckOnClick = true;
+            this.clbCompareOptions.FormattingEnabled = true;
+            this.clbCompareOptions.HorizontalScrollbar = true;
+            this.clbCompareOptions.Items.AddRange(new object[] {
+            "Ignore spaces, tabs, and line breaks when evaluating object statements.",
+            "Ignore character case when evaluating object statements.",
+            "Compare FILLFACTOR property of primary keys, unique constraints and indexes.",
+            "Compare PAD_INDEX property of indexes..",
+            "Compare STATISTICS_NORECOMPUTE property of indexes.",
+            "Generate commands to bind rules to columns.",
+            "Generate commands to bind rules to user-defined data types.",
+            "Bind rule to columns or user-defined data types with futureonly option.",
+            "Compare the FILEGROUP where object are located; otherwise FILEGROUP is not part o" +
+                "f the comparison.",
+            "Generate commands to bind defaults to columns.",
+            "Generate commands to bind defaults to user-defined data types.",
+            "Bind defaults to columns and user-defined data types with futureonly option.",
+            "Ignore SQL Server comments on views.",
+            "Ignore SQL Server comments on stored procedures.",
+            "Ignore SQL Server comments on user-defined functions.",
+            "Ignore SQL Server comments on triggers.",
+            "Wrap the synchronization script with a SQL Server transaction.",
+            "Compare and synchronize objects with invalid dependencies.",
+            "Compare and synchronize encrypted objects.",
+            "Ignore ANSI_NULL settings when evaluating views, stored procedures, functions and" +
+                " triggers.",
+            "Ignore QUOTED_IDENTIFIER settings when evaluating views, stored procedures, funct" +
+                "ions and triggers.",
+            "Compare both name and the default constraint text.",
+            "Compare and synchronize column ordinal which is the order a column appears in a t" +
+                "able.",
+            "Ignore spaces, tabs, and line breaks when evaluating object statements.",
+            "Ignore character case when evaluating object statements.",
+            "Compare FILLFACTOR property of primary keys, unique constraints and indexes.",
+            "Compare PAD_INDEX property of indexes..",
+            "Compare STATISTICS_NORECOMPUTE property of indexes.",
+            "Generate commands to bind rules to columns.",
+            "Generate commands to bind rules to user-defined data types.",
+            "Bind rule to columns or user-defined data types with futureonly option.",
+            "Compare the FILEGROUP where object are located; otherwise FILEGROUP is not part o" +
+                "f the comparison.",
+            "Generate commands to bind defaults to columns.",
+            "Generate commands to bind defaults to user-defined data types.",
+            "Bind defaults to columns and user-defined data types with futureonly option.",
+            "Ignore SQL Server comments on views.",
+            "Ignore SQL Server comments on stored procedures.",
+            "Ignore SQL Server comments on user-defined functions.",
+            "Ignore SQL Server comments on triggers.",
+            "Wrap the synchronization script with a SQL Server transaction.",
+            "Compare and synchronize objects with invalid dependencies.",
+            "Compare and synchronize encrypted objects.",
+            "Ignore ANSI_NULL settings when evaluating views, stored procedures, functions and" +
+                " triggers.",
+            "Ignore QUOTED_IDENTIFIER settings when evaluating views, stored procedures, funct" +
+                "ions and triggers.",
+            "Compare both name and the default constraint text.",
+            "Compare and synchronize column ordinal which is the order a column appears in a t" +
+                "able.",
+            "Ignore spaces, tabs, and line breaks when evaluating object statements.",
+            "Ignore character case when evaluating object statements.",
+            "Compare FILLFACTOR property of primary keys, unique constraints and indexes.",
+            "Compare PAD_INDEX property of indexes..",
+            "Compare STATISTICS_NORECOMPUTE property of indexes.",
+            "Generate commands to bind rules to columns.",
+            "Generate commands to bind rules to user-defined data types.",
+            "Bind rule to columns or user-defined data types with futureonly option.",
+            "Compare the FILEGROUP where object are located; otherwise FILEGROUP is not part o" +
+                "f the comparison.",
+            "Generate commands to bind defaults to columns.",
+            "Generate commands to bind defaults to user-defined data types.",
+            "Bind defaults to columns and user-defined data types with futureonly option.",
+            "Ignore SQL Server comments on views.",
+            "Ignore SQL Server comments on stored procedures.",
+            "Ignore SQL Server comments on user-defined functions.",
+            "Ignore SQL Server comments on triggers.",
+            "Wrap the synchronization script with a SQL Server transaction.",
+            "Compare and synchronize objects with invalid dependencies.",
+            "Compare and synchronize encrypted objects.",
+            "Ignore ANSI_NULL settings when evaluating views, stored procedures, functions and" +
+                " triggers.",
+            "Ignore QUOTED_IDENTIFIER settings when evaluating views, stored procedures, funct" +
+                "ions and triggers.",
+            "Compare both name and the default constraint text.",
+            "Compare and synchronize column ordinal which is the order a column appears in a t" +
+                "able.",
+            "Do not consider spaces, TAB characters, line breaks when comparing objects statem" +
+                "ents.",
+            "Do not consider character case when comparing objects statements.",
+            "Compare FILLFACTOR property of primary keys, unique constraints and indexes.",
+            "Compare PAD_INDEX property of indexes..",
+            "Compare STATISTICS_NORECOMPUTE property of indexes.",
+            "Generate commands to bind rules to columns.",
+            "Generate commands to bind rules to user-defined data types.",
+            "Bind rule to columns or user-defined data types with futureonly option.",
+            "Compare the FILEGROUP where object are located; otherwise FILEGROUP is not part o" +
+                "f the comparison.",
+            "Generate commands to bind defaults to columns.",
+            "Generate commands to bind defaults to user-defined data types.",
+            "Bind defaults to columns and user-defined data types with futureonly option.",
+            "Do not compare SQL Server comments on the views.",
+            "Do not compare SQL Server comments on the stored procedures.",
+            "Do not compare SQL Server comments on the user-defined functions.",
+            "Do not compare SQL Server comments on the triggers.",
+            "Wrap the synchronization script with a SQL Server transaction.",
+            "Compare and synchronize objects with invalid dependencies.",
+            "Compare and synchronize encrypted objects.",
+            "Do not consider ANSI_NULLS setting when comparing views, stored procedure, functi" +
+                "ons and triggers.",
+            "Do not consider QUOTED_IDENTIFIER setting when comparing views, stored procedure" +
+                ", functions and triggers.",
+            "Compare both name and the default constraint text.",
+            "Compare and synchronize column ordinal which is the order a column appears in a t" +
+                "able."});
+            this.clbCompareOptions.Location = new System.Drawing.Point(68, 18);
+            this.clbCompareOptions.m_checkedMask = ((ulong)(0ul));
+            this.clbCompareOptions.Name = "clbCompareOptions";
+            this.clbCompareOptions.Size = new System.Drawing.Size(605, 199);
+            this.clbCompareOptions.TabIndex = 33;
+            // 
+            // DefineSchedule
+            // 
+            this.DefineSchedule.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.DefineSchedule.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2003;
+            this.DefineSchedule.Controls.Add(this.cbDisable);
+            this.DefineSchedule.Controls.Add(this.dtStartTime);
+            this.DefineSchedule.Controls.Add(this.pnSchedule);
+            this.DefineSchedule.Controls.Add(this.label25);
+            this.DefineSchedule.Location = new System.Drawing.Point(7, 72);
+            this.DefineSchedule.Name = "DefineSchedule";
+            this.DefineSchedule.PageDescription = "Specify when and how often to automatically run this plan.";
+            this.DefineSchedule.PageHeaderImage = ((System.Drawing.Image)(resources.GetObject("DefineSchedule.PageHeaderImage")));
+            this.DefineSchedule.PageTitle = "Define Schedule";
+            this.DefineSchedule.Size = new System.Drawing.Size(680, 229);
+            this.DefineSchedule.TabIndex = 6;
+            this.DefineSchedule.Tag = "F1_monitor_compliance_define_schedule_window.html";
+            this.DefineSchedule.Text = "Schedule";
+            this.DefineSchedule.ThemeAware = true;
+            this.DefineSchedule.NextButtonClick += new System.ComponentModel.CancelEventHandler(this.DefineSchedule_NextButtonClick);
+            // 
+            // cbDisable
+            // 
+            this.cbDisable.AutoSize = true;
+            this.cbDisable.BackColor = System.Drawing.Color.Transparent;
+            this.cbDisable.Location = new System.Drawing.Point(458, 5);
+            this.cbDisable.Name = "cbDisable";
+            this.cbDisable.Size = new System.Drawing.Size(115, 17);
+            this.cbDisable.TabIndex = 7;
+            this.cbDisable.Text = "Disable scheduling";
+            this.cbDisable.UseVisualStyleBackColor = false;
+            this.cbDisable.CheckedChanged += new System.EventHandler(this.cbDisable_CheckedChanged);
+            // 
+            // dtStartTime
+            // 
+            this.dtStartTime.Format = System.Windows.Forms.DateTimePickerFormat.Time;
+            this.dtStartTime.Location = new System.Drawing.Point(129, 3);
+            this.dtStartTime.Name = "dtStartTime";
+            this.dtStartTime.ShowUpDown = true;
+            this.dtStartTime.Size = new System.Drawing.Size(88, 20);
+            this.dtStartTime.TabIndex = 6;
+            // 
+            // pnSchedule
+            // 
+            this.pnSchedule.BackColor = System.Drawing.Color.Transparent;
+            this.pnSchedule.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnSchedule.Controls.Add(this.pnMonthly);
+            this.pnSchedule.Controls.Add(this.rbMonthly);
+            this.pnSchedule.Controls.Add(this.pnWeekly);
+            this.pnSchedule.Controls.Add(this.rbWeekly);
+            this.pnSchedule.Controls.Add(this.rbDaily);
+            this.pnSchedule.Controls.Add(this.pnDaily);
+            this.pnSchedule.Location = new System.Drawing.Point(69, 25);
+            this.pnSchedule.Name = "pnSchedule";
+            this.pnSchedule.Size = new System.Drawing.Size(506, 193);
+            this.pnSchedule.TabIndex = 5;
+            // 
+            // pnMonthly
+            // 
+            this.pnMonthly.BackColor = System.Drawing.Color.Transparent;
+            this.pnMonthly.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnMonthly.Controls.Add(this.tbMonthlyWeekMonthCount);
+            this.pnMonthly.Controls.Add(this.tbMonthlyDayMonthCount);
+            this.pnMonthly.Controls.Add(this.tbMonthlyDayDayCount);
+            this.pnMonthly.Controls.Add(this.label21);
+            this.pnMonthly.Controls.Add(this.label22);
+            this.pnMonthly.Controls.Add(this.comboMonthlyWeekday);
+            this.pnMonthly.Controls.Add(this.comboMonthlyWeekCount);
+            this.pnMonthly.Controls.Add(this.rbMonthlyWeek);
+            this.pnMonthly.Controls.Add(this.label20);
+            this.pnMonthly.Controls.Add(this.label19);
+            this.pnMonthly.Controls.Add(this.rbMonthlyDay);
+            this.pnMonthly.Location = new System.Drawing.Point(73, 124);
+            this.pnMonthly.Name = "pnMonthly";
+            this.pnMonthly.Size = new System.Drawing.Size(426, 61);
+            this.pnMonthly.TabIndex = 2;
+            // 
+            // tbMonthlyWeekMonthCount
+            // 
+            this.tbMonthlyWeekMonthCount.DisplayStyle = Infragistics.Win.EmbeddableElementDisplayStyle.Office2003;
+            this.tbMonthlyWeekMonthCount.Location = new System.Drawing.Point(307, 32);
+            this.tbMonthlyWeekMonthCount.MaskInput = "nnn";
+            this.tbMonthlyWeekMonthCount.MaxValue = 999;
+            this.tbMonthlyWeekMonthCount.MinValue = 1;
+            this.tbMonthlyWeekMonthCount.Name = "tbMonthlyWeekMonthCount";
+            this.tbMonthlyWeekMonthCount.PromptChar = '0';
+            this.tbMonthlyWeekMonthCount.Size = new System.Drawing.Size(48, 21);
+            this.tbMonthlyWeekMonthCount.SpinButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Always;
+            this.tbMonthlyWeekMonthCount.TabIndex = 19;
+            this.tbMonthlyWeekMonthCount.Value = 1;
+            // 
+            // tbMonthlyDayMonthCount
+            // 
+            this.tbMonthlyDayMonthCount.DisplayStyle = Infragistics.Win.EmbeddableElementDisplayStyle.Office2003;
+            this.tbMonthlyDayMonthCount.Location = new System.Drawing.Point(147, 4);
+            this.tbMonthlyDayMonthCount.MaskInput = "nnn";
+            this.tbMonthlyDayMonthCount.MaxValue = 999;
+            this.tbMonthlyDayMonthCount.MinValue = 1;
+            this.tbMonthlyDayMonthCount.Name = "tbMonthlyDayMonthCount";
+            this.tbMonthlyDayMonthCount.PromptChar = '0';
+            this.tbMonthlyDayMonthCount.Size = new System.Drawing.Size(48, 21);
+            this.tbMonthlyDayMonthCount.SpinButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Always;
+            this.tbMonthlyDayMonthCount.TabIndex = 18;
+            this.tbMonthlyDayMonthCount.Value = 1;
+            // 
+            // tbMonthlyDayDayCount
+            // 
+            this.tbMonthlyDayDayCount.DisplayStyle = Infragistics.Win.EmbeddableElementDisplayStyle.Office2003;
+            this.tbMonthlyDayDayCount.Location = new System.Drawing.Point(56, 4);
+            this.tbMonthlyDayDayCount.MaskInput = "nn";
+            this.tbMonthlyDayDayCount.MaxValue = 31;
+            this.tbMonthlyDayDayCount.MinValue = 1;
+            this.tbMonthlyDayDayCount.Name = "tbMonthlyDayDayCount";
+            this.tbMonthlyDayDayCount.PromptChar = '0';
+            this.tbMonthlyDayDayCount.Size = new System.Drawing.Size(44, 21);
+            this.tbMonthlyDayDayCount.SpinButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Always;
+            this.tbMonthlyDayDayCount.TabIndex = 17;
+            this.tbMonthlyDayDayCount.Value = 1;
+            // 
+            // label21
+            // 
+            this.label21.AutoSize = true;
+            this.label21.Location = new System.Drawing.Point(358, 36);
+            this.label21.Name = "label21";
+            this.label21.Size = new System.Drawing.Size(47, 13);
+            this.label21.TabIndex = 16;
+            this.label21.Text = "month(s)";
+            // 
+            // label22
+            // 
+            this.label22.AutoSize = true;
+            this.label22.Location = new System.Drawing.Point(258, 36);
+            this.label22.Name = "label22";
+            this.label22.Size = new System.Drawing.Size(45, 13);
+            this.label22.TabIndex = 14;
+            this.label22.Text = "of every";
+            // 
+            // comboMonthlyWeekday
+            // 
+            this.comboMonthlyWeekday.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboMonthlyWeekday.FormattingEnabled = true;
+            this.comboMonthlyWeekday.Items.AddRange(new object[] {
+            "day",
+            "weekday",
+            "weekend day",
+            "Sunday",
+            "Monday",
+            "Tuesday",
+            "Wednesday",
+            "Thursday",
+            "Friday",
+            "Saturday"});
+            this.comboMonthlyWeekday.Location = new System.Drawing.Point(134, 32);
+            this.comboMonthlyWeekday.Name = "comboMonthlyWeekday";
+            this.comboMonthlyWeekday.Size = new System.Drawing.Size(121, 21);
+            this.comboMonthlyWeekday.TabIndex = 13;
+            // 
+            // comboMonthlyWeekCount
+            // 
+            this.comboMonthlyWeekCount.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboMonthlyWeekCount.FormattingEnabled = true;
+            this.comboMonthlyWeekCount.Items.AddRange(new object[] {
+            "first",
+            "second",
+            "third",
+            "fourth",
+            "last"});
+            this.comboMonthlyWeekCount.Location = new System.Drawing.Point(55, 32);
+            this.comboMonthlyWeekCount.Name = "comboMonthlyWeekCount";
+            this.comboMonthlyWeekCount.Size = new System.Drawing.Size(69, 21);
+            this.comboMonthlyWeekCount.TabIndex = 12;
+            // 
+            // rbMonthlyWeek
+            // 
+            this.rbMonthlyWeek.AutoSize = true;
+            this.rbMonthlyWeek.Location = new System.Drawing.Point(8, 34);
+            this.rbMonthlyWeek.Name = "rbMonthlyWeek";
+            this.rbMonthlyWeek.Size = new System.Drawing.Size(44, 17);
+            this.rbMonthlyWeek.TabIndex = 11;
+            this.rbMonthlyWeek.TabStop = true;
+            this.rbMonthlyWeek.Text = "The";
+            this.rbMonthlyWeek.UseVisualStyleBackColor = true;
+            // 
+            // label20
+            // 
+            this.label20.AutoSize = true;
+            this.label20.Location = new System.Drawing.Point(196, 8);
+            this.label20.Name = "label20";
+            this.label20.Size = new System.Drawing.Size(47, 13);
+            this.label20.TabIndex = 10;
+            this.label20.Text = "month(s)";
+            // 
+            // label19
+            // 
+            this.label19.AutoSize = true;
+            this.label19.Location = new System.Drawing.Point(103, 8);
+            this.label19.Name = "label19";
+            this.label19.Size = new System.Drawing.Size(45, 13);
+            this.label19.TabIndex = 8;
+            this.label19.Text = "of every";
+            // 
+            // rbMonthlyDay
+            // 
+            this.rbMonthlyDay.AutoSize = true;
+            this.rbMonthlyDay.Checked = true;
+            this.rbMonthlyDay.Location = new System.Drawing.Point(8, 6);
+            this.rbMonthlyDay.Name = "rbMonthlyDay";
+            this.rbMonthlyDay.Size = new System.Drawing.Size(44, 17);
+            this.rbMonthlyDay.TabIndex = 6;
+            this.rbMonthlyDay.TabStop = true;
+            this.rbMonthlyDay.Text = "Day";
+            this.rbMonthlyDay.UseVisualStyleBackColor = true;
+            // 
+            // rbMonthly
+            // 
+            this.rbMonthly.AutoSize = true;
+            this.rbMonthly.Location = new System.Drawing.Point(7, 128);
+            this.rbMonthly.Name = "rbMonthly";
+            this.rbMonthly.Size = new System.Drawing.Size(62, 17);
+            this.rbMonthly.TabIndex = 3;
+            this.rbMonthly.Text = "Monthly";
+            this.rbMonthly.UseVisualStyleBackColor = true;
+            this.rbMonthly.CheckedChanged += new System.EventHandler(this.rbMonthly_CheckedChanged);
+            // 
+            // pnWeekly
+            // 
+            this.pnWeekly.BackColor = System.Drawing.Color.Transparent;
+            this.pnWeekly.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnWeekly.Controls.Add(this.tbRecurWeeks);
+            this.pnWeekly.Controls.Add(this.cbSunday);
+            this.pnWeekly.Controls.Add(this.cbSaturday);
+            this.pnWeekly.Controls.Add(this.cbFriday);
+            this.pnWeekly.Controls.Add(this.cbTuesday);
+            this.pnWeekly.Controls.Add(this.cbThurday);
+            this.pnWeekly.Controls.Add(this.cbWednesday);
+            this.pnWeekly.Controls.Add(this.cbMonday);
+            this.pnWeekly.Controls.Add(this.label16);
+            this.pnWeekly.Controls.Add(this.label23);
+            this.pnWeekly.Location = new System.Drawing.Point(73, 55);
+            this.pnWeekly.Name = "pnWeekly";
+            this.pnWeekly.Size = new System.Drawing.Size(426, 65);
+            this.pnWeekly.TabIndex = 1;
+            // 
+            // tbRecurWeeks
+            // 
+            this.tbRecurWeeks.DisplayStyle = Infragistics.Win.EmbeddableElementDisplayStyle.Office2003;
+            this.tbRecurWeeks.Location = new System.Drawing.Point(72, 3);
+            this.tbRecurWeeks.MaskInput = "nnn";
+            this.tbRecurWeeks.MaxValue = 999;
+            this.tbRecurWeeks.MinValue = 1;
+            this.tbRecurWeeks.Name = "tbRecurWeeks";
+            this.tbRecurWeeks.PromptChar = '0';
+            this.tbRecurWeeks.Size = new System.Drawing.Size(48, 21);
+            this.tbRecurWeeks.SpinButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Always;
+            this.tbRecurWeeks.TabIndex = 7;
+            this.tbRecurWeeks.Value = 1;
+            // 
+            // cbSunday
+            // 
+            this.cbSunday.AutoSize = true;
+            this.cbSunday.Location = new System.Drawing.Point(101, 43);
+            this.cbSunday.Name = "cbSunday";
+            this.cbSunday.Size = new System.Drawing.Size(62, 17);
+            this.cbSunday.TabIndex = 15;
+            this.cbSunday.Text = "Sunday";
+            this.cbSunday.UseVisualStyleBackColor = true;
+            this.cbSunday.CheckedChanged += new System.EventHandler(this.cbSunday_CheckedChanged);
+            // 
+            // cbSaturday
+            // 
+            this.cbSaturday.AutoSize = true;
+            this.cbSaturday.Location = new System.Drawing.Point(25, 43);
+            this.cbSaturday.Name = "cbSaturday";
+            this.cbSaturday.Size = new System.Drawing.Size(68, 17);
+            this.cbSaturday.TabIndex = 14;
+            this.cbSaturday.Text = "Saturday";
+            this.cbSaturday.UseVisualStyleBackColor = true;
+            this.cbSaturday.CheckedChanged += new System.EventHandler(this.cbSaturday_CheckedChanged);
+            // 
+            // cbFriday
+            // 
+            this.cbFriday.AutoSize = true;
+            this.cbFriday.Location = new System.Drawing.Point(357, 26);
+            this.cbFriday.Name = "cbFriday";
+            this.cbFriday.Size = new System.Drawing.Size(54, 17);
+            this.cbFriday.TabIndex = 13;
+            this.cbFriday.Text = "Friday";
+            this.cbFriday.UseVisualStyleBackColor = true;
+            this.cbFriday.CheckedChanged += new System.EventHandler(this.cbFriday_CheckedChanged);
+            // 
+            // cbTuesday
+            // 
+            this.cbTuesday.AutoSize = true;
+            this.cbTuesday.Location = new System.Drawing.Point(101, 26);
+            this.cbTuesday.Name = "cbTuesday";
+            this.cbTuesday.Size = new System.Drawing.Size(67, 17);
+            this.cbTuesday.TabIndex = 12;
+            this.cbTuesday.Text = "Tuesday";
+            this.cbTuesday.UseVisualStyleBackColor = true;
+            this.cbTuesday.CheckedChanged += new System.EventHandler(this.cbTuesday_CheckedChanged);
+            // 
+            // cbThurday
+            // 
+            this.cbThurday.AutoSize = true;
+            this.cbThurday.Location = new System.Drawing.Point(275, 26);
+            this.cbThurday.Name = "cbThurday";
+            this.cbThurday.Size = new System.Drawing.Size(70, 17);
+            this.cbThurday.TabIndex = 11;
+            this.cbThurday.Text = "Thursday";
+            this.cbThurday.UseVisualStyleBackColor = true;
+            this.cbThurday.CheckedChanged += new System.EventHandler(this.cbThurday_CheckedChanged);
+            // 
+            // cbWednesday
+            // 
+            this.cbWednesday.AutoSize = true;
+            this.cbWednesday.Location = new System.Drawing.Point(180, 26);
+            this.cbWednesday.Name = "cbWednesday";
+            this.cbWednesday.Size = new System.Drawing.Size(83, 17);
+            this.cbWednesday.TabIndex = 10;
+            this.cbWednesday.Text = "Wednesday";
+            this.cbWednesday.UseVisualStyleBackColor = true;
+            this.cbWednesday.CheckedChanged += new System.EventHandler(this.cbWednesday_CheckedChanged);
+            // 
+            // cbMonday
+            // 
+            this.cbMonday.AutoSize = true;
+            this.cbMonday.Location = new System.Drawing.Point(25, 26);
+            this.cbMonday.Name = "cbMonday";
+            this.cbMonday.Size = new System.Drawing.Size(64, 17);
+            this.cbMonday.TabIndex = 9;
+            this.cbMonday.Text = "Monday";
+            this.cbMonday.UseVisualStyleBackColor = true;
+            this.cbMonday.CheckedChanged += new System.EventHandler(this.cbMonday_CheckedChanged);
+            // 
+            // label16
+            // 
+            this.label16.AutoSize = true;
+            this.label16.Location = new System.Drawing.Point(123, 7);
+            this.label16.Name = "label16";
+            this.label16.Size = new System.Drawing.Size(62, 13);
+            this.label16.TabIndex = 8;
+            this.label16.Text = "week(s) on:";
+            // 
+            // label23
+            // 
+            this.label23.AutoSize = true;
+            this.label23.Location = new System.Drawing.Point(8, 7);
+            this.label23.Name = "label23";
+            this.label23.Size = new System.Drawing.Size(65, 13);
+            this.label23.TabIndex = 6;
+            this.label23.Text = "Recur every";
+            // 
+            // rbWeekly
+            // 
+            this.rbWeekly.AutoSize = true;
+            this.rbWeekly.Location = new System.Drawing.Point(8, 59);
+            this.rbWeekly.Name = "rbWeekly";
+            this.rbWeekly.Size = new System.Drawing.Size(61, 17);
+            this.rbWeekly.TabIndex = 2;
+            this.rbWeekly.Text = "Weekly";
+            this.rbWeekly.UseVisualStyleBackColor = true;
+            this.rbWeekly.CheckedChanged += new System.EventHandler(this.rbWeekly_CheckedChanged);
+            // 
+            // rbDaily
+            // 
+            this.rbDaily.AutoSize = true;
+            this.rbDaily.Checked = true;
+            this.rbDaily.Location = new System.Drawing.Point(8, 7);
+            this.rbDaily.Name = "rbDaily";
+            this.rbDaily.Size = new System.Drawing.Size(48, 17);
+            this.rbDaily.TabIndex = 1;
+            this.rbDaily.TabStop = true;
+            this.rbDaily.Text = "Daily";
+            this.rbDaily.UseVisualStyleBackColor = true;
+            this.rbDaily.CheckedChanged += new System.EventHandler(this.rbDaily_CheckedChanged);
+            // 
+            // pnDaily
+            // 
+            this.pnDaily.BackColor = System.Drawing.Color.Transparent;
+            this.pnDaily.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnDaily.Controls.Add(this.tbDailyDays);
+            this.pnDaily.Controls.Add(this.lbDailyDays);
+            this.pnDaily.Controls.Add(this.rbDailyWeekday);
+            this.pnDaily.Controls.Add(this.rbDailyEvery);
+            this.pnDaily.Location = new System.Drawing.Point(73, 4);
+            this.pnDaily.Name = "pnDaily";
+            this.pnDaily.Size = new System.Drawing.Size(426, 47);
+            this.pnDaily.TabIndex = 0;
+            // 
+            // tbDailyDays
+            // 
+            this.tbDailyDays.DisplayStyle = Infragistics.Win.EmbeddableElementDisplayStyle.Office2003;
+            this.tbDailyDays.Location = new System.Drawing.Point(59, 1);
+            this.tbDailyDays.MaskInput = "nnn";
+            this.tbDailyDays.MaxValue = 999;
+            this.tbDailyDays.MinValue = 1;
+            this.tbDailyDays.Name = "tbDailyDays";
+            this.tbDailyDays.PromptChar = '0';
+            this.tbDailyDays.Size = new System.Drawing.Size(48, 21);
+            this.tbDailyDays.SpinButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Always;
+            this.tbDailyDays.TabIndex = 6;
+            this.tbDailyDays.Value = 1;
+            // 
+            // lbDailyDays
+            // 
+            this.lbDailyDays.AutoSize = true;
+            this.lbDailyDays.Location = new System.Drawing.Point(108, 5);
+            this.lbDailyDays.Name = "lbDailyDays";
+            this.lbDailyDays.Size = new System.Drawing.Size(35, 13);
+            this.lbDailyDays.TabIndex = 5;
+            this.lbDailyDays.Text = "day(s)";
+            // 
+            // rbDailyWeekday
+            // 
+            this.rbDailyWeekday.AutoSize = true;
+            this.rbDailyWeekday.Location = new System.Drawing.Point(8, 25);
+            this.rbDailyWeekday.Name = "rbDailyWeekday";
+            this.rbDailyWeekday.Size = new System.Drawing.Size(98, 17);
+            this.rbDailyWeekday.TabIndex = 3;
+            this.rbDailyWeekday.TabStop = true;
+            this.rbDailyWeekday.Text = "Every weekday";
+            this.rbDailyWeekday.UseVisualStyleBackColor = true;
+            // 
+            // rbDailyEvery
+            // 
+            this.rbDailyEvery.AutoSize = true;
+            this.rbDailyEvery.Checked = true;
+            this.rbDailyEvery.Location = new System.Drawing.Point(8, 3);
+            this.rbDailyEvery.Name = "rbDailyEvery";
+            this.rbDailyEvery.Size = new System.Drawing.Size(52, 17);
+            this.rbDailyEvery.TabIndex = 2;
+            this.rbDailyEvery.TabStop = true;
+            this.rbDailyEvery.Text = "Every";
+            this.rbDailyEvery.UseVisualStyleBackColor = true;
+            // 
+            // label25
+            // 
+            this.label25.AutoSize = true;
+            this.label25.BackColor = System.Drawing.Color.Transparent;
+            this.label25.Location = new System.Drawing.Point(69, 7);
+            this.label25.Name = "label25";
+            this.label25.Size = new System.Drawing.Size(58, 13);
+            this.label25.TabIndex = 4;
+            this.label25.Text = "Start Time:";
+            // 
+            // DefineAlerts
+            // 
+            this.DefineAlerts.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.DefineAlerts.Controls.Add(this.wizardPage2);
+            this.DefineAlerts.Location = new System.Drawing.Point(7, 72);
+            this.DefineAlerts.Name = "DefineAlerts";
+            this.DefineAlerts.PageDescription = "Specify any alerts you want generated when the plan fails.";
+            this.DefineAlerts.PageHeaderImage = global::SSMConsole.Properties.Resources.header;
+            this.DefineAlerts.PageTitle = "Define Alerts";
+            this.DefineAlerts.Size = new System.Drawing.Size(680, 229);
+            this.DefineAlerts.TabIndex = 8;
+            this.DefineAlerts.Tag = "F1_monitoring_plan_define_alerts_window.html";
+            this.DefineAlerts.Text = "DefineAlerts";
+            // 
+            // wizardPage2
+            // 
+            this.wizardPage2.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.wizardPage2.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2003;
+            this.wizardPage2.Location = new System.Drawing.Point(8, 8);
+            this.wizardPage2.Name = "wizardPage2";
+            this.wizardPage2.PageDescription = "Specify any alerts you want generated when the plan fails or a schema difference" +
+                " is detected.";
+            this.wizardPage2.PageHeaderImage = global::SSMConsole.Properties.Resources.header;
+            this.wizardPage2.PageTitle = "Define Alerts";
+            this.wizardPage2.Size = new System.Drawing.Size(680, 229);
+            this.wizardPage2.TabIndex = 20;
+            this.wizardPage2.Text = "Alerts";
+            this.wizardPage2.ThemeAware = true;
+            this.wizardPage2.Controls.Add(this.ucbAlertOnSchemaDifference);
+            this.wizardPage2.Controls.Add(this.ultraLabel2);
+            this.wizardPage2.Controls.Add(this.label36);
+            this.wizardPage2.Controls.Add(this.ucbAlertOnError);
+            this.wizardPage2.Controls.Add(this.label37);
+            this.wizardPage2.Controls.Add(this.ucbGenerateEventLog);
+            this.wizardPage2.Controls.Add(this.ucbSendEMail);
+            this.wizardPage2.Controls.Add(this.ultraLabel4);
+            this.wizardPage2.Controls.Add(this.utbSendToEmail);
+            // 
+            // ucbAlertOnSchemaDifference
+            // 
+            this.ucbAlertOnSchemaDifference.BackColor = System.Drawing.Color.Transparent;
+            this.ucbAlertOnSchemaDifference.BackColorInternal = System.Drawing.Color.Transparent;
+            this.ucbAlertOnSchemaDifference.Location = new System.Drawing.Point(46, 35);
+            this.ucbAlertOnSchemaDifference.Name = "ucbAlertOnSchemaDifference";
+            this.ucbAlertOnSchemaDifference.Size = new System.Drawing.Size(222, 20);
+            this.ucbAlertOnSchemaDifference.TabIndex = 10;
+            this.ucbAlertOnSchemaDifference.Text = "When a schema difference is detected.";
+            this.ucbAlertOnSchemaDifference.CheckedChanged += new System.EventHandler(this.ucbAlertOnSchemaDifference_CheckedChanged);
+            // 
+            // ultraLabel2
+            // 
+            appearance16.BackColor = System.Drawing.Color.Transparent;
+            this.ultraLabel2.Appearance = appearance16;
+            this.ultraLabel2.AutoSize = true;
+            this.ultraLabel2.Location = new System.Drawing.Point(109, 166);
+            this.ultraLabel2.Name = "ultraLabel2";
+            this.ultraLabel2.Size = new System.Drawing.Size(268, 14);
+            this.ultraLabel2.TabIndex = 9;
+            this.ultraLabel2.Text = "Seperate multiple e-mail addresses with semicolons.";
+            // 
+            // label36
+            // 
+            this.label36.AutoSize = true;
+            this.label36.BackColor = System.Drawing.Color.Transparent;
+            this.label36.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label36.Location = new System.Drawing.Point(29, 84);
+            this.label36.Name = "label36";
+            this.label36.Size = new System.Drawing.Size(206, 13);
+            this.label36.TabIndex = 8;
+            this.label36.Text = "Where do you want the alert send?";
+            // 
+            // ucbAlertOnError
+            // 
+            this.ucbAlertOnError.BackColor = System.Drawing.Color.Transparent;
+            this.ucbAlertOnError.BackColorInternal = System.Drawing.Color.Transparent;
+            this.ucbAlertOnError.Location = new System.Drawing.Point(46, 54);
+            this.ucbAlertOnError.Name = "ucbAlertOnError";
+            this.ucbAlertOnError.Size = new System.Drawing.Size(222, 20);
+            this.ucbAlertOnError.TabIndex = 7;
+            this.ucbAlertOnError.Text = "When a failure or error has occured.";
+            this.ucbAlertOnError.CheckedChanged += new System.EventHandler(this.ultraCheckEditor1_CheckedChanged);
+            // 
+            // label37
+            // 
+            this.label37.AutoSize = true;
+            this.label37.BackColor = System.Drawing.Color.Transparent;
+            this.label37.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label37.Location = new System.Drawing.Point(29, 22);
+            this.label37.Name = "label37";
+            this.label37.Size = new System.Drawing.Size(228, 13);
+            this.label37.TabIndex = 5;
+            this.label37.Text = "When do you want an alert to be sent?";
+            // 
+            // ucbGenerateEventLog
+            // 
+            this.ucbGenerateEventLog.BackColor = System.Drawing.Color.Transparent;
+            this.ucbGenerateEventLog.BackColorInternal = System.Drawing.Color.Transparent;
+            this.ucbGenerateEventLog.Location = new System.Drawing.Point(46, 100);
+            this.ucbGenerateEventLog.Name = "ucbGenerateEventLog";
+            this.ucbGenerateEventLog.Size = new System.Drawing.Size(189, 20);
+            this.ucbGenerateEventLog.TabIndex = 4;
+            this.ucbGenerateEventLog.Text = "Event Log";
+            this.ucbGenerateEventLog.CheckedChanged += new System.EventHandler(this.ultraCheckEditor2_CheckedChanged);
+            // 
+            // ucbSendEMail
+            // 
+            this.ucbSendEMail.BackColor = System.Drawing.Color.Transparent;
+            this.ucbSendEMail.BackColorInternal = System.Drawing.Color.Transparent;
+            this.ucbSendEMail.Location = new System.Drawing.Point(46, 120);
+            this.ucbSendEMail.Name = "ucbSendEMail";
+            this.ucbSendEMail.Size = new System.Drawing.Size(145, 20);
+            this.ucbSendEMail.TabIndex = 3;
+            this.ucbSendEMail.Text = "E-Mail";
+            this.ucbSendEMail.CheckedChanged += new System.EventHandler(this.ultraCheckEditor3_CheckedChanged);
+            // 
+            // ultraLabel4
+            // 
+            appearance17.BackColor = System.Drawing.Color.Transparent;
+            this.ultraLabel4.Appearance = appearance17;
+            this.ultraLabel4.AutoSize = true;
+            this.ultraLabel4.Location = new System.Drawing.Point(60, 144);
+            this.ultraLabel4.Name = "ultraLabel4";
+            this.ultraLabel4.Size = new System.Drawing.Size(46, 14);
+            this.ultraLabel4.TabIndex = 3;
+            this.ultraLabel4.Text = "Send to:";
+            // 
+            // utbSendToEmail
+            // 
+            this.utbSendToEmail.Location = new System.Drawing.Point(109, 141);
+            this.utbSendToEmail.MaxLength = 500;
+            this.utbSendToEmail.Name = "utbSendToEmail";
+            this.utbSendToEmail.Size = new System.Drawing.Size(505, 21);
+            this.utbSendToEmail.TabIndex = 4;
+            this.utbSendToEmail.ValueChanged += new System.EventHandler(this.ultraTextEditor1_ValueChanged);
+            // 
+            // Finish
+            // 
+            this.Finish.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.Finish.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2003;
+            this.Finish.Controls.Add(this.lbPlanDescription);
+            this.Finish.Controls.Add(this.label33);
+            this.Finish.Controls.Add(this.lbPlanName);
+            this.Finish.Controls.Add(this.label32);
+            this.Finish.Controls.Add(this.label13);
+            this.Finish.Controls.Add(this.groupBox4);
+            this.Finish.Controls.Add(this.groupBox3);
+            this.Finish.Controls.Add(this.label31);
+            this.Finish.InteriorPage = false;
+            this.Finish.Location = new System.Drawing.Point(0, 0);
+            this.Finish.Name = "Finish";
+            this.Finish.PageTitle = "All Done!";
+            this.Finish.Size = new System.Drawing.Size(694, 313);
+            this.Finish.TabIndex = 7;
+            this.Finish.Tag = "F1_monitor_compliance_monitor_compliance_summary_window.html";
+            this.Finish.Text = "wizardPage1";
+            this.Finish.ThemeAware = true;
+            // 
+            // lbPlanDescription
+            // 
+            this.lbPlanDescription.AutoSize = true;
+            this.lbPlanDescription.BackColor = System.Drawing.Color.Transparent;
+            this.lbPlanDescription.Location = new System.Drawing.Point(98, 60);
+            this.lbPlanDescription.Name = "lbPlanDescription";
+            this.lbPlanDescription.Size = new System.Drawing.Size(57, 13);
+            this.lbPlanDescription.TabIndex = 43;
+            this.lbPlanDescription.Text = "Plan name";
+            // 
+            // label33
+            // 
+            this.label33.AutoSize = true;
+            this.label33.BackColor = System.Drawing.Color.Transparent;
+            this.label33.Location = new System.Drawing.Point(34, 60);
+            this.label33.Name = "label33";
+            this.label33.Size = new System.Drawing.Size(63, 13);
+            this.label33.TabIndex = 42;
+            this.label33.Text = "Description:";
+            this.label33.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            // 
+            // lbPlanName
+            // 
+            this.lbPlanName.AutoSize = true;
+            this.lbPlanName.BackColor = System.Drawing.Color.Transparent;
+            this.lbPlanName.Location = new System.Drawing.Point(98, 43);
+            this.lbPlanName.Name = "lbPlanName";
+            this.lbPlanName.Size = new System.Drawing.Size(57, 13);
+            this.lbPlanName.TabIndex = 41;
+            this.lbPlanName.Text = "Plan name";
+            // 
+            // label32
+            // 
+            this.label32.AutoSize = true;
+            this.label32.BackColor = System.Drawing.Color.Transparent;
+            this.label32.Location = new System.Drawing.Point(37, 43);
+            this.label32.Name = "label32";
+            this.label32.Size = new System.Drawing.Size(60, 13);
+            this.label32.TabIndex = 40;
+            this.label32.Text = "Plan name:";
+            // 
+            // label13
+            // 
+            this.label13.AutoSize = true;
+            this.label13.BackColor = System.Drawing.Color.Transparent;
+            this.label13.Location = new System.Drawing.Point(40, 276);
+            this.label13.Name = "label13";
+            this.label13.Size = new System.Drawing.Size(142, 13);
+            this.label13.TabIndex = 39;
+            this.label13.Text = "Click Finish to save the plan.";
+            // 
+            // groupBox4
+            // 
+            this.groupBox4.BackColor = System.Drawing.Color.Transparent;
+            this.groupBox4.Controls.Add(this.lbSummaryTargetDatabase);
+            this.groupBox4.Controls.Add(this.lbSummaryTargetServer);
+            this.groupBox4.Controls.Add(this.label24);
+            this.groupBox4.Controls.Add(this.label26);
+            this.groupBox4.Location = new System.Drawing.Point(40, 88);
+            this.groupBox4.Name = "groupBox4";
+            this.groupBox4.Size = new System.Drawing.Size(627, 66);
+            this.groupBox4.TabIndex = 38;
+            this.groupBox4.TabStop = false;
+            this.groupBox4.Text = "Schemas being monitored";
+            // 
+            // lbSummaryTargetDatabase
+            // 
+            this.lbSummaryTargetDatabase.AutoSize = true;
+            this.lbSummaryTargetDatabase.BackColor = System.Drawing.Color.Transparent;
+            this.lbSummaryTargetDatabase.Location = new System.Drawing.Point(64, 37);
+            this.lbSummaryTargetDatabase.Name = "lbSummaryTargetDatabase";
+            this.lbSummaryTargetDatabase.Size = new System.Drawing.Size(56, 13);
+            this.lbSummaryTargetDatabase.TabIndex = 31;
+            this.lbSummaryTargetDatabase.Text = "Database:";
+            // 
+            // lbSummaryTargetServer
+            // 
+            this.lbSummaryTargetServer.AutoSize = true;
+            this.lbSummaryTargetServer.BackColor = System.Drawing.Color.Transparent;
+            this.lbSummaryTargetServer.Location = new System.Drawing.Point(64, 18);
+            this.lbSummaryTargetServer.Name = "lbSummaryTargetServer";
+            this.lbSummaryTargetServer.Size = new System.Drawing.Size(41, 13);
+            this.lbSummaryTargetServer.TabIndex = 30;
+            this.lbSummaryTargetServer.Text = "Server:";
+            // 
+            // label24
+            // 
+            this.label24.AutoSize = true;
+            this.label24.BackColor = System.Drawing.Color.Transparent;
+            this.label24.Location = new System.Drawing.Point(2, 37);
+            this.label24.Name = "label24";
+            this.label24.Size = new System.Drawing.Size(56, 13);
+            this.label24.TabIndex = 27;
+            this.label24.Text = "Database:";
+            // 
+            // label26
+            // 
+            this.label26.AutoSize = true;
+            this.label26.BackColor = System.Drawing.Color.Transparent;
+            this.label26.Location = new System.Drawing.Point(17, 18);
+            this.label26.Name = "label26";
+            this.label26.Size = new System.Drawing.Size(41, 13);
+            this.label26.TabIndex = 26;
+            this.label26.Text = "Server:";
+            // 
+            // groupBox3
+            // 
+            this.groupBox3.BackColor = System.Drawing.Color.Transparent;
+            this.groupBox3.Controls.Add(this.lbSummarySourceLabel);
+            this.groupBox3.Controls.Add(this.lbSummarySourceDatabase);
+            this.groupBox3.Controls.Add(this.lbSummarySourceServer);
+            this.groupBox3.Controls.Add(this.lbSummarySourceType);
+            this.groupBox3.Controls.Add(this.label27);
+            this.groupBox3.Controls.Add(this.label28);
+            this.groupBox3.Controls.Add(this.label29);
+            this.groupBox3.Controls.Add(this.label30);
+            this.groupBox3.Location = new System.Drawing.Point(40, 165);
+            this.groupBox3.Name = "groupBox3";
+            this.groupBox3.Size = new System.Drawing.Size(627, 103);
+            this.groupBox3.TabIndex = 37;
+            this.groupBox3.TabStop = false;
+            this.groupBox3.Text = "Schema used as monitoring standard";
+            // 
+            // lbSummarySourceLabel
+            // 
+            this.lbSummarySourceLabel.AutoSize = true;
+            this.lbSummarySourceLabel.BackColor = System.Drawing.Color.Transparent;
+            this.lbSummarySourceLabel.Location = new System.Drawing.Point(64, 73);
+            this.lbSummarySourceLabel.Name = "lbSummarySourceLabel";
+            this.lbSummarySourceLabel.Size = new System.Drawing.Size(36, 13);
+            this.lbSummarySourceLabel.TabIndex = 32;
+            this.lbSummarySourceLabel.Text = "Label:";
+            // 
+            // lbSummarySourceDatabase
+            // 
+            this.lbSummarySourceDatabase.AutoSize = true;
+            this.lbSummarySourceDatabase.BackColor = System.Drawing.Color.Transparent;
+            this.lbSummarySourceDatabase.Location = new System.Drawing.Point(64, 53);
+            this.lbSummarySourceDatabase.Name = "lbSummarySourceDatabase";
+            this.lbSummarySourceDatabase.Size = new System.Drawing.Size(56, 13);
+            this.lbSummarySourceDatabase.TabIndex = 31;
+            this.lbSummarySourceDatabase.Text = "Database:";
+            // 
+            // lbSummarySourceServer
+            // 
+            this.lbSummarySourceServer.AutoSize = true;
+            this.lbSummarySourceServer.BackColor = System.Drawing.Color.Transparent;
+            this.lbSummarySourceServer.Location = new System.Drawing.Point(64, 34);
+            this.lbSummarySourceServer.Name = "lbSummarySourceServer";
+            this.lbSummarySourceServer.Size = new System.Drawing.Size(41, 13);
+            this.lbSummarySourceServer.TabIndex = 30;
+            this.lbSummarySourceServer.Text = "Server:";
+            // 
+            // lbSummarySourceType
+            // 
+            this.lbSummarySourceType.AutoSize = true;
+            this.lbSummarySourceType.BackColor = System.Drawing.Color.Transparent;
+            this.lbSummarySourceType.Location = new System.Drawing.Point(64, 16);
+            this.lbSummarySourceType.Name = "lbSummarySourceType";
+            this.lbSummarySourceType.Size = new System.Drawing.Size(34, 13);
+            this.lbSummarySourceType.TabIndex = 29;
+            this.lbSummarySourceType.Text = "Type:";
+            // 
+            // label27
+            // 
+            this.label27.AutoSize = true;
+            this.label27.BackColor = System.Drawing.Color.Transparent;
+            this.label27.Location = new System.Drawing.Point(22, 73);
+            this.label27.Name = "label27";
+            this.label27.Size = new System.Drawing.Size(36, 13);
+            this.label27.TabIndex = 28;
+            this.label27.Text = "Label:";
+            // 
+            // label28
+            // 
+            this.label28.AutoSize = true;
+            this.label28.BackColor = System.Drawing.Color.Transparent;
+            this.label28.Location = new System.Drawing.Point(2, 53);
+            this.label28.Name = "label28";
+            this.label28.Size = new System.Drawing.Size(56, 13);
+            this.label28.TabIndex = 27;
+            this.label28.Text = "Database:";
+            // 
+            // label29
+            // 
+            this.label29.AutoSize = true;
+            this.label29.BackColor = System.Drawing.Color.Transparent;
+            this.label29.Location = new System.Drawing.Point(17, 34);
+            this.label29.Name = "label29";
+            this.label29.Size = new System.Drawing.Size(41, 13);
+            this.label29.TabIndex = 26;
+            this.label29.Text = "Server:";
+            // 
+            // label30
+            // 
+            this.label30.AutoSize = true;
+            this.label30.BackColor = System.Drawing.Color.Transparent;
+            this.label30.Location = new System.Drawing.Point(24, 16);
+            this.label30.Name = "label30";
+            this.label30.Size = new System.Drawing.Size(34, 13);
+            this.label30.TabIndex = 25;
+            this.label30.Text = "Type:";
+            // 
+            // label31
+            // 
+            this.label31.AutoSize = true;
+            this.label31.BackColor = System.Drawing.Color.Transparent;
+            this.label31.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label31.Location = new System.Drawing.Point(14, 10);
+            this.label31.Name = "label31";
+            this.label31.Size = new System.Drawing.Size(212, 20);
+            this.label31.TabIndex = 36;
+            this.label31.Text = "Monitoring Plan Summary";
+            // 
+            // MonitorComplianceWizard
+            // 
+            this.ClientSize = new System.Drawing.Size(694, 359);
+            this.Controls.Add(this.PlanWizard);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "MonitorComplianceWizard";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "Monitor Compliance";
+            this.Load += new System.EventHandler(this.CreateMonitoringPlanWizard_Load);
+            this.PlanWizard.ResumeLayout(false);
+            this.Welcome.ResumeLayout(false);
+            this.NamePlan.ResumeLayout(false);
+            this.NamePlan.PerformLayout();
+            this.SelectTargets.ResumeLayout(false);
+            this.SelectTargets.PerformLayout();
+            this.SelectSource.ResumeLayout(false);
+            this.SelectSource.PerformLayout();
+            this.pnMonitorLive.ResumeLayout(false);
+            this.pnMonitorLive.PerformLayout();
+            this.pnMonitorArchive.ResumeLayout(false);
+            this.pnMonitorArchive.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.comboArchivedLabel)).EndInit();
+            this.SelectObjects.ResumeLayout(false);
+            this.SelectObjects.PerformLayout();
+            this.gbExclusionFilter.ResumeLayout(false);
+            this.SelectOptions.ResumeLayout(false);
+            this.SelectOptions.PerformLayout();
+            this.DefineSchedule.ResumeLayout(false);
+            this.DefineSchedule.PerformLayout();
+            this.pnSchedule.ResumeLayout(false);
+            this.pnSchedule.PerformLayout();
+            this.pnMonthly.ResumeLayout(false);
+            this.pnMonthly.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.tbMonthlyWeekMonthCount)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tbMonthlyDayMonthCount)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tbMonthlyDayDayCount)).EndInit();
+            this.pnWeekly.ResumeLayout(false);
+            this.pnWeekly.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.tbRecurWeeks)).EndInit();
+            this.pnDaily.ResumeLayout(false);
+            this.pnDaily.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.tbDailyDays)).EndInit();
+            this.DefineAlerts.ResumeLayout(false);
+            this.wizardPage2.ResumeLayout(false);
+            this.wizardPage2.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.utbSendToEmail)).EndInit();
+            this.Finish.ResumeLayout(false);
+            this.Finish.PerformLayout();
+            this.groupBox4.ResumeLayout(false);
+            this.groupBox4.PerformLayout();
+            this.groupBox3.ResumeLayout(false);
+            this.groupBox3.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,44 @@
+namespace SSMConsole.User_Controls
+{
+    partial class ReportsUC
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            //
+            // ReportsUC
+            //
+            this.Name = "ReportsUC";
+            this.Size = new System.Drawing.Size(761, 691);
+            this.Tag = "F1_Reports.html";
+            this.SizeChanged += new System.EventHandler(this.ReportsUC_SizeChanged);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}
