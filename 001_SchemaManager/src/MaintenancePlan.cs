@@ -398,7 +398,7 @@ namespace SchemaManager
                 // Each key is a bit mask of object types, so one filter can cover several types at
                 // once; the UInt64 goes through long so it fits the ObjectType cast.
                 ObjectType combinedTypes = (ObjectType)(long)(pair.Key);
-                SchemaFilter filter = new SchemaFilter(combinedTypes, SchemaFilterValidation.FILTER_BY_EXCLUDING);
+                SchemaFilter filter = new SchemaFilter(combinedTypes, SchemaFilterValidation.SchemaFilterValidation_IdentifierList);
                 filter.IgnoreCase = bIgnoreCase;
                 foreach (SchemaFilterItem item in pair.Value)
                 {

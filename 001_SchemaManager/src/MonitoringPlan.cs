@@ -69,49 +69,49 @@ namespace SchemaManager
             // 2 changed tables and 1 deleted view give 3.
             foreach (AggregatePair pair in compareResults.AggregatePairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
             }
             foreach (AsymmetricKeyPair pair in compareResults.AsymmetricKeyPairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
             }
             foreach (CatalogPair pair in compareResults.CatalogPairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
             }
             foreach (CertificatePair pair in compareResults.CertificatePairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
             }
             foreach (DatabaseTriggerPair pair in compareResults.DatabaseTriggerPairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
             }
             foreach (DataTypePair pair in compareResults.DataTypePairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
             }
             foreach (DefaultPair pair in compareResults.DefaultPairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
@@ -120,161 +120,161 @@ namespace SchemaManager
             // through the base EntityPair.
             foreach (EntityPair pair in compareResults.ExtendedPropertyPairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
             }
             foreach (FunctionPair pair in compareResults.FunctionPairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
             }
             foreach (ManagedAssemblyPair pair in compareResults.ManagedAssemblyPairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
             }
             foreach (PartitionFunctionPair pair in compareResults.PartitionFunctionPairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
             }
             foreach (PartitionSchemePair pair in compareResults.PartitionSchemePairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
             }
             foreach (EntityPair pair in compareResults.PermissionPairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
             }
             foreach (ProcedurePair pair in compareResults.ProcedurePairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
             }
             foreach (RolePair pair in compareResults.RolePairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
             }
             foreach (RulePair pair in compareResults.RulePairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
             }
             foreach (SchemaPair pair in compareResults.SchemaPairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
             }
             foreach (ServerTriggerPair pair in compareResults.ServerTriggerPairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
             }
             foreach (ServiceContractPair pair in compareResults.ServiceContractPairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
             }
             foreach (ServiceInstancePair pair in compareResults.ServiceInstancePairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
             }
             foreach (ServiceMessagePair pair in compareResults.ServiceMessagePairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
             }
             foreach (ServiceQueuePair pair in compareResults.ServiceQueuePairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
             }
             foreach (ServiceRoutePair pair in compareResults.ServiceRoutePairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
             }
             foreach (SqlXmlSchemaPair pair in compareResults.SqlXmlSchemaPairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
             }
             foreach (SymmetricKeyPair pair in compareResults.SymmetricKeyPairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
             }
             foreach (SynonymPair pair in compareResults.SynonymPairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
             }
             foreach (TablePair pair in compareResults.TablePairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
             }
             foreach (TypePair pair in compareResults.TypePairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
             }
             foreach (UserPair pair in compareResults.UserPairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
             }
             foreach (ViewPair pair in compareResults.ViewPairs)
             {
-                if (pair.ObjectRelation != ObjectRelation.Equal)
+                if (pair.ObjectRelation != ObjectRelation.ObjectRelation_Equal)
                 {
                     m_noOfDifferences++;
                 }
@@ -419,10 +419,10 @@ namespace SchemaManager
             // Now process the list finding Added, Changed, and Deleted objects
             foreach (EntityPair pair in entityPairs)
             {
-                // Only AddedToLeft, DifferentAttributes and DeletedFromRight are reported. Pairs
+                // Only ObjectRelation_New, ObjectRelation_Different and ObjectRelation_Missing are reported. Pairs
                 // with any other non-Equal relation still count as differences but get no report
                 // line.
-                if (pair.ObjectRelation == ObjectRelation.AddedToLeft)
+                if (pair.ObjectRelation == ObjectRelation.ObjectRelation_New)
                 {
                     entityString.Append(GetEntityPairDescription(pair));
                 }
@@ -439,7 +439,7 @@ namespace SchemaManager
 
             foreach (EntityPair pair in entityPairs)
             {
-                if (pair.ObjectRelation == ObjectRelation.DifferentAttributes)
+                if (pair.ObjectRelation == ObjectRelation.ObjectRelation_Different)
                 {
                     entityString.Append(GetEntityPairDescription(pair));
                 }
@@ -454,7 +454,7 @@ namespace SchemaManager
 
             foreach (EntityPair pair in entityPairs)
             {
-                if (pair.ObjectRelation == ObjectRelation.DeletedFromRight)
+                if (pair.ObjectRelation == ObjectRelation.ObjectRelation_Missing)
                 {
                     entityString.Append(GetEntityPairDescription(pair));
                 }

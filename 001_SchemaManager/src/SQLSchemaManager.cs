@@ -9,7 +9,6 @@ using Microsoft.Win32;
 using mibeDex.SchemaCompare;
 using System.Threading;
 using System.Data;
-using License4Net;
 using log4net;
 
 namespace SchemaManager

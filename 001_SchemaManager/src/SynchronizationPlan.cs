@@ -59,7 +59,7 @@ namespace SchemaManager
             if (((m_preSyncScript != null) && (m_preSyncScript.Trim().Length > 0)) ||
                 ((m_postSyncScript != null) && (m_postSyncScript.Trim().Length > 0)))
             {
-                m_compareSyncOptions ^= 0x0000000004000000;
+                m_compareSyncOptions |= 0x0000000004000000;
             }
 
             int executionHistoryDetailIndex = 0;
@@ -67,7 +67,7 @@ namespace SchemaManager
             // including a missing database, has a record to update. If this insert fails, nothing
             // is logged or alerted for the run.
             int iResult = schemaManager.AddExecutionHistoryDetail(runContext.m_executionHistoryIndex, runContext.m_sourceSchemaMapIndex, runContext.m_targetSchemaMapIndex,
-                                                                  m_compareSyncOptions, m_compareSyncObjectTypes, runContext.FullSourcePath(), runContext.FullTargetPath(), out executionHistoryDetailIndex);
+                                                                  m_compareSyncOptions, m_compareSyncObjectTypes, runContext.FullSourcePath(), runContext.FullTargetPath(), ref executionHistoryDetailIndex);
             if (iResult != SQLSchemaStatusCodes.SM_SUCCESS)
             {
                 return iResult;
@@ -157,7 +157,7 @@ namespace SchemaManager
             SchemaCompare schemaCompare = null;
             // A failed compare stops the run before anything is written to the target. The
             // compare's own status code is recorded and returned.
-            iResult = CompareDatabaseSchemas(runContext.m_sourceDB, runContext.m_targetDB, out schemaCompare);
+            iResult = CompareDatabaseSchemas(runContext.m_sourceDB, runContext.m_targetDB, ref schemaCompare);
             if (iResult != SQLSchemaStatusCodes.SM_SUCCESS)
             {
                 string strMsg = "Schema compare failed.";
@@ -186,7 +186,7 @@ namespace SchemaManager
             // execution index is stored on the history detail on both the success and failure
             // paths, so failed script runs can be traced.
             iResult = schemaManager.RunSyncScripts(runContext.m_sourceSchemaMapIndex, runContext.m_targetSchemaMapIndex, m_preSyncScript, 
-                                                   strSyncSchema, m_postSyncScript, out iSyncScriptExecutionIndex);
+                                                   strSyncSchema, m_postSyncScript, ref iSyncScriptExecutionIndex);
 
             if (iResult != SQLSchemaStatusCodes.SM_SUCCESS)
             {

@@ -72,7 +72,7 @@ namespace SSMCMD
                     channelProperties.Add("secure", true);
                     channelProperties.Add("tokenImpersonationLevel", "Impersonation");
                     chan = new TcpClientChannel(channelProperties, null);
-                    ChannelServices.RegisterChannel(chan, true);
+                    ChannelServices.RegisterChannel(chan, false);
                 }
 
 

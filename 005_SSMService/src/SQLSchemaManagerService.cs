@@ -29,7 +29,7 @@ namespace SSMService
             tcpChanProps["secure"] = true;
 
             TcpServerChannel serverChannel = new TcpServerChannel(tcpChanProps, null);
-            ChannelServices.RegisterChannel(serverChannel, true);
+            ChannelServices.RegisterChannel(serverChannel, false);
 
             try
             {

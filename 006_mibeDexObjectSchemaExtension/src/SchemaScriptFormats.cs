@@ -1,6 +1,4 @@
 using mibeDex.mibeDexShared;
-using mibeDex.ObjectSchema.DOM;
-using mibeDex.ObjectSchema.Build;
 
 namespace mibeDex.ObjectSchema.Extension
 {

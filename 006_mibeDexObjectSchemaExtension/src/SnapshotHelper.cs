@@ -8,8 +8,6 @@ using System.Security.Cryptography;
 using mibeDex.mibeDexShared;
 using mibeDex.SchemaCompare;
 using mibeDex.ObjectSchema;
-using mibeDex.ObjectSchema.DOM;
-using mibeDex.ObjectSchema.Build;
 
 namespace mibeDex.ObjectSchema.Extension
 {   
