@@ -110,7 +110,7 @@ namespace SchemaManager
             }
 
             // check for a SQL Server source loaded from a snapshot
-            if (runContext.m_sourceDB.IsLoadedFromSnapshot == true && runContext.m_sourceDB.SqlObjectType == ObjectType.OBJTYPE_SQLSERVER)
+            if (runContext.m_sourceDB.IsLoadedFromSnapshot == true && runContext.m_sourceDB.SqlObjectType == ObjectType.ObjectType_Database)
             {
                 // for now, just hard code to SQL change manager 3.0
                 System.Version minVersion = new System.Version(3, 0);

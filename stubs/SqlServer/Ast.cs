@@ -9,6 +9,12 @@ namespace SqlServerStandIn
         public int Length;        // -1 = max, 0 = not given
         public int Scale;
 
+        /// <summary>The type as SQLite keeps it in a column declaration: (max) is written (-1).</summary>
+        public string SqliteText()
+        {
+            return Length == -1 ? Name + "(-1)" : ToString();
+        }
+
         public override string ToString()
         {
             if (Length == -1) return Name + "(max)";
@@ -88,6 +94,7 @@ namespace SqlServerStandIn
         public bool Identity;
         public bool NotNull;
         public Expr Default;
+        public string DefaultText;   // as written, e.g. (getdate())
         public bool PrimaryKey;
         public bool Unique;
     }

@@ -82,6 +82,11 @@ namespace SqlServerStandIn
                 if (IsNull(needle) || IsNull(hay)) return null;
                 return (object)(long)(Values.ToText(hay).IndexOf(Values.ToText(needle), StringComparison.OrdinalIgnoreCase) + 1);
             });
+            // functions that column defaults name
+            c.CreateFunction("getdate", () => Values.FormatDate(DateTime.Now));
+            c.CreateFunction("getutcdate", () => Values.FormatDate(DateTime.UtcNow));
+            c.CreateFunction("newid", () => Guid.NewGuid().ToString().ToUpperInvariant());
+            c.CreateFunction("suser_sname", () => server.Login);
             // The stand-in has one login, and it is a sysadmin.
             c.CreateFunction("is_srvrolemember", (object role, object login) =>
             {

@@ -501,7 +501,12 @@ namespace SqlServerStandIn
                 }
                 else if (AcceptWord("NOT")) { ExpectWord("NULL"); c.NotNull = true; }
                 else if (AcceptWord("NULL")) { }
-                else if (AcceptWord("DEFAULT")) c.Default = ParseUnary();
+                else if (AcceptWord("DEFAULT"))
+                {
+                    int start = m_tokens[m_pos].Start;
+                    c.Default = ParseUnary();
+                    c.DefaultText = m_sql.Substring(start, m_tokens[m_pos - 1].End - start);
+                }
                 else if (AcceptWord("CONSTRAINT")) ParseIdent();
                 else if (AcceptWord("PRIMARY")) { ExpectWord("KEY"); c.PrimaryKey = true; AcceptWord("CLUSTERED"); AcceptWord("NONCLUSTERED"); }
                 else if (AcceptWord("UNIQUE")) { c.Unique = true; AcceptWord("CLUSTERED"); AcceptWord("NONCLUSTERED"); }

@@ -666,10 +666,12 @@ namespace SqlServerStandIn
         private string ColumnSql(ColumnDef c, bool identityKey)
         {
             if (c.Identity && identityKey) return SqlGen.Quote(c.Name) + " INTEGER PRIMARY KEY AUTOINCREMENT";
-            StringBuilder sb = new StringBuilder(SqlGen.Quote(c.Name) + " " + c.Type);
+            StringBuilder sb = new StringBuilder(SqlGen.Quote(c.Name) + " " + c.Type.SqliteText());
             if (IsText(c.Type)) sb.Append(" COLLATE NOCASE");
             if (c.NotNull) sb.Append(" NOT NULL");
-            if (c.Default != null) sb.Append(" DEFAULT (" + new SqlGen(this, null, true).Gen(c.Default) + ")");
+            // The default is kept as written, so the catalog shows it; T-SQL's functions in it exist in SQLite too.
+            if (c.Default != null) sb.Append(" DEFAULT " + (c.DefaultText.Contains("'") && c.DefaultText.IndexOf("N'", StringComparison.OrdinalIgnoreCase) >= 0
+                ? "(" + new SqlGen(this, null, true).Gen(c.Default) + ")" : c.DefaultText.StartsWith("(") ? c.DefaultText : "(" + c.DefaultText + ")"));
             if (c.Unique) sb.Append(" UNIQUE");
             return sb.ToString();
         }

@@ -184,6 +184,11 @@ namespace SqlServerStandIn
                 case "DB_ID": return Bind((long)(m_session.Server.Databases().FindIndex(d => string.Equals(d, m_session.CurrentDb, StringComparison.OrdinalIgnoreCase)) + 1));
                 case "SUSER_SNAME": case "SUSER_NAME": case "USER_NAME": case "ORIGINAL_LOGIN": return Bind(m_session.Login);
                 case "NEWID": return Bind(Guid.NewGuid().ToString().ToUpperInvariant());
+                case "COL_LENGTH":
+                    {
+                        TypeSpec t = m_session.ColumnType(Values.ToText(m_session.Evaluate(f.Args[0], m_frame)), Values.ToText(m_session.Evaluate(f.Args[1], m_frame)));
+                        return Bind(t == null ? null : (object)(long)(t.Length > 0 ? t.Length : t.Length == -1 ? -1 : 4));
+                    }
                 case "OBJECT_ID": return Bind(m_session.ObjectId(m_session.Evaluate(f.Args[0], m_frame)));
                 case "COUNT": case "COUNT_BIG":
                     return "count(" + (f.Star ? "*" : (f.Distinct ? "DISTINCT " : "") + args) + ")";

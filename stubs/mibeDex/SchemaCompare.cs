@@ -1,8 +1,12 @@
 // Stand-in for the mibeDex schema engine's compare and synchronize API (namespace
 // mibeDex.SchemaCompare), which no package registry serves: only the types and members that the
-// product calls.
+// product calls. It pairs the objects of two schemas by kind and name, compares their scripts and
+// writes the T-SQL that makes one side like the other.
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
 using mibeDex.ObjectSchema;
 
 namespace mibeDex.SchemaCompare
@@ -27,6 +31,7 @@ namespace mibeDex.SchemaCompare
         private SchemaFilterType m_filterType;
         private bool m_filterMatch;
 
+        /// <param name="filterMatch">true: the criteria must match the whole name</param>
         public SchemaFilterItem(string criteria, SchemaFilterType filterType, bool filterMatch)
         {
             m_criteria = criteria;
@@ -37,6 +42,17 @@ namespace mibeDex.SchemaCompare
         public string Criteria { get { return m_criteria; } }
         public SchemaFilterType FilterType { get { return m_filterType; } }
         public bool FilterMatch { get { return m_filterMatch; } }
+
+        public bool Matches(string name, bool ignoreCase)
+        {
+            if (m_filterType == SchemaFilterType.SchemaFilterType_RegularExpression)
+            {
+                string pattern = m_filterMatch ? "^(?:" + m_criteria + ")$" : m_criteria;
+                return Regex.IsMatch(name, pattern, ignoreCase ? RegexOptions.IgnoreCase : RegexOptions.None);
+            }
+            StringComparison cmp = ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal;
+            return m_filterMatch ? string.Equals(name, m_criteria, cmp) : name.IndexOf(m_criteria, cmp) >= 0;
+        }
 
         public override string ToString()
         {
@@ -55,6 +71,12 @@ namespace mibeDex.SchemaCompare
         {
             ObjectTypes = objectTypes;
             Validation = validation;
+        }
+
+        /// <summary>Whether the filter leaves this object out: its kind is covered and an item matches its name.</summary>
+        public bool Excludes(Entity e)
+        {
+            return (ObjectTypes & e.SqlObjectType) != 0 && FilterItems.Any(i => i.Matches(e.Name, IgnoreCase) || i.Matches(e.FullName, IgnoreCase));
         }
     }
 
@@ -76,7 +98,7 @@ namespace mibeDex.SchemaCompare
         public static void SetDBCreationScriptHeaderToDefault() { DBCreationScriptHeader = DefaultDBCreationScriptHeader; }
     }
 
-    /// <summary>A generated script with the warnings met while writing it.</summary>
+    /// <summary>A generated script, in batches separated by GO lines, with the warnings met while writing it.</summary>
     public class SchemaScript
     {
         public string Script = "";
@@ -84,14 +106,22 @@ namespace mibeDex.SchemaCompare
         public List<string> Log = new List<string>();
 
         public string GetScript() { return Script; }
-        public List<string> GetWarnings() { return Warnings; }
-        public List<string> GetLog() { return Log; }
+        public string GetWarnings() { return string.Join("\r\n", Warnings); }
+        public string GetLog() { return string.Join("\r\n", Log); }
     }
 
     public class EntityPairBase
     {
         public ObjectType SqlObjectType { get; set; }
         public ObjectRelation ObjectRelation { get; set; }
+
+        internal virtual string Script(bool rightAsLeft, List<string> warnings) { return ""; }
+
+        /// <summary>The T-SQL that makes the right object like the left one.</summary>
+        public string GetRightAsLeftScript() { return Script(true, new List<string>()); }
+
+        /// <summary>The T-SQL that makes the left object like the right one.</summary>
+        public string GetLeftAsRightScript() { return Script(false, new List<string>()); }
     }
 
     public class EntityPair : EntityPairBase
@@ -106,6 +136,71 @@ namespace mibeDex.SchemaCompare
             Entity e = left ?? right;
             if (e != null)
                 SqlObjectType = e.SqlObjectType;
+        }
+
+        internal void Compare(bool ignoreWhiteSpace)
+        {
+            if (RightEntity == null) ObjectRelation = ObjectRelation.ObjectRelation_New;
+            else if (LeftEntity == null) ObjectRelation = ObjectRelation.ObjectRelation_Missing;
+            else ObjectRelation = Normalize(LeftEntity.ScriptObject(0), ignoreWhiteSpace) == Normalize(RightEntity.ScriptObject(0), ignoreWhiteSpace)
+                ? ObjectRelation.ObjectRelation_Equal : ObjectRelation.ObjectRelation_Different;
+        }
+
+        private static string Normalize(string script, bool ignoreWhiteSpace)
+        {
+            script = script.Replace("\r\n", "\n").Trim();
+            return ignoreWhiteSpace ? Regex.Replace(script, @"\s+", " ") : script;
+        }
+
+        /// <summary>
+        /// Creates what only the source has, drops what only the target has, and changes what
+        /// differs: columns are added or dropped, other objects dropped and created anew.
+        /// </summary>
+        internal override string Script(bool rightAsLeft, List<string> warnings)
+        {
+            Entity source = rightAsLeft ? LeftEntity : RightEntity;
+            Entity target = rightAsLeft ? RightEntity : LeftEntity;
+            if (source == null && target == null) return "";
+            if (source == null)
+            {
+                if (target.SqlObjectType == ObjectType.ObjectType_Table)
+                    warnings.Add("Dropping table " + target.FullName + " loses its data.");
+                return target.ScriptDrop();
+            }
+            if (target == null) return source.ScriptObject(0);
+            if (ObjectRelation == ObjectRelation.ObjectRelation_Equal) return "";
+            if (source is Table && target is Table) return AlterTable((Table)source, (Table)target, warnings);
+            return target.ScriptDrop() + "\r\nGO\r\n" + source.ScriptObject(0);
+        }
+
+        private static string AlterTable(Table source, Table target, List<string> warnings)
+        {
+            List<string> batches = new List<string>();
+            foreach (Column c in target.Columns)
+            {
+                Column s = source.Columns.FirstOrDefault(x => string.Equals(x.Name, c.Name, StringComparison.OrdinalIgnoreCase));
+                if (s == null || s.Script() != c.Script())
+                {
+                    if (c.Identity || (s != null && s.Identity))
+                    {
+                        warnings.Add("Table " + target.FullName + " is created anew because its identity column changes; its data is lost.");
+                        return target.ScriptDrop() + "\r\nGO\r\n" + source.ScriptObject(0);
+                    }
+                    warnings.Add("Dropping column " + c.Name + " of " + target.FullName + " loses its data.");
+                    batches.Add("ALTER TABLE " + target.QuotedName + " DROP COLUMN [" + c.Name + "]");
+                }
+            }
+            foreach (Column s in source.Columns)
+            {
+                Column c = target.Columns.FirstOrDefault(x => string.Equals(x.Name, s.Name, StringComparison.OrdinalIgnoreCase));
+                if (c == null || s.Script() != c.Script())
+                {
+                    if (!s.Nullable && s.Default.Length == 0)
+                        warnings.Add("Column " + s.Name + " of " + source.FullName + " allows no NULL and has no default: adding it fails if the table has rows.");
+                    batches.Add("ALTER TABLE " + target.QuotedName + " ADD " + s.Script());
+                }
+            }
+            return string.Join("\r\nGO\r\n", batches);
         }
     }
 
@@ -226,13 +321,18 @@ namespace mibeDex.SchemaCompare
     }
     public class SchemaCompare
     {
+        /// <summary>Option: module texts that differ only in white space count as equal.</summary>
+        public const long OptionIgnoreWhiteSpace = 0x0000000000000001;
+
         public Database LeftDatabase;
         public Database RightDatabase;
-        public long SchemaObjects;
+        public long SchemaObjects = -1;
         public long SchemaOptions;
         public SchemaFilterCollection SchemaFilters = new SchemaFilterCollection();
         public SchemaScript LeftAsRightSchemaScript = new SchemaScript();
         public SchemaScript RightAsLeftSchemaScript = new SchemaScript();
+        private readonly HashSet<string> m_flagged = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        private bool m_flagValue = true;
         public EntityPairBaseCollection AggregatePairs = new EntityPairBaseCollection();
         public EntityPairBaseCollection AsymmetricKeyPairs = new EntityPairBaseCollection();
         public EntityPairBaseCollection CatalogPairs = new EntityPairBaseCollection();
@@ -270,24 +370,132 @@ namespace mibeDex.SchemaCompare
             RightDatabase = right;
         }
 
+        /// <summary>Reads each live side that has not been read; a snapshot is already read.</summary>
         public void ReadSchema()
         {
-            throw new NotImplementedException();
+            foreach (Database d in new[] { LeftDatabase, RightDatabase })
+                if (d != null && !d.IsSchemaRead) d.ReadSchemaInformation();
         }
 
+        private EntityPairBaseCollection PairsOf(ObjectType kind)
+        {
+            switch (kind)
+            {
+                case ObjectType.ObjectType_Table: return TablePairs;
+                case ObjectType.ObjectType_View: return ViewPairs;
+                case ObjectType.ObjectType_Procedure: return ProcedurePairs;
+                case ObjectType.ObjectType_UserDefinedFunction: return FunctionPairs;
+                case ObjectType.ObjectType_User: return UserPairs;
+                default: return RolePairs;
+            }
+        }
+
+        private static EntityPair MakePair(ObjectType kind, Entity left, Entity right)
+        {
+            switch (kind)
+            {
+                case ObjectType.ObjectType_Table: return new TablePair(left, right);
+                case ObjectType.ObjectType_View: return new ViewPair(left, right);
+                case ObjectType.ObjectType_Procedure: return new ProcedurePair(left, right);
+                case ObjectType.ObjectType_UserDefinedFunction: return new FunctionPair(left, right);
+                case ObjectType.ObjectType_User: return new UserPair(left, right);
+                default: return new RolePair(left, right);
+            }
+        }
+
+        private bool Excluded(Entity e)
+        {
+            if (m_flagged.Count > 0 && m_flagged.Contains(e.SqlObjectType + "|" + e.FullName) != m_flagValue) return true;
+            return SchemaFilters != null && SchemaFilters.Any(f => f.Excludes(e));
+        }
+
+        /// <summary>Pairs the objects of both sides by kind and full name, leaving out kinds not asked for and filtered objects.</summary>
         public void PairObjects()
         {
-            throw new NotImplementedException();
+            Database right = RightDatabase ?? new Database();
+            foreach (KeyValuePair<ObjectType, List<Entity>> kind in LeftDatabase.Collections())
+            {
+                EntityPairBaseCollection pairs = PairsOf(kind.Key);
+                pairs.Clear();
+                if ((SchemaObjects & (long)kind.Key) == 0) continue;
+                List<Entity> rightList = right.Collections().First(c => c.Key == kind.Key).Value;
+                Dictionary<string, Entity> rights = rightList.ToDictionary(e => e.FullName, StringComparer.OrdinalIgnoreCase);
+                foreach (Entity l in kind.Value)
+                {
+                    Entity r;
+                    rights.TryGetValue(l.FullName, out r);
+                    rights.Remove(l.FullName);
+                    if (!Excluded(l) && (r == null || !Excluded(r))) pairs.Add(MakePair(kind.Key, l, r));
+                }
+                foreach (Entity r in rightList)
+                    if (rights.ContainsKey(r.FullName) && !Excluded(r)) pairs.Add(MakePair(kind.Key, null, r));
+            }
+        }
+
+        private IEnumerable<EntityPair> AllPairs()
+        {
+            foreach (ObjectType kind in new[] { ObjectType.ObjectType_Table, ObjectType.ObjectType_View, ObjectType.ObjectType_Procedure,
+                ObjectType.ObjectType_UserDefinedFunction, ObjectType.ObjectType_User, ObjectType.ObjectType_Role })
+                foreach (EntityPair p in PairsOf(kind)) yield return p;
         }
 
         public void CompareSchema()
         {
-            throw new NotImplementedException();
+            foreach (EntityPair p in AllPairs()) p.Compare((SchemaOptions & OptionIgnoreWhiteSpace) != 0);
         }
 
+        /// <summary>Limits the next pairing to the objects given (flag true) or to all others (flag false).</summary>
+        public void FlagObjects(DBObjectCollection objects, bool flag)
+        {
+            m_flagged.Clear();
+            foreach (DBObject o in objects) m_flagged.Add(o.SqlObjectType + "|" + (string.IsNullOrEmpty(o.Owner) ? o.Name : o.Owner + "." + o.Name));
+            m_flagValue = flag;
+        }
+
+        /// <summary>Writes both scripts: the right made like the left, and the left made like the right.</summary>
         public void SynchronizeSchema()
         {
-            throw new NotImplementedException();
+            RightAsLeftSchemaScript = BuildScript(true);
+            LeftAsRightSchemaScript = BuildScript(false);
+        }
+
+        private SchemaScript BuildScript(bool rightAsLeft)
+        {
+            SchemaScript s = new SchemaScript();
+            List<string> batches = new List<string>();
+            List<EntityPair> changed = AllPairs().Where(p => p.ObjectRelation != ObjectRelation.ObjectRelation_Equal).ToList();
+            Func<EntityPair, Entity> source = p => rightAsLeft ? p.LeftEntity : p.RightEntity;
+            Func<EntityPair, Entity> target = p => rightAsLeft ? p.RightEntity : p.LeftEntity;
+            // modules first go, as they may depend on tables; tables change; then modules come back
+            foreach (EntityPair p in changed.Where(p => !(p is TablePair) && target(p) != null))
+            {
+                batches.Add(target(p).ScriptDrop());
+                s.Log.Add("Drop " + target(p).FullName);
+            }
+            foreach (EntityPair p in changed.Where(p => p is TablePair))
+            {
+                string script = p.Script(rightAsLeft, s.Warnings);
+                if (script.Length > 0) batches.Add(script);
+                s.Log.Add((source(p) == null ? "Drop " : target(p) == null ? "Create " : "Alter ") + (source(p) ?? target(p)).FullName);
+            }
+            foreach (EntityPair p in changed.Where(p => !(p is TablePair) && source(p) != null))
+            {
+                batches.Add(source(p).ScriptObject(0));
+                s.Log.Add("Create " + source(p).FullName);
+            }
+            if (batches.Count > 0)
+            {
+                string header = mibeDexSyncSetting.SynchronizationScriptHeader + "\r\n-- " + mibeDex.mibeDexShared.mibeDexGlobalConstants.mibeDexSchemaDescription
+                    + "\r\n-- " + (rightAsLeft ? DescribeSide(LeftDatabase) + " -> " + DescribeSide(RightDatabase) : DescribeSide(RightDatabase) + " -> " + DescribeSide(LeftDatabase));
+                s.Script = header + "\r\n" + string.Join("\r\nGO\r\n", batches) + "\r\nGO\r\n";
+            }
+            return s;
+        }
+
+        private static string DescribeSide(Database d)
+        {
+            if (d == null) return "(none)";
+            return (d.DBConnection != null ? d.DBConnection.Server + "." : "") + d.Name + (d.IsLoadedFromSnapshot ? " (snapshot)" : "");
         }
     }
 }

@@ -1,0 +1,56 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using Xunit;
+
+namespace SchemaManager.Tests
+{
+    /// <summary>
+    /// Starts the stand-in SQL Server (bin/SqlServer) on a free port with its own data folder.
+    /// </summary>
+    public sealed class StandIn : IDisposable
+    {
+        public const string Login = "sa";
+        public const string Password = "secret";
+        public readonly int Port;
+        public readonly string DataDir;
+        private readonly Process m_process;
+
+        public string Server { get { return "localhost," + Port; } }
+
+        public StandIn()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            Port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            DataDir = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "SchemaManager.sln")))
+                root = Path.GetDirectoryName(root.TrimEnd('/'));
+            ProcessStartInfo start = new ProcessStartInfo("dotnet",
+                "\"" + Path.Combine(root, "bin", "SqlServer", "SqlServer.dll") + "\" --port " + Port + " --data \"" + DataDir
+                + "\" --login " + Login + " --password " + Password);
+            start.UseShellExecute = false;
+            start.RedirectStandardOutput = true;
+            m_process = Process.Start(start);
+            m_process.StandardOutput.ReadLine();
+        }
+
+        /// <summary>A schema manager on this server's repository, created as the service creates it.</summary>
+        public SQLSchemaManager Repository()
+        {
+            SQLSchemaManager manager = new SQLSchemaManager();
+            Assert.Equal(1, manager.ConnectAndCreateRepository(Server, Login, Password, true));
+            return manager;
+        }
+
+        public void Dispose()
+        {
+            try { m_process.Kill(); m_process.WaitForExit(5000); } catch (InvalidOperationException) { }
+            try { Directory.Delete(DataDir, true); } catch (IOException) { }
+        }
+    }
+}
