@@ -47,8 +47,36 @@ namespace SchemaManager.Tests
             return manager;
         }
 
+        /// <summary>Runs T-SQL in a database of this server, as a user's own tool would.</summary>
+        public void Execute(string database, string sql)
+        {
+            using (System.Data.SqlClient.SqlConnection c = new System.Data.SqlClient.SqlConnection(
+                "Data Source=" + Server + ";User ID=" + Login + ";Password=" + Password + ";Initial Catalog=" + database))
+            {
+                c.Open();
+                new System.Data.SqlClient.SqlCommand(sql, c).ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// A schema manager set up as the service sets it up: the repository, this server registered
+        /// with its login, and the registered-server refresh running.
+        /// </summary>
+        public SQLSchemaManager Service()
+        {
+            SQLSchemaManager manager = Repository();
+            manager.StartRegisteredServerRefresh();
+            Assert.Equal(1, manager.RegisterServer(Server, "", false, Login, Password));
+            while (manager.m_registeredServersTree == null) System.Threading.Thread.Sleep(20);
+            m_service = manager;
+            return manager;
+        }
+
+        private SQLSchemaManager m_service;
+
         public void Dispose()
         {
+            if (m_service != null) m_service.StopRegisteredServerRefresh();
             try { m_process.Kill(); m_process.WaitForExit(5000); } catch (InvalidOperationException) { }
             try { Directory.Delete(DataDir, true); } catch (IOException) { }
         }

@@ -622,12 +622,33 @@ namespace SqlServerStandIn
                 cols = new Dictionary<string, TypeSpec>(StringComparer.OrdinalIgnoreCase);
                 string[] names, declared;
                 string t = table.StartsWith("temp.") ? table.Substring(5).Trim('"') : table;
+                Select view = null;
                 foreach (object[] row in Query("SELECT name, type FROM pragma_table_info($t)", new Dictionary<string, object> { { "$t", t } }, out names, out declared))
-                    cols[(string)row[0]] = Values.Parse((string)row[1]);
+                {
+                    TypeSpec colType = Values.Parse((string)row[1]);
+                    if (colType == null)
+                    {
+                        // a view's computed column: the type of its expression in the view's query
+                        if (view == null) view = ViewQuery(t);
+                        SelectItem item = view == null ? null : view.Items.FirstOrDefault(i =>
+                            string.Equals(i.Alias ?? (i.E as ColRef)?.Parts.Last(), (string)row[0], StringComparison.OrdinalIgnoreCase));
+                        if (item != null) colType = new SqlGen(this, new Frame()).TypeOf(item.E, view);
+                    }
+                    cols[(string)row[0]] = colType;
+                }
                 m_columnTypes[CurrentDb + "|" + table] = cols;
             }
             TypeSpec type;
             return cols.TryGetValue(column, out type) ? type : null;
+        }
+
+        private Select ViewQuery(string name)
+        {
+            string[] names, declared;
+            List<object[]> rows = Query("SELECT definition FROM __modules WHERE name = $n AND type = 'V'", new Dictionary<string, object> { { "$n", name } }, out names, out declared);
+            if (rows.Count == 0) return null;
+            CreateModuleStmt m = Parser.ParseBatch((string)rows[0][0]).OfType<CreateModuleStmt>().FirstOrDefault();
+            return m == null ? null : m.View;
         }
 
         public object ObjectId(object name)
