@@ -59,24 +59,21 @@ namespace SchemaManager.Tests
         }
 
         /// <summary>
-        /// A schema manager set up as the service sets it up: the repository, this server registered
-        /// with its login, and the registered-server refresh running.
+        /// A schema manager set up as the service sets it up: the repository, the registered-server
+        /// tree (built once, with no refresh left running) and this server registered with its login.
         /// </summary>
         public SQLSchemaManager Service()
         {
             SQLSchemaManager manager = Repository();
             manager.StartRegisteredServerRefresh();
-            Assert.Equal(1, manager.RegisterServer(Server, "", false, Login, Password));
             while (manager.m_registeredServersTree == null) System.Threading.Thread.Sleep(20);
-            m_service = manager;
+            manager.StopRegisteredServerRefresh();
+            Assert.Equal(1, manager.RegisterServer(Server, "", false, Login, Password));
             return manager;
         }
 
-        private SQLSchemaManager m_service;
-
         public void Dispose()
         {
-            if (m_service != null) m_service.StopRegisteredServerRefresh();
             try { m_process.Kill(); m_process.WaitForExit(5000); } catch (InvalidOperationException) { }
             try { Directory.Delete(DataDir, true); } catch (IOException) { }
         }
