@@ -5,6 +5,7 @@ using Xunit;
 
 namespace SchemaManager.Tests
 {
+    [Collection("Registry")]
     public class InstallTests
     {
         private const string Key = @"HKEY_LOCAL_MACHINE\Software\Melretro\SQLChangeManager";

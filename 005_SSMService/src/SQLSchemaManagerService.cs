@@ -30,6 +30,8 @@ namespace SSMService
 
             TcpServerChannel serverChannel = new TcpServerChannel(tcpChanProps, null);
             ChannelServices.RegisterChannel(serverChannel, false);
+            // The unsecured channel does not identify callers, so calls run as the service's Windows identity.
+            AppDomain.CurrentDomain.SetPrincipalPolicy(System.Security.Principal.PrincipalPolicy.WindowsPrincipal);
 
             try
             {
