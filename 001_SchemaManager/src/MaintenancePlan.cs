@@ -149,11 +149,11 @@ namespace SchemaManager
                 }
 
                 SmtpClient client = new SmtpClient(alert.m_SMTPServer, alert.m_SMTPPort);
-                // An empty user name means the process credentials are used; otherwise the stored
-                // name and password are sent.
+                // An empty user name sends without logging on (Mono's SmtpClient has no Windows
+                // default credentials); otherwise the stored name and password are sent.
                 if (alert.m_userName.Trim().Length == 0)
                 {
-                    client.UseDefaultCredentials = true;
+                    client.Credentials = null;
                 }
                 else
                 {
