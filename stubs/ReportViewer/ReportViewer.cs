@@ -1,0 +1,148 @@
+// Stand-in for Microsoft's ReportViewer WinForms control (Microsoft.Reporting.WinForms), which no
+// package registry serves for .NET Framework on Mono: it renders a local report as its title, its
+// parameters and a table of its first data source, and prints that table.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
+
+namespace Microsoft.Reporting.WinForms
+{
+    public enum ProcessingMode { Local, Remote }
+    public enum ZoomMode { Percent, FullPage, PageWidth }
+
+    public class ReportDataSource
+    {
+        public string Name { get; set; }
+        public object Value { get; set; }
+    }
+
+    public class ReportDataSourceCollection : Collection<ReportDataSource>
+    {
+    }
+
+    public class ReportParameter
+    {
+        public ReportParameter(string name, string value)
+        {
+            Name = name;
+            Value = value;
+        }
+
+        public string Name { get; private set; }
+        public string Value { get; private set; }
+    }
+
+    public class LocalReport
+    {
+        internal readonly List<ReportParameter> Parameters = new List<ReportParameter>();
+
+        public ReportDataSourceCollection DataSources { get; } = new ReportDataSourceCollection();
+        public string ReportEmbeddedResource { get; set; }
+
+        public void SetParameters(IEnumerable<ReportParameter> parameters)
+        {
+            foreach (ReportParameter p in parameters)
+            {
+                Parameters.RemoveAll(x => x.Name == p.Name);
+                Parameters.Add(p);
+            }
+        }
+
+        /// <summary>The report definition (RDLC) embedded in the program under ReportEmbeddedResource.</summary>
+        internal XDocument Definition()
+        {
+            if (string.IsNullOrEmpty(ReportEmbeddedResource)) return null;
+            foreach (Assembly a in new[] { Assembly.GetEntryAssembly() }.Concat(AppDomain.CurrentDomain.GetAssemblies()))
+            {
+                if (a == null) continue;
+                Stream s = null;
+                try { s = a.GetManifestResourceStream(ReportEmbeddedResource); } catch (NotSupportedException) { }
+                if (s != null) using (s) return XDocument.Load(s);
+            }
+            return null;
+        }
+    }
+
+    /// <summary>Shows a local report: the title and text boxes of its definition, its parameters, and its data as a table.</summary>
+    public class ReportViewer : UserControl
+    {
+        private readonly Label m_title = new Label { Dock = DockStyle.Top, Height = 44, Font = new Font(FontFamily.GenericSansSerif, 12, FontStyle.Bold) };
+        private readonly DataGridView m_grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false };
+        private int m_printed;
+
+        public ReportViewer()
+        {
+            m_grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            Controls.Add(m_grid);
+            Controls.Add(m_title);
+        }
+
+        public event CancelEventHandler Print;
+
+        public LocalReport LocalReport { get; } = new LocalReport();
+        public ProcessingMode ProcessingMode { get; set; }
+        public ZoomMode ZoomMode { get; set; }
+
+        public void RefreshReport()
+        {
+            XDocument rdl = LocalReport.Definition();
+            string title = rdl == null ? "" : string.Join(" ", rdl.Descendants().Where(e => e.Name.LocalName == "Value" && e.Parent != null
+                && e.Parent.Name.LocalName == "TextRun").Select(e => e.Value).Where(v => !v.StartsWith("=")).Take(1));
+            m_title.Text = title + (LocalReport.Parameters.Count > 0 ? "\n" + string.Join("   ", LocalReport.Parameters.Select(p => p.Name + ": " + p.Value)) : "");
+            object data = LocalReport.DataSources.Count > 0 ? LocalReport.DataSources[0].Value : null;
+            m_grid.DataSource = data is DataSet ? ((DataSet)data).Tables[0] : data;
+        }
+
+        /// <summary>Asks for a printer, then prints the report's table.</summary>
+        public DialogResult PrintDialog()
+        {
+            CancelEventArgs e = new CancelEventArgs();
+            if (Print != null) Print(this, e);
+            if (e.Cancel) return DialogResult.Cancel;
+            using (PrintDocument doc = new PrintDocument())
+            using (PrintDialog dialog = new PrintDialog { Document = doc })
+            {
+                if (dialog.ShowDialog() != DialogResult.OK) return DialogResult.Cancel;
+                m_printed = 0;
+                doc.PrintPage += PrintPage;
+                doc.Print();
+                return DialogResult.OK;
+            }
+        }
+
+        private void PrintPage(object sender, PrintPageEventArgs e)
+        {
+            using (Font font = new Font(FontFamily.GenericSansSerif, 8))
+            {
+                float y = e.MarginBounds.Top;
+                if (m_printed == 0)
+                {
+                    e.Graphics.DrawString(m_title.Text, m_title.Font, Brushes.Black, e.MarginBounds.Left, y);
+                    y += m_title.Font.Height * 2 + 4;
+                }
+                int columns = m_grid.Columns.Count;
+                float width = e.MarginBounds.Width / (float)Math.Max(columns, 1);
+                while (m_printed <= m_grid.Rows.Count && y + font.Height < e.MarginBounds.Bottom)
+                {
+                    for (int c = 0; c < columns; c++)
+                    {
+                        string text = m_printed == 0 ? m_grid.Columns[c].HeaderText : Convert.ToString(m_grid.Rows[m_printed - 1].Cells[c].FormattedValue);
+                        e.Graphics.DrawString(text, font, Brushes.Black, new RectangleF(e.MarginBounds.Left + c * width, y, width, font.Height));
+                    }
+                    m_printed++;
+                    y += font.Height + 2;
+                }
+            }
+            e.HasMorePages = m_printed <= m_grid.Rows.Count;
+        }
+    }
+}
