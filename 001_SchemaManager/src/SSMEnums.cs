@@ -22,10 +22,12 @@ namespace SchemaManager
     };
 
     /// <summary>
-    /// A person can be sent an alert when no difference are found
+    /// A person can be sent an alert when no difference are found; ALERT_NONE is a channel that is
+    /// on with no condition chosen yet
     /// </summary>
     public enum SQLAlertEvents
     {
+        ALERT_NONE = 0,
         ALERT_OFF = 1,
         ALERT_ON_ERROR = 2,
         ALERT_ON_DIFFERENCE = 4

@@ -433,7 +433,7 @@ namespace SSMConsole
 
             if (cbDisable.Checked == true)
             {
-                sd.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.NOSCHEDULE;
+                sd.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_DISABLED;
                 return sd;
             }
 
@@ -442,7 +442,7 @@ namespace SSMConsole
             // Daily
             if (rbDaily.Checked == true)
             {
-                sd.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.DAILY;
+                sd.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_DAILY;
 
                 if (rbDailyEvery.Checked == true)
                 {
@@ -459,40 +459,40 @@ namespace SSMConsole
             // Weekly
             if (rbWeekly.Checked == true)
             {
-                sd.m_scheduleType        = SchemaManager.ScheduleDetails.SCHEDULETYPE.WEEKLY;
+                sd.m_scheduleType        = SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_WEEKLY;
 
                 sd.m_schedulecontext1    = (int)tbRecurWeeks.Value;
                 sd.m_schedulecontext2    = 0;
 
-                SchemaManager.ScheduleDetails.DAYS days    = SchemaManager.ScheduleDetails.DAYS.NONE;
+                SchemaManager.ScheduleDetails.DAYS days    = SchemaManager.ScheduleDetails.DAYS.NO_DAY;
 
                 if (cbMonday.Checked == true)
                 {
-                    days    |= SchemaManager.ScheduleDetails.DAYS.MONDAY;
+                    days    |= SchemaManager.ScheduleDetails.DAYS.DAY_MONDAY;
                 }
                 if (cbTuesday.Checked == true)
                 {
-                    days    |= SchemaManager.ScheduleDetails.DAYS.TUESDAY;
+                    days    |= SchemaManager.ScheduleDetails.DAYS.DAY_TUESDAY;
                 }
                 if (cbWednesday.Checked == true)
                 {
-                    days    |= SchemaManager.ScheduleDetails.DAYS.WEDNESDAY;
+                    days    |= SchemaManager.ScheduleDetails.DAYS.DAY_WEDNESDAY;
                 }
                 if (cbThurday.Checked == true)
                 {
-                    days    |= SchemaManager.ScheduleDetails.DAYS.THURSDAY;
+                    days    |= SchemaManager.ScheduleDetails.DAYS.DAY_THURSDAY;
                 }
                 if (cbFriday.Checked == true)
                 {
-                    days    |= SchemaManager.ScheduleDetails.DAYS.FRIDAY;
+                    days    |= SchemaManager.ScheduleDetails.DAYS.DAY_FRIDAY;
                 }
                 if (cbSaturday.Checked == true)
                 {
-                    days    |= SchemaManager.ScheduleDetails.DAYS.SATURDAY;
+                    days    |= SchemaManager.ScheduleDetails.DAYS.DAY_SATURDAY;
                 }
                 if (cbSunday.Checked == true)
                 {
-                    days    |= SchemaManager.ScheduleDetails.DAYS.SUNDAY;
+                    days    |= SchemaManager.ScheduleDetails.DAYS.DAY_SUNDAY;
                 }
                 // The checked days are OR-ed into one DAYS bit mask. Monday plus Friday gives
                 // MONDAY | FRIDAY, and no boxes ticked leaves NONE.
@@ -501,7 +501,7 @@ namespace SSMConsole
 
             if(rbMonthly.Checked == true)
             {
-                sd.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.MONTHLY;
+                sd.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_MONTHLY;
 
                 if (rbMonthlyDay.Checked == true)
                 {
@@ -546,7 +546,7 @@ namespace SSMConsole
 			m_plan.m_longName               = tbPlanName.Text.Trim();
             m_plan.m_comments               = tbComments.Text.Trim();
 
-			m_plan.m_planType               = SchemaManager.SQLPlanType.CAPTURE_SCHEMAS;
+			m_plan.m_planType               = SchemaManager.SQLPlanType.SM_VERSION_CONTROL;
 
             m_plan.m_compareSyncOptions             = 620958809971ul;
 
@@ -571,31 +571,31 @@ namespace SSMConsole
 			// EMail alert flags
 			if (ucbSendEMail.Checked == false)
 			{
-				m_plan.m_EmailAlertFlags = SchemaManager.SQLAlertEvents.ALWAYS_SUPPRESS;
+				m_plan.m_EmailAlertFlags = SchemaManager.SQLAlertEvents.ALERT_OFF;
 			}
 			else 
 			{
 				// Alerts are sent at completion. Failure alerts are added only when the "on error"
 				// box is ticked, and the same rule applies to the event log below.
-				m_plan.m_EmailAlertFlags = SchemaManager.SQLAlertEvents.SEND_ALERT_AT_COMPLETION_NOTIFICATION;
+				m_plan.m_EmailAlertFlags = SchemaManager.SQLAlertEvents.ALERT_NONE;
 
 				if (ucbAlertOnError.Checked == true)
 				{
-					m_plan.m_EmailAlertFlags |= SchemaManager.SQLAlertEvents.ALERT_ON_FAILURE;
+					m_plan.m_EmailAlertFlags |= SchemaManager.SQLAlertEvents.ALERT_ON_ERROR;
 				}
 			}
 			// Event log alert flags
 			if (ucbGenerateEventLog.Checked == false)
 			{
-				m_plan.m_EventLogAlertFlags = SchemaManager.SQLAlertEvents.ALWAYS_SUPPRESS;
+				m_plan.m_EventLogAlertFlags = SchemaManager.SQLAlertEvents.ALERT_OFF;
 			}
 			else 
 			{
-				m_plan.m_EventLogAlertFlags = SchemaManager.SQLAlertEvents.SEND_ALERT_AT_COMPLETION_NOTIFICATION;
+				m_plan.m_EventLogAlertFlags = SchemaManager.SQLAlertEvents.ALERT_NONE;
 
 				if (ucbAlertOnError.Checked == true)
 				{
-					m_plan.m_EventLogAlertFlags |= SchemaManager.SQLAlertEvents.ALERT_ON_FAILURE;
+					m_plan.m_EventLogAlertFlags |= SchemaManager.SQLAlertEvents.ALERT_ON_ERROR;
 				}
 			}
             SaveSettings();

@@ -8,7 +8,7 @@ using System.Threading;
 
 using DevComponents.DotNetBar;
 
-using Utility.SCMLog;
+using static Utility.SCMLog;
 
 using mibeDex.mibeDexShared;
 
@@ -1083,8 +1083,8 @@ namespace SSMConsole
 				tabSyncRightToLeft.Visible = true;
       
 				// If the source or target is a snapshot or is readonly (tried & failed to authenicate when loading databases) we'll only allow one-way synchronization
-				bool bIsSourceReadyOnly = ( ( m_compareSetting.m_source.m_sourceType == SQLSourceType.SQLSourceType_Snapshot ) || !m_compareSetting.m_source.m_bIsUpdateable );
-				bool bIsTargetReadyOnly = ( ( m_compareSetting.m_target.m_sourceType == SQLSourceType.SQLSourceType_Snapshot ) || !m_compareSetting.m_target.m_bIsUpdateable );
+				bool bIsSourceReadyOnly = ( ( m_compareSetting.m_source.m_sourceType == SQLSourceType.SM_ARCHIVED_SCHEMA ) || !m_compareSetting.m_source.m_bIsUpdateable );
+				bool bIsTargetReadyOnly = ( ( m_compareSetting.m_target.m_sourceType == SQLSourceType.SM_ARCHIVED_SCHEMA ) || !m_compareSetting.m_target.m_bIsUpdateable );
 				// One read-only side forces the direction toward the writable one. Two read-only
 				// sides disable synchronization, and HandleGreyItems then hides the run button.
 				if ( bIsSourceReadyOnly || bIsTargetReadyOnly )
@@ -1446,11 +1446,11 @@ namespace SSMConsole
 			this.ulDB1ServerName.Text       = m_compareSetting.m_source.m_fullServerName;
 			this.ulDB2ServerName.Text       = m_compareSetting.m_target.m_fullServerName;
 
-			if ( m_compareSetting.m_source.m_sourceType == SQLSourceType.SQLSourceType_Snapshot )
+			if ( m_compareSetting.m_source.m_sourceType == SQLSourceType.SM_ARCHIVED_SCHEMA )
 				this.ulDB1DatabaseName.Text     = m_compareSetting.m_source.m_databaseName + " (snapshot)";
 			else
 				this.ulDB1DatabaseName.Text     = m_compareSetting.m_source.m_databaseName;
-			if ( m_compareSetting.m_target.m_sourceType == SQLSourceType.SQLSourceType_Snapshot )
+			if ( m_compareSetting.m_target.m_sourceType == SQLSourceType.SM_ARCHIVED_SCHEMA )
 				this.ulDB2DatabaseName.Text     = m_compareSetting.m_target.m_databaseName + " (snapshot)";
 			else
 				this.ulDB2DatabaseName.Text     = m_compareSetting.m_target.m_databaseName;
@@ -1723,8 +1723,8 @@ namespace SSMConsole
 			if ( !m_compareSetting.m_bIsRepair )
 			{
 				// If the source or target is a snapshot or is readonly (tried & failed to authenicate when loading databases) we'll only allow one-way synchronization
-				bool bIsSourceReadyOnly = ( ( m_compareSetting.m_source.m_sourceType == SQLSourceType.SQLSourceType_Snapshot ) || !m_compareSetting.m_source.m_bIsUpdateable );
-				bool bIsTargetReadyOnly = ( ( m_compareSetting.m_target.m_sourceType == SQLSourceType.SQLSourceType_Snapshot ) || !m_compareSetting.m_target.m_bIsUpdateable );
+				bool bIsSourceReadyOnly = ( ( m_compareSetting.m_source.m_sourceType == SQLSourceType.SM_ARCHIVED_SCHEMA ) || !m_compareSetting.m_source.m_bIsUpdateable );
+				bool bIsTargetReadyOnly = ( ( m_compareSetting.m_target.m_sourceType == SQLSourceType.SM_ARCHIVED_SCHEMA ) || !m_compareSetting.m_target.m_bIsUpdateable );
 				// Flips direction only when both sides are writable. In a restore, or with a
 				// read-only side, the direction set in the Load handler stays.
 				if ( !( bIsSourceReadyOnly || bIsTargetReadyOnly ) )
@@ -1763,12 +1763,12 @@ namespace SSMConsole
 
 			string sSourceDatabaseText = "";
 
-			if ( m_compareSetting.m_source.m_sourceType == SQLSourceType.SQLSourceType_Snapshot )
+			if ( m_compareSetting.m_source.m_sourceType == SQLSourceType.SM_ARCHIVED_SCHEMA )
 				sSourceDatabaseText = " (snapshot)";
 
 			string sTargetDatabaseText = "";
 
-			if ( m_compareSetting.m_target.m_sourceType == SQLSourceType.SQLSourceType_Snapshot )
+			if ( m_compareSetting.m_target.m_sourceType == SQLSourceType.SM_ARCHIVED_SCHEMA )
 				sTargetDatabaseText = " (snapshot)";
 
 			switch( objRelation )

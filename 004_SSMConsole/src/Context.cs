@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Utility;
 
-using QWhale.Common;
 
 using mibeDex;
 using mibeDex.ObjectSchema;
@@ -224,7 +223,7 @@ namespace SSMConsole
         {
             // Live sources are snapshotted through the service first. Archived sources skip this
             // and use their stored archive index as the map index.
-            if (m_source.m_sourceType == SchemaManager.SQLSourceType.live)
+            if (m_source.m_sourceType == SchemaManager.SQLSourceType.SM_LIVE_DB)
             {
                 string serverName = "";
                 string instanceName = "";
@@ -253,7 +252,7 @@ namespace SSMConsole
             // The archive index is taken only while the map index is still 0. An index left over
             // from an earlier load is kept, so a reused CompareParameters will not pick up a
             // changed archive index on its own.
-            if (m_source.m_sourceType == SchemaManager.SQLSourceType.archive && m_sourceSchemaMapIndex == 0)
+            if (m_source.m_sourceType == SchemaManager.SQLSourceType.SM_ARCHIVED_SCHEMA && m_sourceSchemaMapIndex == 0)
             { 
                 m_sourceSchemaMapIndex = m_source.m_archiveIndex;
             }
@@ -275,7 +274,7 @@ namespace SSMConsole
         /// </summary>
         private int SnapshotAndLoadTarget(bool bCreateIfNotFound, ref bool bWasCreated)
         {
-            if (m_target.m_sourceType == SchemaManager.SQLSourceType.live)
+            if (m_target.m_sourceType == SchemaManager.SQLSourceType.SM_LIVE_DB)
             {
                 string serverName = "";
                 string instanceName = "";
@@ -300,7 +299,7 @@ namespace SSMConsole
             }
             // Same rule as the source: the stored archive index is used only if no map index is
             // held yet.
-            if (m_target.m_sourceType == SchemaManager.SQLSourceType.archive && m_targetSchemaMapIndex == 0)
+            if (m_target.m_sourceType == SchemaManager.SQLSourceType.SM_ARCHIVED_SCHEMA && m_targetSchemaMapIndex == 0)
             {
                 m_targetSchemaMapIndex = m_target.m_archiveIndex;
             }

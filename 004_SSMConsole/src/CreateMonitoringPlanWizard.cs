@@ -394,7 +394,7 @@ namespace SSMConsole
             // A disabled schedule is returned as SCHEDULE_INVALID with no start time.
             if (cbDisable.Checked)
             {
-                l_details.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULE_INVALID;
+                l_details.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_DISABLED;
                 return l_details;
             }
 
@@ -402,7 +402,7 @@ namespace SSMConsole
 
             if (rbDaily.Checked)
             {
-                l_details.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULE_DAILY;
+                l_details.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_DAILY;
                 // Daily code 1 means every N days, with N from 1 to 999 in context2. Code 2 means
                 // every weekday and uses no count.
                 if (rbDailyEvery.Checked)
@@ -418,7 +418,7 @@ namespace SSMConsole
 
             if (rbWeekly.Checked)
             {
-                l_details.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULE_WEEKLY;
+                l_details.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_WEEKLY;
                 // Weekly context1 is the recurrence in weeks (1 to 999). Context2 is the OR of the
                 // checked DAYS flags, or NO_DAY when none is checked.
                 l_details.m_schedulecontext1 = (int)tbRecurWeeks.Value;
@@ -459,7 +459,7 @@ namespace SSMConsole
 
             if (rbMonthly.Checked)
             {
-                l_details.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULE_MONTHLY;
+                l_details.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_MONTHLY;
                 // Monthly code 1 means day N (1 to 31) of every M months (1 to 999).
                 if (rbMonthlyDay.Checked)
                 {
@@ -492,19 +492,19 @@ namespace SSMConsole
 
             if (rbMonitorSelf.Checked)
             {
-                l_dbSource.m_sourceType = SchemaManager.SQLSourceType.SQLSOURCE_MONITOREDDB;
+                l_dbSource.m_sourceType = SchemaManager.SQLSourceType.SM_SELF;
                 return l_dbSource;
             }
 
             if (rbRunningServer.Checked)
             {
-                l_dbSource.m_sourceType = SchemaManager.SQLSourceType.SQLSOURCE_RUNNINGSERVER;
+                l_dbSource.m_sourceType = SchemaManager.SQLSourceType.SM_LIVE_DB;
                 l_dbSource.m_fullServerName = comboRunningServer.Text.Trim();
                 l_dbSource.m_databaseName = comboRunningDatabase.Text.Trim();
             }
             else
             {
-                l_dbSource.m_sourceType = SchemaManager.SQLSourceType.SQLSOURCE_ARCHIVEDSCHEMA;
+                l_dbSource.m_sourceType = SchemaManager.SQLSourceType.SM_ARCHIVED_SCHEMA;
                 l_dbSource.m_fullServerName = comboArchivedServer.Text.Trim();
                 l_dbSource.m_databaseName = comboArchivedDatabase.Text.Trim();
                 l_dbSource.m_savedSchemaLabel = comboArchivedLabel.Text.Trim();
@@ -531,13 +531,13 @@ namespace SSMConsole
             m_plan.m_longName = tbPlanName.Text.Trim();
             m_plan.m_comments = tbComments.Text.Trim();
 
-            m_plan.m_planType = SchemaManager.SQLPlanType.SQLTYPE_MONITORING;
+            m_plan.m_planType = SchemaManager.SQLPlanType.SM_MONITORING;
 
             m_plan.m_compareSyncOptions = clbCompareOptions.m_checkedMask;
             m_plan.m_compareSyncObjectTypes = clbObjects.m_checkedMask;
             m_plan.m_excludeLists = clbObjects.GetObjectExcludes();
             m_plan.m_source = FigureOutSource();
-            if (m_plan.m_source.m_sourceType == SchemaManager.SQLSourceType.SQLSOURCE_ARCHIVEDSCHEMA)
+            if (m_plan.m_source.m_sourceType == SchemaManager.SQLSourceType.SM_ARCHIVED_SCHEMA)
             {
                 m_plan.m_source.m_archiveIndex = (int)comboArchivedLabel.ActiveRow.Cells["recno"].Value;
             }
@@ -567,35 +567,35 @@ namespace SSMConsole
             // are added from the same two trigger checkboxes for both channels.
             if (ucbSendEMail.Checked == false)
             {
-                m_plan.m_EmailAlertFlags = SchemaManager.SQLAlertEvents.SQLALERTEVENT_NONE;
+                m_plan.m_EmailAlertFlags = SchemaManager.SQLAlertEvents.ALERT_OFF;
             }
             else
             {
-                m_plan.m_EmailAlertFlags = SchemaManager.SQLAlertEvents.SQLALERTEVENT_SUCCESS;
+                m_plan.m_EmailAlertFlags = SchemaManager.SQLAlertEvents.ALERT_NONE;
                 if (ucbAlertOnSchemaDifference.Checked == true)
                 {
-                    m_plan.m_EmailAlertFlags = (m_plan.m_EmailAlertFlags | SchemaManager.SQLAlertEvents.SQLALERTEVENT_MONITORING_DIFFERENCE);
+                    m_plan.m_EmailAlertFlags = (m_plan.m_EmailAlertFlags | SchemaManager.SQLAlertEvents.ALERT_ON_DIFFERENCE);
                 }
                 if (ucbAlertOnError.Checked == true)
                 {
-                    m_plan.m_EmailAlertFlags = (m_plan.m_EmailAlertFlags | SchemaManager.SQLAlertEvents.SQLALERTEVENT_FAILED);
+                    m_plan.m_EmailAlertFlags = (m_plan.m_EmailAlertFlags | SchemaManager.SQLAlertEvents.ALERT_ON_ERROR);
                 }
             }
 
             if (ucbGenerateEventLog.Checked == false)
             {
-                m_plan.m_EventLogAlertFlags = SchemaManager.SQLAlertEvents.SQLALERTEVENT_NONE;
+                m_plan.m_EventLogAlertFlags = SchemaManager.SQLAlertEvents.ALERT_OFF;
             }
             else
             {
-                m_plan.m_EventLogAlertFlags = SchemaManager.SQLAlertEvents.SQLALERTEVENT_SUCCESS;
+                m_plan.m_EventLogAlertFlags = SchemaManager.SQLAlertEvents.ALERT_NONE;
                 if (ucbAlertOnSchemaDifference.Checked == true)
                 {
-                    m_plan.m_EventLogAlertFlags = (m_plan.m_EventLogAlertFlags | SchemaManager.SQLAlertEvents.SQLALERTEVENT_MONITORING_DIFFERENCE);
+                    m_plan.m_EventLogAlertFlags = (m_plan.m_EventLogAlertFlags | SchemaManager.SQLAlertEvents.ALERT_ON_DIFFERENCE);
                 }
                 if (ucbAlertOnError.Checked == true)
                 {
-                    m_plan.m_EventLogAlertFlags = (m_plan.m_EventLogAlertFlags | SchemaManager.SQLAlertEvents.SQLALERTEVENT_FAILED);
+                    m_plan.m_EventLogAlertFlags = (m_plan.m_EventLogAlertFlags | SchemaManager.SQLAlertEvents.ALERT_ON_ERROR);
                 }
             }
 
@@ -701,19 +701,19 @@ namespace SSMConsole
 
             switch (l_dbSource.m_sourceType)
             {
-                case SchemaManager.SQLSourceType.SQLSOURCE_MONITOREDDB:
+                case SchemaManager.SQLSourceType.SM_SELF:
                     lbSummarySourceType.Text = "Self";
                     lbSummarySourceServer.Text = "N/A";
                     lbSummarySourceDatabase.Text = "N/A";
                     lbSummarySourceLabel.Text = "N/A";
                     break;
-                case SchemaManager.SQLSourceType.SQLSOURCE_ARCHIVEDSCHEMA:
+                case SchemaManager.SQLSourceType.SM_ARCHIVED_SCHEMA:
                     lbSummarySourceServer.Text = l_dbSource.m_fullServerName;
                     lbSummarySourceDatabase.Text = l_dbSource.m_databaseName;
                     lbSummarySourceType.Text = "Archived schema";
                     lbSummarySourceLabel.Text = l_dbSource.m_savedSchemaLabel;
                     break;
-                case SchemaManager.SQLSourceType.SQLSOURCE_RUNNINGSERVER:
+                case SchemaManager.SQLSourceType.SM_LIVE_DB:
                     lbSummarySourceServer.Text = l_dbSource.m_fullServerName;
                     lbSummarySourceDatabase.Text = l_dbSource.m_databaseName;
                     lbSummarySourceType.Text = "Live";

@@ -473,7 +473,7 @@ namespace SSMConsole
             // carries no start time.
             if ( cbDisable.Checked )
             {
-                scheduleDetails.m_scheduleType = ScheduleDetails.SCHEDULETYPE.DISABLED;
+                scheduleDetails.m_scheduleType = ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_DISABLED;
                 return scheduleDetails;
             }
 
@@ -481,7 +481,7 @@ namespace SSMConsole
 
             if ( rbDaily.Checked )
             {
-                scheduleDetails.m_scheduleType = ScheduleDetails.SCHEDULETYPE.DAILY;
+                scheduleDetails.m_scheduleType = ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_DAILY;
                 if ( rbDailyEvery.Checked )
                 {
                     // Daily mode 1 means every N days, with N in context2 (the editor allows 1 to
@@ -497,25 +497,25 @@ namespace SSMConsole
 
             if ( rbWeekly.Checked )
             {
-                scheduleDetails.m_scheduleType = ScheduleDetails.SCHEDULETYPE.WEEKLY;
+                scheduleDetails.m_scheduleType = ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_WEEKLY;
                 scheduleDetails.m_schedulecontext1 = (int)(tbRecurWeeks.Value);
                 scheduleDetails.m_schedulecontext2 = 0;
                 ScheduleDetails.DAYS days = 0;
 
                 if ( cbMonday.Checked )
-                    days |= ScheduleDetails.DAYS.MONDAY;
+                    days |= ScheduleDetails.DAYS.DAY_MONDAY;
                 if ( cbTuesday.Checked )
-                    days |= ScheduleDetails.DAYS.TUESDAY;
+                    days |= ScheduleDetails.DAYS.DAY_TUESDAY;
                 if ( cbWednesday.Checked )
-                    days |= ScheduleDetails.DAYS.WEDNESDAY;
+                    days |= ScheduleDetails.DAYS.DAY_WEDNESDAY;
                 if ( cbThurday.Checked )
-                    days |= ScheduleDetails.DAYS.THURSDAY;
+                    days |= ScheduleDetails.DAYS.DAY_THURSDAY;
                 if ( cbFriday.Checked )
-                    days |= ScheduleDetails.DAYS.FRIDAY;
+                    days |= ScheduleDetails.DAYS.DAY_FRIDAY;
                 if ( cbSaturday.Checked )
-                    days |= ScheduleDetails.DAYS.SATURDAY;
+                    days |= ScheduleDetails.DAYS.DAY_SATURDAY;
                 if ( cbSunday.Checked )
-                    days |= ScheduleDetails.DAYS.SUNDAY;
+                    days |= ScheduleDetails.DAYS.DAY_SUNDAY;
 
                 // The weekly day set is a bit flag combination stored in context2. For example,
                 // Monday and Friday give MONDAY | FRIDAY, and no ticked days give 0.
@@ -524,7 +524,7 @@ namespace SSMConsole
 
             if ( rbMonthly.Checked )
             {
-                scheduleDetails.m_scheduleType = ScheduleDetails.SCHEDULETYPE.MONTHLY;
+                scheduleDetails.m_scheduleType = ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_MONTHLY;
                 if ( rbMonthlyDay.Checked )
                 {
                     // Monthly mode 1 means day D of every M months: context2 is D (1 to 31) and
@@ -557,13 +557,13 @@ namespace SSMConsole
 
             if ( rbRunningServer.Checked )
             {
-                mysource.m_sourceType = SchemaManager.SQLSourceType.SQLSOURCE_DATABASE;
+                mysource.m_sourceType = SchemaManager.SQLSourceType.SM_LIVE_DB;
                 mysource.m_fullServerName = comboRunningServer.Text.Trim();
                 mysource.m_databaseName = comboRunningDatabase.Text.Trim();
                 return mysource;
             }
 
-            mysource.m_sourceType = SQLSourceType.SQLSOURCE_SCHEMA;
+            mysource.m_sourceType = SQLSourceType.SM_ARCHIVED_SCHEMA;
             mysource.m_fullServerName = comboArchivedServer.Text.Trim();
             mysource.m_databaseName = comboArchivedDatabase.Text.Trim();
             mysource.m_savedSchemaLabel = comboArchivedLabel.Text.Trim();
@@ -581,13 +581,13 @@ namespace SSMConsole
             m_plan.m_shortName = tbShortName.Text.Trim();
             m_plan.m_longName = tbPlanName.Text.Trim();
             m_plan.m_comments = tbComments.Text.Trim();
-            m_plan.m_planType = SQLPlanType.PLANTYPE_SYNCHRONIZE;
+            m_plan.m_planType = SQLPlanType.SM_SYNCHRONIZATION;
             m_plan.m_compareSyncOptions = clbCompareOptions.m_checkedMask;
             m_plan.m_compareSyncObjectTypes = clbObjects.m_checkedMask;
             m_plan.m_excludeLists = clbObjects.GetObjectExcludes( );
             m_plan.m_source = FigureOutSource();
 
-            if (m_plan.m_source.m_sourceType == SQLSourceType.SQLSOURCE_SCHEMA)
+            if (m_plan.m_source.m_sourceType == SQLSourceType.SM_ARCHIVED_SCHEMA)
             {
                 m_plan.m_source.m_archiveIndex = (int)comboArchivedLabel.ActiveRow.Cells["recno"].Value;
             }
@@ -621,26 +621,26 @@ namespace SSMConsole
             // ticked.
             if (!ucbSendEMail.Checked)
             {
-                m_plan.m_EmailAlertFlags = SQLAlertEvents.SQLALERT_DISABLED;
+                m_plan.m_EmailAlertFlags = SQLAlertEvents.ALERT_OFF;
             }
             else
             {
-                m_plan.m_EmailAlertFlags = SQLAlertEvents.SQLALERT_NOTHING_TO_DO;
+                m_plan.m_EmailAlertFlags = SQLAlertEvents.ALERT_NONE;
                 if (ucbAlertOnError.Checked)
                 {
-                    m_plan.m_EmailAlertFlags = m_plan.m_EmailAlertFlags | SQLAlertEvents.SQLALERT_FAILED;
+                    m_plan.m_EmailAlertFlags = m_plan.m_EmailAlertFlags | SQLAlertEvents.ALERT_ON_ERROR;
                 }
             }
             if (!ucbGenerateEventLog.Checked)
             {
-                m_plan.m_EventLogAlertFlags = SQLAlertEvents.SQLALERT_DISABLED;
+                m_plan.m_EventLogAlertFlags = SQLAlertEvents.ALERT_OFF;
             }
             else
             {
-                m_plan.m_EventLogAlertFlags = SQLAlertEvents.SQLALERT_NOTHING_TO_DO;
+                m_plan.m_EventLogAlertFlags = SQLAlertEvents.ALERT_NONE;
                 if (ucbAlertOnError.Checked)
                 {
-                    m_plan.m_EventLogAlertFlags = m_plan.m_EventLogAlertFlags | SQLAlertEvents.SQLALERT_FAILED;
+                    m_plan.m_EventLogAlertFlags = m_plan.m_EventLogAlertFlags | SQLAlertEvents.ALERT_ON_ERROR;
                 }
             }
 
@@ -753,21 +753,21 @@ namespace SSMConsole
 
             switch( source.m_sourceType )
             {
-                case SQLSourceType.SQLSOURCE_SELF:
+                case SQLSourceType.SM_SELF:
                     lbSummarySourceType.Text = "Self";
                     lbSummarySourceServer.Text = "N/A";
                     lbSummarySourceDatabase.Text = "N/A";
                     lbSummarySourceLabel.Text = "N/A";
                     break;
 
-                case SQLSourceType.SQLSOURCE_SCHEMA:
+                case SQLSourceType.SM_ARCHIVED_SCHEMA:
                     lbSummarySourceServer.Text = source.m_fullServerName;
                     lbSummarySourceDatabase.Text = source.m_databaseName;
                     lbSummarySourceType.Text = "Archived schema";
                     lbSummarySourceLabel.Text = source.m_savedSchemaLabel;
                     break;
 
-                case SQLSourceType.SQLSOURCE_DATABASE:
+                case SQLSourceType.SM_LIVE_DB:
                     lbSummarySourceServer.Text = source.m_fullServerName;
                     lbSummarySourceDatabase.Text = source.m_databaseName;
                     lbSummarySourceType.Text = "Live";
@@ -2084,7 +2084,7 @@ namespace SSMConsole
             // mssqlParser
             //
             mssqlParser.DefaultState = 0;
-            mssqlParser.Language = QWhale.Syntax.Schemes.Languages.Mssql;
+            mssqlParser.Language = QWhale.Syntax.Schemes.Languages.Microsoft_T_SQL;
             mssqlParser.XmlScheme = resources.GetString("mssqlParser.XmlScheme");
             //
             // PostSyncScript

@@ -288,21 +288,21 @@ namespace SSMConsole
                 details.m_schedulecontext1 = (int)tbRecurWeeks.Value;
                 details.m_schedulecontext2 = 0;
 
-                ScheduleDetails.DAYS days = ScheduleDetails.DAYS.None;
+                ScheduleDetails.DAYS days = ScheduleDetails.DAYS.NO_DAY;
                 if (this.cbMonday.Checked)
-                    days |= ScheduleDetails.DAYS.Monday;
+                    days |= ScheduleDetails.DAYS.DAY_MONDAY;
                 if (this.cbTuesday.Checked)
-                    days |= ScheduleDetails.DAYS.Tuesday;
+                    days |= ScheduleDetails.DAYS.DAY_TUESDAY;
                 if (this.cbWednesday.Checked)
-                    days |= ScheduleDetails.DAYS.Wednesday;
+                    days |= ScheduleDetails.DAYS.DAY_WEDNESDAY;
                 if (this.cbThurday.Checked)
-                    days |= ScheduleDetails.DAYS.Thursday;
+                    days |= ScheduleDetails.DAYS.DAY_THURSDAY;
                 if (this.cbFriday.Checked)
-                    days |= ScheduleDetails.DAYS.Friday;
+                    days |= ScheduleDetails.DAYS.DAY_FRIDAY;
                 if (this.cbSaturday.Checked)
-                    days |= ScheduleDetails.DAYS.Saturday;
+                    days |= ScheduleDetails.DAYS.DAY_SATURDAY;
                 if (this.cbSunday.Checked)
-                    days |= ScheduleDetails.DAYS.Sunday;
+                    days |= ScheduleDetails.DAYS.DAY_SUNDAY;
 
                 details.m_schedulecontext2 = (int)days;
             }
@@ -346,7 +346,7 @@ namespace SSMConsole
             m_plan.m_longName = tbPlanName.Text.Trim();
             m_plan.m_comments = tbComments.Text.Trim();
 
-            m_plan.m_planType = SQLPlanType.PLANTYPE_COMPARESYNC;
+            m_plan.m_planType = SQLPlanType.SM_VERSION_CONTROL;
 
             m_plan.m_compareSyncObjectTypes = 1152921504606846975;
 
@@ -381,31 +381,31 @@ namespace SSMConsole
             if (ucbSendEMail.Checked == false)
             {
                 // No email being sent
-                m_plan.m_EmailAlertFlags = SQLAlertEvents.NoAlerts;
+                m_plan.m_EmailAlertFlags = SQLAlertEvents.ALERT_OFF;
             }
             else
             {
                 // config email
 
-                m_plan.m_EmailAlertFlags = SQLAlertEvents.NoEvents;
+                m_plan.m_EmailAlertFlags = SQLAlertEvents.ALERT_NONE;
 
                 if (ucbAlertOnError.Checked == true)
                 {
-                    m_plan.m_EmailAlertFlags |= SQLAlertEvents.Error;
+                    m_plan.m_EmailAlertFlags |= SQLAlertEvents.ALERT_ON_ERROR;
                 }
             }
 
             if (ucbGenerateEventLog.Checked == false)
             {
-                m_plan.m_EventLogAlertFlags = SQLAlertEvents.NoAlerts;
+                m_plan.m_EventLogAlertFlags = SQLAlertEvents.ALERT_OFF;
             }
             else
             {
-                m_plan.m_EventLogAlertFlags = SQLAlertEvents.NoEvents;
+                m_plan.m_EventLogAlertFlags = SQLAlertEvents.ALERT_NONE;
 
                 if (ucbAlertOnError.Checked == true)
                 {
-                    m_plan.m_EventLogAlertFlags |= SQLAlertEvents.Error;
+                    m_plan.m_EventLogAlertFlags |= SQLAlertEvents.ALERT_ON_ERROR;
                 }
             }
 

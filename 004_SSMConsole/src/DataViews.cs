@@ -64,13 +64,13 @@ namespace SSMConsole
                 // Any index other than the three known plan types falls to the default text.
                 switch (nPlanTypeIndex)
                 {
-                    case (int)SchemaManager.SQLPlanType.MonitoringPlan:
+                    case (int)SchemaManager.SQLPlanType.SM_MONITORING:
                         sPlanType = "Compliance Monitoring";
                         break;
-                    case (int)SchemaManager.SQLPlanType.VCPlan:
+                    case (int)SchemaManager.SQLPlanType.SM_VERSION_CONTROL:
                         sPlanType = "Version Control";
                         break;
-                    case (int)SchemaManager.SQLPlanType.SynchronizationPlan:
+                    case (int)SchemaManager.SQLPlanType.SM_SYNCHRONIZATION:
                         sPlanType = "Synchronization";
                         break;
                     default:
@@ -156,7 +156,7 @@ namespace SSMConsole
                 if (bPlanActive)
                 {
                     int schedType = (int)row["ScheduleType"];
-                    if (schedType == (int)SchemaManager.ScheduleType.StartupScheduling)
+                    if (schedType == (int)SchemaManager.ScheduleType.SM_SCHEDULE_NONE)
                     {
                         strNextExecution = "No schedule.";
                     }
@@ -296,13 +296,13 @@ namespace SSMConsole
                 string sPlanType="";
                 switch (nPlanTypeIndex)
                 {
-                    case (int)SchemaManager.SQLPlanType.MonitoringPlan:
+                    case (int)SchemaManager.SQLPlanType.SM_MONITORING:
                         sPlanType = "Compliance Monitoring";
                         break;
-                    case (int)SchemaManager.SQLPlanType.VCPlan:
+                    case (int)SchemaManager.SQLPlanType.SM_VERSION_CONTROL:
                         sPlanType = "Version Control";
                         break;
-                    case (int)SchemaManager.SQLPlanType.SynchronizationPlan:
+                    case (int)SchemaManager.SQLPlanType.SM_SYNCHRONIZATION:
                         sPlanType = "Synchronization";
                         break;
                     default:
@@ -357,7 +357,7 @@ namespace SSMConsole
                 if (bPlanActive)
                 {
                     int schedType = (int)row["ScheduleType"];
-                    if (schedType == (int)SchemaManager.ScheduleType.StartupScheduling)
+                    if (schedType == (int)SchemaManager.ScheduleType.SM_SCHEDULE_NONE)
                     {
                         strNextExecution = "No schedule.";
                     }

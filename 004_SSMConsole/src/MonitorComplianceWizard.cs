@@ -570,7 +570,7 @@ namespace SSMConsole
 			// defaults.
 			if (cbDisable.Checked == true)
 			{
-				ss.m_scheduleType = ScheduleDetails.SCHEDULETYPE.DISABLED;
+				ss.m_scheduleType = ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_DISABLED;
 				return ss;
 			}
 
@@ -578,7 +578,7 @@ namespace SSMConsole
 
 			if (rbDaily.Checked == true)
 			{
-				ss.m_scheduleType = ScheduleDetails.SCHEDULETYPE.DAILY;
+				ss.m_scheduleType = ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_DAILY;
 				// Mode 1 is "every N days" with N in context2; mode 2 is "every weekday" and
 				// leaves context2 unset.
 				if (rbDailyEvery.Checked == true)
@@ -595,7 +595,7 @@ namespace SSMConsole
 
 			if (rbWeekly.Checked == true)
 			{
-				ss.m_scheduleType = ScheduleDetails.SCHEDULETYPE.WEEKLY;
+				ss.m_scheduleType = ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_WEEKLY;
 				// Recurrence interval in weeks, 1..999 per the editor limits.
 				ss.m_schedulecontext1 = (int)tbRecurWeeks.Value;
 				ss.m_schedulecontext2 = 0;
@@ -603,40 +603,40 @@ namespace SSMConsole
 				ScheduleDetails.DAYS b = 0;
 				if (cbMonday.Checked == true)
 				{
-					b |= SchemaManager.ScheduleDetails.DAYS.Monday;
+					b |= SchemaManager.ScheduleDetails.DAYS.DAY_MONDAY;
 				}
 				if (cbTuesday.Checked == true)
 				{
-					b |= SchemaManager.ScheduleDetails.DAYS.Tuesday;
+					b |= SchemaManager.ScheduleDetails.DAYS.DAY_TUESDAY;
 				}
 				if (cbWednesday.Checked == true)
 				{
-					b |= SchemaManager.ScheduleDetails.DAYS.Wednesday;
+					b |= SchemaManager.ScheduleDetails.DAYS.DAY_WEDNESDAY;
 				}
 				if (cbThurday.Checked == true)
 				{
-					b |= SchemaManager.ScheduleDetails.DAYS.Thursday;
+					b |= SchemaManager.ScheduleDetails.DAYS.DAY_THURSDAY;
 				}
 				if (cbFriday.Checked == true)
 				{
-					b |= SchemaManager.ScheduleDetails.DAYS.Friday;
+					b |= SchemaManager.ScheduleDetails.DAYS.DAY_FRIDAY;
 				}
 				if (cbSaturday.Checked == true)
 				{
-					b |= SchemaManager.ScheduleDetails.DAYS.Saturday;
+					b |= SchemaManager.ScheduleDetails.DAYS.DAY_SATURDAY;
 				}
 				if (cbSunday.Checked == true)
 				{
-					b |= SchemaManager.ScheduleDetails.DAYS.Sunday;
+					b |= SchemaManager.ScheduleDetails.DAYS.DAY_SUNDAY;
 				}
 				// Holds the OR of the checked DAYS flags, so Monday and Friday together store
-				// DAYS.Monday | DAYS.Friday. It stays 0 when no day is checked.
+				// DAYS.DAY_MONDAY | DAYS.DAY_FRIDAY. It stays 0 when no day is checked.
 				ss.m_schedulecontext2 = (int)b;
 			}
 
 			if (rbMonthly.Checked == true)
 			{
-				ss.m_scheduleType = ScheduleDetails.SCHEDULETYPE.MONTHLY;
+				ss.m_scheduleType = ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_MONTHLY;
 				if (rbMonthlyDay.Checked == true)
 				{
 					// Mode 1 means day D of every M months. D is 1..31 and M is 1..999, per the
@@ -671,19 +671,19 @@ namespace SSMConsole
 			if (rbMonitorSelf.Checked == true)
 			{
 				// A self source carries only its type, with no server, database or label.
-				source.m_sourceType = SchemaManager.SQLSourceType.SQLSELF;
+				source.m_sourceType = SchemaManager.SQLSourceType.SM_SELF;
 				return source;
 			}
 
 			if (rbRunningServer.Checked == true)
 			{
-				source.m_sourceType = SchemaManager.SQLSourceType.RUNNING;
+				source.m_sourceType = SchemaManager.SQLSourceType.SM_LIVE_DB;
 				source.m_fullServerName = comboRunningServer.Text.Trim();
 				source.m_databaseName = comboRunningDatabase.Text.Trim();
 			}
 			else 
 			{
-				source.m_sourceType = SchemaManager.SQLSourceType.ARCHIVED;
+				source.m_sourceType = SchemaManager.SQLSourceType.SM_ARCHIVED_SCHEMA;
 				source.m_fullServerName = comboArchivedServer.Text.Trim();
 				source.m_databaseName = comboArchivedDatabase.Text.Trim();
                 source.m_savedSchemaLabel = comboArchivedLabel.Text.Trim();
@@ -706,12 +706,12 @@ namespace SSMConsole
 			m_plan.m_shortName = tbShortName.Text.Trim();
 			m_plan.m_longName = tbPlanName.Text.Trim();
 			m_plan.m_comments = tbComments.Text.Trim();
-			m_plan.m_planType = SQLPlanType.MONITORING;
+			m_plan.m_planType = SQLPlanType.SM_MONITORING;
 			m_plan.m_compareSyncOptions = clbCompareOptions.m_checkedMask;
 			m_plan.m_compareSyncObjectTypes = clbObjects.m_checkedMask;
             m_plan.m_excludeLists = clbObjects.GetObjectExcludes();
 			m_plan.m_source = this.FigureOutSource();
-            if (m_plan.m_source.m_sourceType == SQLSourceType.ARCHIVED)
+            if (m_plan.m_source.m_sourceType == SQLSourceType.SM_ARCHIVED_SCHEMA)
             {
                 m_plan.m_source.m_archiveIndex = (int)comboArchivedLabel.ActiveRow.Cells["recno"].Value;
             }
@@ -739,32 +739,32 @@ namespace SSMConsole
             // If we do not want to generate anything, just send default e-mail and contine on
             //
             if (!ucbSendEMail.Checked)
-                m_plan.m_EmailAlertFlags = SQLAlertEvents.DEFAULT;
+                m_plan.m_EmailAlertFlags = SQLAlertEvents.ALERT_OFF;
             else
             {
                 //
                 // We specifically want stuff generated
                 //
-                m_plan.m_EmailAlertFlags = SQLAlertEvents.NONE;
+                m_plan.m_EmailAlertFlags = SQLAlertEvents.ALERT_NONE;
                 if (ucbAlertOnSchemaDifference.Checked)
-                    m_plan.m_EmailAlertFlags |= SQLAlertEvents.SCHEMA_DIFFERENCE;
+                    m_plan.m_EmailAlertFlags |= SQLAlertEvents.ALERT_ON_DIFFERENCE;
                 if (ucbAlertOnError.Checked)
-                    m_plan.m_EmailAlertFlags |= SQLAlertEvents.OTHER_ERROR;
+                    m_plan.m_EmailAlertFlags |= SQLAlertEvents.ALERT_ON_ERROR;
             }
 
             // Same rule as the e-mail flags, but driven by the event-log box.
             if (!ucbGenerateEventLog.Checked)
-                m_plan.m_EventLogAlertFlags = SQLAlertEvents.DEFAULT;
+                m_plan.m_EventLogAlertFlags = SQLAlertEvents.ALERT_OFF;
             else
             {
                 //
                 // We specifically want stuff generated
                 //
-                m_plan.m_EventLogAlertFlags = SQLAlertEvents.NONE;
+                m_plan.m_EventLogAlertFlags = SQLAlertEvents.ALERT_NONE;
                 if (ucbAlertOnSchemaDifference.Checked)
-                    m_plan.m_EventLogAlertFlags |= SQLAlertEvents.SCHEMA_DIFFERENCE;
+                    m_plan.m_EventLogAlertFlags |= SQLAlertEvents.ALERT_ON_DIFFERENCE;
                 if (ucbAlertOnError.Checked)
-                    m_plan.m_EventLogAlertFlags |= SQLAlertEvents.OTHER_ERROR;
+                    m_plan.m_EventLogAlertFlags |= SQLAlertEvents.ALERT_ON_ERROR;
             }
 
 			// Source choices are persisted only on Finish, so a cancelled wizard saves nothing.
@@ -875,7 +875,7 @@ namespace SSMConsole
 			DatabaseSource source = FigureOutSource();
 			switch (source.m_sourceType)
 			{
-				case SQLSourceType.SQLSELF:
+				case SQLSourceType.SM_SELF:
                 {
                     lbSummarySourceType.Text = "Self";
                     lbSummarySourceServer.Text = "N/A";
@@ -884,7 +884,7 @@ namespace SSMConsole
                     break;
                 }
 
-				case SQLSourceType.ARCHIVED:
+				case SQLSourceType.SM_ARCHIVED_SCHEMA:
                 {
 				    lbSummarySourceServer.Text = source.m_fullServerName;
 				    lbSummarySourceDatabase.Text = source.m_databaseName;
@@ -893,7 +893,7 @@ namespace SSMConsole
                     break;
                 }
 
-				case SQLSourceType.RUNNING:
+				case SQLSourceType.SM_LIVE_DB:
                 {
                     lbSummarySourceServer.Text = source.m_fullServerName;
                     lbSummarySourceDatabase.Text = source.m_databaseName;

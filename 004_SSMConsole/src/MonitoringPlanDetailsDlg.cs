@@ -221,12 +221,12 @@ namespace SSMConsole
 			// source
 			switch(m_plan.m_source.m_sourceType)
 			{
-                case SchemaManager.SQLSourceType.eMonitorSelf:
+                case SchemaManager.SQLSourceType.SM_SELF:
 					this.rbMonitorSelf.Checked = true;
 
 					break;
 
-				case SchemaManager.SQLSourceType.eServer:
+				case SchemaManager.SQLSourceType.SM_LIVE_DB:
 					this.rbRunningServer.Checked = true;
 
 					this.comboRunningServer.Text = m_plan.m_source.m_fullServerName.Trim();
@@ -234,7 +234,7 @@ namespace SSMConsole
 
 					break;
 				
-				case SchemaManager.SQLSourceType.eSSMArchive:
+				case SchemaManager.SQLSourceType.SM_ARCHIVED_SCHEMA:
 					this.rbArchivedSchema.Checked = true;
 
 					this.comboArchivedServer.Text = m_plan.m_source.m_fullServerName.Trim();
@@ -262,11 +262,11 @@ namespace SSMConsole
 			// schedule
 			switch(m_plan.m_schedule.m_scheduleType)
 			{
-				case ScheduleDetails.SCHEDULETYPE.eDisabled:
+				case ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_DISABLED:
 					this.cbDisable.Checked = true;
 
 					break;
-				case ScheduleDetails.SCHEDULETYPE.eDay:
+				case ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_DAILY:
 					this.rbDaily.Checked = true;
 
 					// Daily encoding: context1 1 means every context2 days. Any other value is
@@ -282,20 +282,20 @@ namespace SSMConsole
 					}
 
 					break;
-				case ScheduleDetails.SCHEDULETYPE.eWeeks:
+				case ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_WEEKLY:
 					this.rbWeekly.Checked = true;
 					this.tbRecurWeeks.Value = m_plan.m_schedule.m_schedulecontext1;
 					// context2 is a bit set of DAYS flags, one checkbox per bit.
-					this.cbMonday.Checked = (m_plan.m_schedule.m_schedulecontext2 & (int)ScheduleDetails.DAYS.eMonday) > 0;
-					this.cbTuesday.Checked = (m_plan.m_schedule.m_schedulecontext2 & (int)ScheduleDetails.DAYS.eTuesday) > 0;
-					this.cbWednesday.Checked = (m_plan.m_schedule.m_schedulecontext2 & (int)ScheduleDetails.DAYS.eWednesday) > 0;
-					this.cbThurday.Checked = (m_plan.m_schedule.m_schedulecontext2 & (int)ScheduleDetails.DAYS.eThursday) > 0;
-					this.cbFriday.Checked = (m_plan.m_schedule.m_schedulecontext2 & (int)ScheduleDetails.DAYS.eFriday) > 0;
-					this.cbSaturday.Checked = (m_plan.m_schedule.m_schedulecontext2 & (int)ScheduleDetails.DAYS.eSaturday) > 0;
-					this.cbSunday.Checked = (m_plan.m_schedule.m_schedulecontext2 & (int)ScheduleDetails.DAYS.eSunday) > 0;
+					this.cbMonday.Checked = (m_plan.m_schedule.m_schedulecontext2 & (int)ScheduleDetails.DAYS.DAY_MONDAY) > 0;
+					this.cbTuesday.Checked = (m_plan.m_schedule.m_schedulecontext2 & (int)ScheduleDetails.DAYS.DAY_TUESDAY) > 0;
+					this.cbWednesday.Checked = (m_plan.m_schedule.m_schedulecontext2 & (int)ScheduleDetails.DAYS.DAY_WEDNESDAY) > 0;
+					this.cbThurday.Checked = (m_plan.m_schedule.m_schedulecontext2 & (int)ScheduleDetails.DAYS.DAY_THURSDAY) > 0;
+					this.cbFriday.Checked = (m_plan.m_schedule.m_schedulecontext2 & (int)ScheduleDetails.DAYS.DAY_FRIDAY) > 0;
+					this.cbSaturday.Checked = (m_plan.m_schedule.m_schedulecontext2 & (int)ScheduleDetails.DAYS.DAY_SATURDAY) > 0;
+					this.cbSunday.Checked = (m_plan.m_schedule.m_schedulecontext2 & (int)ScheduleDetails.DAYS.DAY_SUNDAY) > 0;
 
 					break;
-				case ScheduleDetails.SCHEDULETYPE.eMonths:
+				case ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_MONTHLY:
 					this.rbMonthly.Checked = true;
 
 					// Monthly encoding: context1 1 means day context2 of every context3 months.
@@ -325,7 +325,7 @@ namespace SSMConsole
 			}
 
 			// A disabled schedule carries no start time, so the picker keeps its own value.
-			if(m_plan.m_schedule.m_scheduleType != ScheduleDetails.SCHEDULETYPE.eDisabled)
+			if(m_plan.m_schedule.m_scheduleType != ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_DISABLED)
 			{
 				this.dtStartTime.Value = m_plan.m_schedule.m_starttime;
 			}
@@ -336,16 +336,16 @@ namespace SSMConsole
 			this.lblModifiedBy.Text = m_plan.m_lastModifiedByUserName;
 			this.lblModifiedDate.Text = m_plan.m_lastModifiedTime.ToShortDateString() + " " + m_plan.m_lastModifiedTime.ToShortTimeString();
 
-			this.ucbSendEMail.Checked = ((m_plan.m_EmailAlertFlags & SQLAlertEvents.eDisableAlerts) == SQLAlertEvents.eDisableAlerts) ? false : true;
-			this.ucbGenerateEventLog.Checked = ((m_plan.m_EventLogAlertFlags & SQLAlertEvents.eDisableAlerts) == SQLAlertEvents.eDisableAlerts) ? false : true;
+			this.ucbSendEMail.Checked = ((m_plan.m_EmailAlertFlags & SQLAlertEvents.ALERT_OFF) == SQLAlertEvents.ALERT_OFF) ? false : true;
+			this.ucbGenerateEventLog.Checked = ((m_plan.m_EventLogAlertFlags & SQLAlertEvents.ALERT_OFF) == SQLAlertEvents.ALERT_OFF) ? false : true;
 			
 			// The event choices are shared by both channels. A flag found in either channel's mask
 			// checks the box, and saving writes the same events to every enabled channel.
-			this.ucbAlertOnError.Checked = ((m_plan.m_EmailAlertFlags & SQLAlertEvents.eErrorOccurs) == SQLAlertEvents.eErrorOccurs) 
-				| ((m_plan.m_EventLogAlertFlags & SQLAlertEvents.eErrorOccurs) == SQLAlertEvents.eErrorOccurs);
+			this.ucbAlertOnError.Checked = ((m_plan.m_EmailAlertFlags & SQLAlertEvents.ALERT_ON_ERROR) == SQLAlertEvents.ALERT_ON_ERROR) 
+				| ((m_plan.m_EventLogAlertFlags & SQLAlertEvents.ALERT_ON_ERROR) == SQLAlertEvents.ALERT_ON_ERROR);
 
-			this.ucbAlertOnSchemaDifference.Checked = ((m_plan.m_EmailAlertFlags & SQLAlertEvents.eFindDifferences) == SQLAlertEvents.eFindDifferences)
-				| ((m_plan.m_EventLogAlertFlags & SQLAlertEvents.eFindDifferences) == SQLAlertEvents.eFindDifferences);
+			this.ucbAlertOnSchemaDifference.Checked = ((m_plan.m_EmailAlertFlags & SQLAlertEvents.ALERT_ON_DIFFERENCE) == SQLAlertEvents.ALERT_ON_DIFFERENCE)
+				| ((m_plan.m_EventLogAlertFlags & SQLAlertEvents.ALERT_ON_DIFFERENCE) == SQLAlertEvents.ALERT_ON_DIFFERENCE);
 
 			this.utbSendToEmail.Text = m_plan.m_emailSentToAddress;
 
@@ -611,7 +611,7 @@ namespace SSMConsole
 			// values.
 			if(this.cbDisable.Checked)
 			{
-				schedule.m_scheduleType = ScheduleDetails.SCHEDULETYPE.eDisabled;
+				schedule.m_scheduleType = ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_DISABLED;
 
 				return schedule;
 			}
@@ -620,7 +620,7 @@ namespace SSMConsole
 
 			if(this.rbDaily.Checked)
 			{
-				schedule.m_scheduleType = ScheduleDetails.SCHEDULETYPE.eDay;
+				schedule.m_scheduleType = ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_DAILY;
 
 				if(this.rbDailyEvery.Checked)
 				{
@@ -635,7 +635,7 @@ namespace SSMConsole
 
 			if(this.rbWeekly.Checked)
 			{
-				schedule.m_scheduleType = ScheduleDetails.SCHEDULETYPE.eWeeks;
+				schedule.m_scheduleType = ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_WEEKLY;
 				schedule.m_schedulecontext1 = (int)this.tbRecurWeeks.Value;
 				schedule.m_schedulecontext2 = 0;
 
@@ -643,31 +643,31 @@ namespace SSMConsole
 
 				if(this.cbMonday.Checked)
 				{
-					days |= ScheduleDetails.DAYS.eMonday;
+					days |= ScheduleDetails.DAYS.DAY_MONDAY;
 				}
 				if(this.cbTuesday.Checked)
 				{
-					days |= ScheduleDetails.DAYS.eTuesday;
+					days |= ScheduleDetails.DAYS.DAY_TUESDAY;
 				}
 				if(this.cbWednesday.Checked)
 				{
-					days |= ScheduleDetails.DAYS.eWednesday;
+					days |= ScheduleDetails.DAYS.DAY_WEDNESDAY;
 				}
 				if(this.cbThurday.Checked)
 				{
-					days |= ScheduleDetails.DAYS.eThursday;
+					days |= ScheduleDetails.DAYS.DAY_THURSDAY;
 				}
 				if(this.cbFriday.Checked)
 				{
-					days |= ScheduleDetails.DAYS.eFriday;
+					days |= ScheduleDetails.DAYS.DAY_FRIDAY;
 				}
 				if(this.cbSaturday.Checked)
 				{
-					days |= ScheduleDetails.DAYS.eSaturday;
+					days |= ScheduleDetails.DAYS.DAY_SATURDAY;
 				}
 				if(this.cbSunday.Checked)
 				{
-					days |= ScheduleDetails.DAYS.eSunday;
+					days |= ScheduleDetails.DAYS.DAY_SUNDAY;
 				}
 
 
@@ -678,7 +678,7 @@ namespace SSMConsole
 
 			if(this.rbMonthly.Checked)
 			{
-				schedule.m_scheduleType = ScheduleDetails.SCHEDULETYPE.eMonths;
+				schedule.m_scheduleType = ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_MONTHLY;
 
 				if(this.rbMonthlyDay.Checked)
 				{
@@ -709,21 +709,21 @@ namespace SSMConsole
 
 			if(this.rbMonitorSelf.Checked)
 			{
-                source.m_sourceType = SchemaManager.SQLSourceType.eMonitorSelf;
+                source.m_sourceType = SchemaManager.SQLSourceType.SM_SELF;
 
 				return source;
 			}
 
 			if(this.rbRunningServer.Checked)
 			{
-				source.m_sourceType = SchemaManager.SQLSourceType.eServer;
+				source.m_sourceType = SchemaManager.SQLSourceType.SM_LIVE_DB;
 				source.m_fullServerName = this.comboRunningServer.Text.Trim();
 				source.m_databaseName = this.comboRunningDatabase.Text.Trim();
 
 				return source;
 			}
 
-			source.m_sourceType = SchemaManager.SQLSourceType.eSSMArchive;
+			source.m_sourceType = SchemaManager.SQLSourceType.SM_ARCHIVED_SCHEMA;
 			source.m_fullServerName = this.comboArchivedServer.Text.Trim();
 			source.m_databaseName = this.comboArchivedDatabase.Text.Trim();
 			source.m_savedSchemaLabel = this.comboArchivedLabel.Text.Trim();
@@ -773,14 +773,14 @@ namespace SSMConsole
 			m_plan.m_shortName = this.tbShortName.Text.Trim();
 			m_plan.m_longName = this.tbPlanName.Text.Trim();
 			m_plan.m_comments = this.tbComments.Text.Trim();
-			m_plan.m_planType = SchemaManager.SQLPlanType.eMonitoringPlan;
+			m_plan.m_planType = SchemaManager.SQLPlanType.SM_MONITORING;
 			m_plan.m_compareSyncOptions = this.clbCompareOptions.m_checkedMask;
 			m_plan.m_compareSyncObjectTypes = this.clbObjects.m_checkedMask;
 			m_plan.m_excludeLists = this.clbObjects.GetObjectExcludes();
 
 			m_plan.m_source = this.FigureOutSource();
 
-			if(m_plan.m_source.m_sourceType == SchemaManager.SQLSourceType.eSSMArchive)
+			if(m_plan.m_source.m_sourceType == SchemaManager.SQLSourceType.SM_ARCHIVED_SCHEMA)
 			{
 				// This needs an active row in the label combo. recno is the combo's hidden value
 				// column.
@@ -806,40 +806,40 @@ namespace SSMConsole
 			// time.
 			if(this.ucbSendEMail.Checked == false)
 			{
-				m_plan.m_EmailAlertFlags = SQLAlertEvents.eDisableAlerts;
+				m_plan.m_EmailAlertFlags = SQLAlertEvents.ALERT_OFF;
 			}
 			else
 			{
-				m_plan.m_EmailAlertFlags = SQLAlertEvents.eNone;
+				m_plan.m_EmailAlertFlags = SQLAlertEvents.ALERT_NONE;
 
 				if(this.ucbAlertOnSchemaDifference.Checked)
 				{
-					m_plan.m_EmailAlertFlags |= SQLAlertEvents.eFindDifferences;
+					m_plan.m_EmailAlertFlags |= SQLAlertEvents.ALERT_ON_DIFFERENCE;
 				}
 
 				if(this.ucbAlertOnError.Checked)
 				{
-					m_plan.m_EmailAlertFlags |= SQLAlertEvents.eErrorOccurs;
+					m_plan.m_EmailAlertFlags |= SQLAlertEvents.ALERT_ON_ERROR;
 				}
 			}
 
 
 			if(this.ucbGenerateEventLog.Checked == false)
 			{
-				m_plan.m_EventLogAlertFlags = SQLAlertEvents.eDisableAlerts;
+				m_plan.m_EventLogAlertFlags = SQLAlertEvents.ALERT_OFF;
 			}
 			else
 			{
-				m_plan.m_EventLogAlertFlags = SQLAlertEvents.eNone;
+				m_plan.m_EventLogAlertFlags = SQLAlertEvents.ALERT_NONE;
 
 				if(this.ucbAlertOnSchemaDifference.Checked)
 				{
-					m_plan.m_EventLogAlertFlags |= SQLAlertEvents.eFindDifferences;
+					m_plan.m_EventLogAlertFlags |= SQLAlertEvents.ALERT_ON_DIFFERENCE;
 				}
 
 				if(this.ucbAlertOnError.Checked)
 				{
-					m_plan.m_EventLogAlertFlags |= SQLAlertEvents.eErrorOccurs;
+					m_plan.m_EventLogAlertFlags |= SQLAlertEvents.ALERT_ON_ERROR;
 				}
 			}
 		}

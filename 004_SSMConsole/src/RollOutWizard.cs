@@ -6,9 +6,6 @@ using System.Drawing;
 using System.Security.Principal;
 using System.Windows.Forms;
 using mibeDex.SchemaCompare;
-using mibeDexObjectSchema;
-using mibeDexObjectSchemaExtension;
-using mibeDexShared;
 
 namespace SSMConsole
 {
@@ -691,7 +688,7 @@ namespace SSMConsole
 			if (cbDisable.Checked == true)
 			{
 				//
-				sd.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULE_DISABLED;
+				sd.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_DISABLED;
 				//
 				return sd;
 			}
@@ -701,7 +698,7 @@ namespace SSMConsole
 			if (rbDaily.Checked == true)
 			{	
 				//              
-				sd.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULE_DAILY;
+				sd.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_DAILY;
 				//              
 				if (rbDailyEvery.Checked == true)
 				{
@@ -720,7 +717,7 @@ namespace SSMConsole
 			if (rbWeekly.Checked == true)
 			{
 				//
-				sd.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULE_WEEKLY;
+				sd.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_WEEKLY;
 				//                
 				sd.m_schedulecontext1 = (int) tbRecurWeeks.Value;
 				//                
@@ -728,48 +725,48 @@ namespace SSMConsole
 				//
 				SchemaManager.ScheduleDetails.DAYS days;
 				//
-				days = SchemaManager.ScheduleDetails.DAYS.NONE;
+				days = SchemaManager.ScheduleDetails.DAYS.NO_DAY;
 				//
 				if (cbMonday.Checked == true)
 				{
 					//
-					days |= SchemaManager.ScheduleDetails.DAYS.MONDAY;
+					days |= SchemaManager.ScheduleDetails.DAYS.DAY_MONDAY;
 				}
 				//
 				if (cbTuesday.Checked == true)
 				{
 					//
-					days |= SchemaManager.ScheduleDetails.DAYS.TUESDAY;
+					days |= SchemaManager.ScheduleDetails.DAYS.DAY_TUESDAY;
 				}
 				//
 				if (cbWednesday.Checked == true)
 				{
 					//
-					days |= SchemaManager.ScheduleDetails.DAYS.WEDNESDAY;
+					days |= SchemaManager.ScheduleDetails.DAYS.DAY_WEDNESDAY;
 				}
 				//
 				if (cbThurday.Checked == true)
 				{
 					//
-					days |= SchemaManager.ScheduleDetails.DAYS.THURSDAY;
+					days |= SchemaManager.ScheduleDetails.DAYS.DAY_THURSDAY;
 				}
 				//
 				if (cbFriday.Checked == true)
 				{
 					//
-					days |= SchemaManager.ScheduleDetails.DAYS.FRIDAY;
+					days |= SchemaManager.ScheduleDetails.DAYS.DAY_FRIDAY;
 				}
 				//
 				if (cbSaturday.Checked == true)
 				{
 					//
-					days |= SchemaManager.ScheduleDetails.DAYS.SATURDAY;
+					days |= SchemaManager.ScheduleDetails.DAYS.DAY_SATURDAY;
 				}
 				//
 				if (cbSunday.Checked == true)
 				{
 					//
-					days |= SchemaManager.ScheduleDetails.DAYS.SUNDAY;
+					days |= SchemaManager.ScheduleDetails.DAYS.DAY_SUNDAY;
 				}
 				//
 				sd.m_schedulecontext2 = (int) days;
@@ -778,7 +775,7 @@ namespace SSMConsole
 			if (rbMonthly.Checked == true)
 			{
 				//
-				sd.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULE_MONTHLY;
+				sd.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_MONTHLY;
 				//
 				if (rbMonthlyDay.Checked == true)
 				{
@@ -813,7 +810,7 @@ namespace SSMConsole
 			if (rbRunningServer.Checked == true)
 			{
 				//
-				ds.m_sourceType = SchemaManager.SQLSourceType.SOURCETYPE_DATABASE;
+				ds.m_sourceType = SchemaManager.SQLSourceType.SM_LIVE_DB;
 				//
 				ds.m_fullServerName = comboRunningServer.Text.Trim();
 				//
@@ -822,7 +819,7 @@ namespace SSMConsole
 				return ds;
 			}
 			//
-			ds.m_sourceType = SchemaManager.SQLSourceType.SOURCETYPE_SAVEDSCHEMA;
+			ds.m_sourceType = SchemaManager.SQLSourceType.SM_ARCHIVED_SCHEMA;
 			//
 			ds.m_fullServerName = comboArchivedServer.Text.Trim();
 			//
@@ -858,7 +855,7 @@ namespace SSMConsole
 			//
 			m_plan.m_comments = tbComments.Text.Trim();
 			//
-			m_plan.m_planType = SchemaManager.SQLPlanType.PLANTYPE_COMPAREDATA;
+			m_plan.m_planType = SchemaManager.SQLPlanType.SM_SYNCHRONIZATION;
 			//
 			m_plan.m_compareSyncOptions = 620958809971;
 			//
@@ -868,7 +865,7 @@ namespace SSMConsole
 			//
 			m_plan.m_source = FigureOutSource();
 			//
-			if (m_plan.m_source.m_sourceType == SchemaManager.SQLSourceType.SOURCETYPE_SAVEDSCHEMA)
+			if (m_plan.m_source.m_sourceType == SchemaManager.SQLSourceType.SM_ARCHIVED_SCHEMA)
 			{
 				//
 				m_plan.m_source.m_archiveIndex = (int) comboArchivedLabel.ActiveRow.Cells["recno"].Value;
@@ -903,35 +900,35 @@ namespace SSMConsole
 			if (ucbSendEMail.Checked == true)
 			{
 				//
-				m_plan.m_EmailAlertFlags = SchemaManager.SQLAlertEvents.SQLALERT_NOALERTS;
+				m_plan.m_EmailAlertFlags = SchemaManager.SQLAlertEvents.ALERT_NONE;
 				//				
 				if (ucbAlertOnError.Checked == true)
 				{
 					//					
-					m_plan.m_EmailAlertFlags |= SchemaManager.SQLAlertEvents.SQLALERT_ONERROR;
+					m_plan.m_EmailAlertFlags |= SchemaManager.SQLAlertEvents.ALERT_ON_ERROR;
 				}
 			}
 			else
 			{
 				//
-				m_plan.m_EmailAlertFlags = SchemaManager.SQLAlertEvents.SQLALERT_DISABLE;
+				m_plan.m_EmailAlertFlags = SchemaManager.SQLAlertEvents.ALERT_OFF;
 			}
 			//
 			if (ucbGenerateEventLog.Checked == true)
 			{
 				//
-				m_plan.m_EventLogAlertFlags = SchemaManager.SQLAlertEvents.SQLALERT_NOALERTS;
+				m_plan.m_EventLogAlertFlags = SchemaManager.SQLAlertEvents.ALERT_NONE;
 				//				
 				if (ucbAlertOnError.Checked == true)
 				{
 					//					
-					m_plan.m_EventLogAlertFlags |= SchemaManager.SQLAlertEvents.SQLALERT_ONERROR;
+					m_plan.m_EventLogAlertFlags |= SchemaManager.SQLAlertEvents.ALERT_ON_ERROR;
 				}
 			}
 			else
 			{
 				//
-				m_plan.m_EventLogAlertFlags = SchemaManager.SQLAlertEvents.SQLALERT_DISABLE;
+				m_plan.m_EventLogAlertFlags = SchemaManager.SQLAlertEvents.ALERT_OFF;
 			}
 			//
 			this.DialogResult = DialogResult.OK;
@@ -1109,7 +1106,7 @@ namespace SSMConsole
 			//
 			lbSummarySourceDatabase.Text = ds.m_databaseName;
 			//
-			if (ds.m_sourceType == SchemaManager.SQLSourceType.SOURCETYPE_SAVEDSCHEMA)
+			if (ds.m_sourceType == SchemaManager.SQLSourceType.SM_ARCHIVED_SCHEMA)
 			{
 				//
 				lbSummarySourceType.Text = "Archived schema";

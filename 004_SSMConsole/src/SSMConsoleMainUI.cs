@@ -147,8 +147,8 @@ namespace SSMConsole
                     // default when the value is absent, means Windows authentication.
                     if (loginType == 1)
                     {
-                        userName = UsefulFunctions.GetEncryptedStringFromRegistry(regPath, "username", "REGISTRY_ENCRYPTION_KEY");
-                        password = UsefulFunctions.GetEncryptedStringFromRegistry(regPath, "password", "REGISTRY_ENCRYPTION_KEY");
+                        userName = UsefulFunctions.GetEncryptedStringFromRegistry(regPath, "username", "Schema Manager");
+                        password = UsefulFunctions.GetEncryptedStringFromRegistry(regPath, "password", "Schema Manager");
                     }
 
                 }
@@ -501,8 +501,8 @@ namespace SSMConsole
                     try
                     {
                         loginType = (int)Microsoft.Win32.Registry.GetValue(regPath, "LoginType", 0);
-                        userName = UsefulFunctions.GetEncryptedStringFromRegistry(regPath, "username", "REGISTRY_ENCRYPTION_KEY");
-                        password = UsefulFunctions.GetEncryptedStringFromRegistry(regPath, "password", "REGISTRY_ENCRYPTION_KEY");
+                        userName = UsefulFunctions.GetEncryptedStringFromRegistry(regPath, "username", "Schema Manager");
+                        password = UsefulFunctions.GetEncryptedStringFromRegistry(regPath, "password", "Schema Manager");
                     }
                     catch (System.Exception)
                     {

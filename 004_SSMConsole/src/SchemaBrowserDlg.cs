@@ -75,11 +75,11 @@ namespace SSMConsole
             m_schemaCompare = new SchemaCompare(m_databaseSchema, null);
             // The object mask and script options are set before ReadSchema and the compare steps
             // that follow.
-            m_schemaCompare.SchemaObjects = (ObjectType)0x0FFFFFFFFFFFFFFF;
-            m_schemaCompare.SchemaOptions = (ScriptFormat)0x9094077F73;
+            m_schemaCompare.SchemaObjects = (long)0x0FFFFFFFFFFFFFFF;
+            m_schemaCompare.SchemaOptions = (long)0x9094077F73;
 
             // remove the ANSI_NULLS and QUOTED_IDENTIFIER options ON flags
-            m_schemaCompare.SchemaOptions ^= (ScriptFormat)0x04000000;
+            m_schemaCompare.SchemaOptions ^= (long)0x04000000;
 
 			// read and sync the schema
 			m_schemaCompare.ReadSchema();
@@ -111,41 +111,41 @@ namespace SSMConsole
         {
             // The root uses the schema's own ToString as its label and has no collection, so it
             // never shows a count.
-            ObjectTypeNode db = new ObjectTypeNode(this.m_databaseSchema.ToString(), ObjectType.Database, null);
+            ObjectTypeNode db = new ObjectTypeNode(this.m_databaseSchema.ToString(), ObjectType.ObjectType_Database, null);
 
             // Nodes appear in the order they are added. Each node's mask needs a matching case in
             // tvObjectTypes_AfterSelect, and that case should walk the same collection passed
             // here, or the count in the label will not match the list.
-            db.Nodes.Add(new ObjectTypeNode("User Defined Aggregate", ObjectType.Aggregate, m_schemaCompare.AggregatePairs));
-            db.Nodes.Add(new ObjectTypeNode("Asymmetric Key", ObjectType.AsymmetricKey, m_schemaCompare.AsymmetricKeyPairs));
-            db.Nodes.Add(new ObjectTypeNode("Full Text Catalog", ObjectType.FullTextCatalog, m_schemaCompare.CatalogPairs));
-            db.Nodes.Add(new ObjectTypeNode("Certificate", ObjectType.Certificate, m_schemaCompare.CertificatePairs));
-            db.Nodes.Add(new ObjectTypeNode("Database Trigger", ObjectType.DatabaseDDLTrigger, m_schemaCompare.DatabaseTriggerPairs));
-            db.Nodes.Add(new ObjectTypeNode("User Defined Data Type", ObjectType.DataType, m_schemaCompare.DataTypePairs));
-            db.Nodes.Add(new ObjectTypeNode("Defaults", ObjectType.Default, m_schemaCompare.DefaultPairs));
-            db.Nodes.Add(new ObjectTypeNode("Extended Property", ObjectType.ExtendedProperty, m_schemaCompare.ExtendedPropertyPairs));
-            db.Nodes.Add(new ObjectTypeNode("User Defined Function", ObjectType.Function, m_schemaCompare.FunctionPairs));
-            db.Nodes.Add(new ObjectTypeNode("Managed Assembly", ObjectType.ManagedAssembly, m_schemaCompare.ManagedAssemblyPairs));
-            db.Nodes.Add(new ObjectTypeNode("Partition Function", ObjectType.PartitionFunction, m_schemaCompare.PartitionFunctionPairs));
-            db.Nodes.Add(new ObjectTypeNode("Partition Scheme", ObjectType.PartitionScheme, m_schemaCompare.PartitionSchemePairs));
-            db.Nodes.Add(new ObjectTypeNode("Permission", ObjectType.Permission, m_schemaCompare.PermissionPairs));
-            db.Nodes.Add(new ObjectTypeNode("Stored Procedure", ObjectType.Procedure, m_schemaCompare.ProcedurePairs));
-            db.Nodes.Add(new ObjectTypeNode("Role", ObjectType.Role, m_schemaCompare.RolePairs));
-            db.Nodes.Add(new ObjectTypeNode("Rule", ObjectType.Rule, m_schemaCompare.RulePairs));
-            db.Nodes.Add(new ObjectTypeNode("Schema", ObjectType.Schema, m_schemaCompare.SchemaPairs));
-            db.Nodes.Add(new ObjectTypeNode("Server Trigger", ObjectType.ServerDDLTrigger, m_schemaCompare.ServerTriggerPairs));
-            db.Nodes.Add(new ObjectTypeNode("Service Contract", ObjectType.ServiceContract, m_schemaCompare.ServiceContractPairs));
-            db.Nodes.Add(new ObjectTypeNode("Service Instance", ObjectType.ServiceInstance, m_schemaCompare.ServiceInstancePairs));
-            db.Nodes.Add(new ObjectTypeNode("Service Message Type", ObjectType.ServiceMessage, m_schemaCompare.ServiceMessagePairs));
-            db.Nodes.Add(new ObjectTypeNode("Service Queue", ObjectType.ServiceQueue, m_schemaCompare.ServiceQueuePairs));
-            db.Nodes.Add(new ObjectTypeNode("Service Route", ObjectType.ServiceRoute, m_schemaCompare.ServiceRoutePairs));
-            db.Nodes.Add(new ObjectTypeNode("XML Schema", ObjectType.XMLSchema, m_schemaCompare.SqlXmlSchemaPairs));
-            db.Nodes.Add(new ObjectTypeNode("Symmetric Key", ObjectType.SymmetricKey, m_schemaCompare.SymmetricKeyPairs));
-            db.Nodes.Add(new ObjectTypeNode("Synonym", ObjectType.Synonym, m_schemaCompare.SynonymPairs));
-            db.Nodes.Add(new ObjectTypeNode("Table", ObjectType.Table, m_schemaCompare.TablePairs));
-            db.Nodes.Add(new ObjectTypeNode("User Defined Type", ObjectType.Type, m_schemaCompare.TypePairs));
-            db.Nodes.Add(new ObjectTypeNode("User", ObjectType.User, m_schemaCompare.UserPairs));
-            db.Nodes.Add(new ObjectTypeNode("View", ObjectType.View, m_schemaCompare.ViewPairs));
+            db.Nodes.Add(new ObjectTypeNode("User Defined Aggregate", ObjectType.ObjectType_UserDefinedAggregate, m_schemaCompare.AggregatePairs));
+            db.Nodes.Add(new ObjectTypeNode("Asymmetric Key", ObjectType.ObjectType_AsymmetricKey, m_schemaCompare.AsymmetricKeyPairs));
+            db.Nodes.Add(new ObjectTypeNode("Full Text Catalog", ObjectType.ObjectType_FullTextCatalog, m_schemaCompare.CatalogPairs));
+            db.Nodes.Add(new ObjectTypeNode("Certificate", ObjectType.ObjectType_Certificate, m_schemaCompare.CertificatePairs));
+            db.Nodes.Add(new ObjectTypeNode("Database Trigger", ObjectType.ObjectType_DatabaseTrigger, m_schemaCompare.DatabaseTriggerPairs));
+            db.Nodes.Add(new ObjectTypeNode("User Defined Data Type", ObjectType.ObjectType_UserDefinedDataType, m_schemaCompare.DataTypePairs));
+            db.Nodes.Add(new ObjectTypeNode("Defaults", ObjectType.ObjectType_DefaultDefinition, m_schemaCompare.DefaultPairs));
+            db.Nodes.Add(new ObjectTypeNode("Extended Property", ObjectType.ObjectType_ExtendedProperty, m_schemaCompare.ExtendedPropertyPairs));
+            db.Nodes.Add(new ObjectTypeNode("User Defined Function", ObjectType.ObjectType_UserDefinedFunction, m_schemaCompare.FunctionPairs));
+            db.Nodes.Add(new ObjectTypeNode("Managed Assembly", ObjectType.ObjectType_ManagedAssembly, m_schemaCompare.ManagedAssemblyPairs));
+            db.Nodes.Add(new ObjectTypeNode("Partition Function", ObjectType.ObjectType_PartitionFunction, m_schemaCompare.PartitionFunctionPairs));
+            db.Nodes.Add(new ObjectTypeNode("Partition Scheme", ObjectType.ObjectType_PartitionSchema, m_schemaCompare.PartitionSchemePairs));
+            db.Nodes.Add(new ObjectTypeNode("Permission", ObjectType.ObjectType_Permission, m_schemaCompare.PermissionPairs));
+            db.Nodes.Add(new ObjectTypeNode("Stored Procedure", ObjectType.ObjectType_Procedure, m_schemaCompare.ProcedurePairs));
+            db.Nodes.Add(new ObjectTypeNode("Role", ObjectType.ObjectType_Role, m_schemaCompare.RolePairs));
+            db.Nodes.Add(new ObjectTypeNode("Rule", ObjectType.ObjectType_Rule, m_schemaCompare.RulePairs));
+            db.Nodes.Add(new ObjectTypeNode("Schema", ObjectType.ObjectType_Schema, m_schemaCompare.SchemaPairs));
+            db.Nodes.Add(new ObjectTypeNode("Server Trigger", ObjectType.ObjectType_ServerTrigger, m_schemaCompare.ServerTriggerPairs));
+            db.Nodes.Add(new ObjectTypeNode("Service Contract", ObjectType.ObjectType_ServiceContract, m_schemaCompare.ServiceContractPairs));
+            db.Nodes.Add(new ObjectTypeNode("Service Instance", ObjectType.ObjectType_ServiceInstance, m_schemaCompare.ServiceInstancePairs));
+            db.Nodes.Add(new ObjectTypeNode("Service Message Type", ObjectType.ObjectType_ServiceMessageType, m_schemaCompare.ServiceMessagePairs));
+            db.Nodes.Add(new ObjectTypeNode("Service Queue", ObjectType.ObjectType_ServiceQueue, m_schemaCompare.ServiceQueuePairs));
+            db.Nodes.Add(new ObjectTypeNode("Service Route", ObjectType.ObjectType_ServiceRoute, m_schemaCompare.ServiceRoutePairs));
+            db.Nodes.Add(new ObjectTypeNode("XML Schema", ObjectType.ObjectType_SqlXmlSchema, m_schemaCompare.SqlXmlSchemaPairs));
+            db.Nodes.Add(new ObjectTypeNode("Symmetric Key", ObjectType.ObjectType_SymmetricKey, m_schemaCompare.SymmetricKeyPairs));
+            db.Nodes.Add(new ObjectTypeNode("Synonym", ObjectType.ObjectType_Synonym, m_schemaCompare.SynonymPairs));
+            db.Nodes.Add(new ObjectTypeNode("Table", ObjectType.ObjectType_Table, m_schemaCompare.TablePairs));
+            db.Nodes.Add(new ObjectTypeNode("User Defined Type", ObjectType.ObjectType_UserDefinedType, m_schemaCompare.TypePairs));
+            db.Nodes.Add(new ObjectTypeNode("User", ObjectType.ObjectType_User, m_schemaCompare.UserPairs));
+            db.Nodes.Add(new ObjectTypeNode("View", ObjectType.ObjectType_View, m_schemaCompare.ViewPairs));
 
             this.tvObjectTypes.Nodes.Add(db);
             // The tree has a single root, and it is expanded so the object types are visible
@@ -190,128 +190,128 @@ namespace SSMConsole
                 // count is above zero.
                 switch (node.m_mask)
                 {
-                    case ObjectType.Aggregate:
+                    case ObjectType.ObjectType_UserDefinedAggregate:
                         foreach (mibeDex.SchemaCompare.AggregatePair pair in this.m_schemaCompare.AggregatePairs)
                             this.AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.AsymmetricKey:
+                    case ObjectType.ObjectType_AsymmetricKey:
                         foreach (mibeDex.SchemaCompare.AsymmetricKeyPair pair in this.m_schemaCompare.AsymmetricKeyPairs)
                             this.AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.FullTextCatalog:
+                    case ObjectType.ObjectType_FullTextCatalog:
                         foreach (mibeDex.SchemaCompare.CatalogPair pair in this.m_schemaCompare.CatalogPairs)
                             this.AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.Certificate:
+                    case ObjectType.ObjectType_Certificate:
                         foreach (mibeDex.SchemaCompare.CertificatePair pair in this.m_schemaCompare.CertificatePairs)
                             this.AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.DatabaseDDLTrigger:
+                    case ObjectType.ObjectType_DatabaseTrigger:
                         foreach (mibeDex.SchemaCompare.DatabaseTriggerPair pair in this.m_schemaCompare.DatabaseTriggerPairs)
                             this.AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.DataType:
+                    case ObjectType.ObjectType_UserDefinedDataType:
                         foreach (mibeDex.SchemaCompare.DataTypePair pair in this.m_schemaCompare.DataTypePairs)
                             this.AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.Default:
+                    case ObjectType.ObjectType_DefaultDefinition:
                         foreach (mibeDex.SchemaCompare.DefaultPair pair in this.m_schemaCompare.DefaultPairs)
                             this.AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.ExtendedProperty:
+                    case ObjectType.ObjectType_ExtendedProperty:
                         // Extended properties are also walked as plain EntityPair, with no more
                         // specific pair type.
                         foreach (mibeDex.SchemaCompare.EntityPair pair in this.m_schemaCompare.ExtendedPropertyPairs)
                             this.AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.Function:
+                    case ObjectType.ObjectType_UserDefinedFunction:
                         foreach (mibeDex.SchemaCompare.FunctionPair pair in this.m_schemaCompare.FunctionPairs)
                             this.AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.ManagedAssembly:
+                    case ObjectType.ObjectType_ManagedAssembly:
                         foreach (mibeDex.SchemaCompare.ManagedAssemblyPair pair in this.m_schemaCompare.ManagedAssemblyPairs)
                             this.AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.PartitionFunction:
+                    case ObjectType.ObjectType_PartitionFunction:
                         foreach (mibeDex.SchemaCompare.PartitionFunctionPair pair in this.m_schemaCompare.PartitionFunctionPairs)
                             AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.PartitionScheme:
+                    case ObjectType.ObjectType_PartitionSchema:
                         foreach (mibeDex.SchemaCompare.PartitionSchemePair pair in this.m_schemaCompare.PartitionSchemePairs)
                             this.AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.Permission:
+                    case ObjectType.ObjectType_Permission:
                         // Permissions are walked as plain EntityPair and their LeftEntity is cast
                         // to Permission; any other entity type in this collection throws
                         // InvalidCastException.
                         foreach (mibeDex.SchemaCompare.EntityPair pair in this.m_schemaCompare.PermissionPairs)
                             this.AddPermissionToObjectListbox((Permission)pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.Procedure:
+                    case ObjectType.ObjectType_Procedure:
                         foreach (mibeDex.SchemaCompare.ProcedurePair pair in this.m_schemaCompare.ProcedurePairs)
                             this.AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.Role:
+                    case ObjectType.ObjectType_Role:
                         foreach (mibeDex.SchemaCompare.RolePair pair in this.m_schemaCompare.RolePairs)
                             this.AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.Rule:
+                    case ObjectType.ObjectType_Rule:
                         foreach (mibeDex.SchemaCompare.RulePair pair in this.m_schemaCompare.RulePairs)
                             this.AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.Schema:
+                    case ObjectType.ObjectType_Schema:
                         foreach (mibeDex.SchemaCompare.SchemaPair pair in this.m_schemaCompare.SchemaPairs)
                             this.AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.ServerDDLTrigger:
+                    case ObjectType.ObjectType_ServerTrigger:
                         foreach (mibeDex.SchemaCompare.ServerTriggerPair pair in this.m_schemaCompare.ServerTriggerPairs)
                             this.AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.ServiceContract:
+                    case ObjectType.ObjectType_ServiceContract:
                         foreach (mibeDex.SchemaCompare.ServiceContractPair pair in this.m_schemaCompare.ServiceContractPairs)
                             this.AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.ServiceInstance:
+                    case ObjectType.ObjectType_ServiceInstance:
                         foreach (mibeDex.SchemaCompare.ServiceInstancePair pair in this.m_schemaCompare.ServiceInstancePairs)
                             this.AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.ServiceMessage:
+                    case ObjectType.ObjectType_ServiceMessageType:
                         foreach (mibeDex.SchemaCompare.ServiceMessagePair pair in this.m_schemaCompare.ServiceMessagePairs)
                             this.AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.ServiceQueue:
+                    case ObjectType.ObjectType_ServiceQueue:
                         foreach (mibeDex.SchemaCompare.ServiceQueuePair pair in this.m_schemaCompare.ServiceQueuePairs)
                             this.AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.ServiceRoute:
+                    case ObjectType.ObjectType_ServiceRoute:
                         foreach (mibeDex.SchemaCompare.ServiceRoutePair pair in this.m_schemaCompare.ServiceRoutePairs)
                             this.AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.XMLSchema:
+                    case ObjectType.ObjectType_SqlXmlSchema:
                         foreach (mibeDex.SchemaCompare.SqlXmlSchemaPair pair in this.m_schemaCompare.SqlXmlSchemaPairs)
                             this.AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.SymmetricKey:
+                    case ObjectType.ObjectType_SymmetricKey:
                         foreach (mibeDex.SchemaCompare.SymmetricKeyPair pair in this.m_schemaCompare.SymmetricKeyPairs)
                             this.AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.Synonym:
+                    case ObjectType.ObjectType_Synonym:
                         foreach (mibeDex.SchemaCompare.SynonymPair pair in this.m_schemaCompare.SynonymPairs)
                             this.AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.Table:
+                    case ObjectType.ObjectType_Table:
                         foreach (mibeDex.SchemaCompare.TablePair pair in this.m_schemaCompare.TablePairs)
                             this.AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.Type:
+                    case ObjectType.ObjectType_UserDefinedType:
                         foreach (mibeDex.SchemaCompare.TypePair pair in this.m_schemaCompare.TypePairs)
                             this.AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.User:
+                    case ObjectType.ObjectType_User:
                         foreach (mibeDex.SchemaCompare.UserPair pair in this.m_schemaCompare.UserPairs)
                             this.AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;
-                    case ObjectType.View:
+                    case ObjectType.ObjectType_View:
                         foreach (mibeDex.SchemaCompare.ViewPair pair in this.m_schemaCompare.ViewPairs)
                             this.AddToObjectListbox(pair.LeftEntity, pair.GetRightAsLeftScript());
                         break;

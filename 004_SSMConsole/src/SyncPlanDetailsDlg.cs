@@ -193,7 +193,7 @@ namespace SSMConsole
             sePostSyncScript.Text = m_plan.m_postSyncScript;
 
             // populate source tab
-            if (m_plan.m_source.m_sourceType == SchemaManager.SQLSourceType.LIVESERVER)
+            if (m_plan.m_source.m_sourceType == SchemaManager.SQLSourceType.SM_LIVE_DB)
             {
                 rbRunningServer.Checked = true;
                 comboRunningServer.Text = m_plan.m_source.m_fullServerName.Trim();
@@ -220,10 +220,10 @@ namespace SSMConsole
             // defaults (Daily, every 1 day).
             switch (m_plan.m_schedule.m_scheduleType)
             {
-                case SchemaManager.ScheduleDetails.SCHEDULETYPE.MANUAL:
+                case SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_DISABLED:
                     cbDisable.Checked = true;
                     break;
-                case SchemaManager.ScheduleDetails.SCHEDULETYPE.DAILY:
+                case SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_DAILY:
                     rbDaily.Checked = true;
                     // The value 1 in context1 means "every N days", with N in context2. Any other
                     // value, and 2 when saved, means "every weekday", which stores no day count.
@@ -238,18 +238,18 @@ namespace SSMConsole
                         rbDailyWeekday.Checked = true;
                     }
                     break;
-                case SchemaManager.ScheduleDetails.SCHEDULETYPE.WEEKLY:
+                case SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_WEEKLY:
                     rbWeekly.Checked = true;
                     tbRecurWeeks.Value = m_plan.m_schedule.m_schedulecontext1;
-                    cbMonday.Checked = ((m_plan.m_schedule.m_schedulecontext2 & (int) SchemaManager.ScheduleDetails.DAYS.MONDAY) > 0);
-                    cbTuesday.Checked = ((m_plan.m_schedule.m_schedulecontext2 & (int) SchemaManager.ScheduleDetails.DAYS.TUESDAY) > 0);
-                    cbWednesday.Checked = ((m_plan.m_schedule.m_schedulecontext2 & (int) SchemaManager.ScheduleDetails.DAYS.WEDNESDAY) > 0);
-                    cbThurday.Checked = ((m_plan.m_schedule.m_schedulecontext2 & (int) SchemaManager.ScheduleDetails.DAYS.THURDSAY) > 0);
-                    cbFriday.Checked = ((m_plan.m_schedule.m_schedulecontext2 & (int) SchemaManager.ScheduleDetails.DAYS.FRIDAY) > 0);
-                    cbSaturday.Checked = ((m_plan.m_schedule.m_schedulecontext2 & (int) SchemaManager.ScheduleDetails.DAYS.SATURDAY) > 0);
-                    cbSunday.Checked = ((m_plan.m_schedule.m_schedulecontext2 & (int) SchemaManager.ScheduleDetails.DAYS.SUNDAY) > 0);
+                    cbMonday.Checked = ((m_plan.m_schedule.m_schedulecontext2 & (int) SchemaManager.ScheduleDetails.DAYS.DAY_MONDAY) > 0);
+                    cbTuesday.Checked = ((m_plan.m_schedule.m_schedulecontext2 & (int) SchemaManager.ScheduleDetails.DAYS.DAY_TUESDAY) > 0);
+                    cbWednesday.Checked = ((m_plan.m_schedule.m_schedulecontext2 & (int) SchemaManager.ScheduleDetails.DAYS.DAY_WEDNESDAY) > 0);
+                    cbThurday.Checked = ((m_plan.m_schedule.m_schedulecontext2 & (int) SchemaManager.ScheduleDetails.DAYS.DAY_THURSDAY) > 0);
+                    cbFriday.Checked = ((m_plan.m_schedule.m_schedulecontext2 & (int) SchemaManager.ScheduleDetails.DAYS.DAY_FRIDAY) > 0);
+                    cbSaturday.Checked = ((m_plan.m_schedule.m_schedulecontext2 & (int) SchemaManager.ScheduleDetails.DAYS.DAY_SATURDAY) > 0);
+                    cbSunday.Checked = ((m_plan.m_schedule.m_schedulecontext2 & (int) SchemaManager.ScheduleDetails.DAYS.DAY_SUNDAY) > 0);
                     break;
-                case SchemaManager.ScheduleDetails.SCHEDULETYPE.MONTHLY:
+                case SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_MONTHLY:
                     rbMonthly.Checked = true;
                     // The value 1 in context1 means "day D of every M months", with D in context2
                     // and M in context3. Otherwise the week form uses context2, context3 and
@@ -284,7 +284,7 @@ namespace SSMConsole
 
             // For MANUAL plans FigureOutScheduleDetails never sets m_starttime, so the start time
             // is only shown for scheduled plans.
-            if (m_plan.m_schedule.m_scheduleType != SchemaManager.ScheduleDetails.SCHEDULETYPE.MANUAL)
+            if (m_plan.m_schedule.m_scheduleType != SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_DISABLED)
                 dtStartTime.Value = m_plan.m_schedule.m_starttime;
 
             // create/modifed details
@@ -295,13 +295,13 @@ namespace SSMConsole
             lblModifiedDate.Text = m_plan.m_lastModifiedTime.ToShortDateString() + " " + m_plan.m_lastModifiedTime.ToShortTimeString();
 
             // alerts
-            ucbSendEMail.Checked = ((m_plan.m_EmailAlertFlags & SchemaManager.SQLAlertEvents.DONOTALERT) != SchemaManager.SQLAlertEvents.DONOTALERT);
-            ucbGenerateEventLog.Checked = ((m_plan.m_EventLogAlertFlags & SchemaManager.SQLAlertEvents.DONOTALERT) != SchemaManager.SQLAlertEvents.DONOTALERT);
+            ucbSendEMail.Checked = ((m_plan.m_EmailAlertFlags & SchemaManager.SQLAlertEvents.ALERT_OFF) != SchemaManager.SQLAlertEvents.ALERT_OFF);
+            ucbGenerateEventLog.Checked = ((m_plan.m_EventLogAlertFlags & SchemaManager.SQLAlertEvents.ALERT_OFF) != SchemaManager.SQLAlertEvents.ALERT_OFF);
             // Alert-on-error is shown checked if either channel carries the sync-error bit. On
             // save, the bit is written to both channels that are enabled.
             ucbAlertOnError.Checked =   
-                ((((m_plan.m_EmailAlertFlags & SchemaManager.SQLAlertEvents.ALERTONLYONSYNCERROR) == SchemaManager.SQLAlertEvents.ALERTONLYONSYNCERROR) ||
-                ((m_plan.m_EventLogAlertFlags & SchemaManager.SQLAlertEvents.ALERTONLYONSYNCERROR) == SchemaManager.SQLAlertEvents.ALERTONLYONSYNCERROR)));
+                ((((m_plan.m_EmailAlertFlags & SchemaManager.SQLAlertEvents.ALERT_ON_ERROR) == SchemaManager.SQLAlertEvents.ALERT_ON_ERROR) ||
+                ((m_plan.m_EventLogAlertFlags & SchemaManager.SQLAlertEvents.ALERT_ON_ERROR) == SchemaManager.SQLAlertEvents.ALERT_ON_ERROR)));
 
             utbSendToEmail.Text = m_plan.m_emailSentToAddress;
 
@@ -511,7 +511,7 @@ namespace SSMConsole
 
             if (cbDisable.Checked)
             {
-                deets.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.MANUAL;
+                deets.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_DISABLED;
                 return deets;
             }
 
@@ -520,7 +520,7 @@ namespace SSMConsole
             deets.m_starttime = dtStartTime.Value;
             if (rbDaily.Checked)
             {
-                deets.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.DAILY;
+                deets.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_DAILY;
                 if (rbDailyEvery.Checked)
                 {
                     deets.m_schedulecontext1 = 1;
@@ -531,25 +531,25 @@ namespace SSMConsole
             }
             if (rbWeekly.Checked)
             {
-                deets.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.WEEKLY;
+                deets.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_WEEKLY;
                 deets.m_schedulecontext1 = (int)tbRecurWeeks.Value;
                 deets.m_schedulecontext2 = 0;
                 // The checked days are ORed into one flag value. For example, Monday plus Friday
                 // stores MONDAY|FRIDAY in context2, and context1 holds the week interval from 1 to
                 // 999.
                 SchemaManager.ScheduleDetails.DAYS days = 0;
-                if (cbMonday.Checked) days |= SchemaManager.ScheduleDetails.DAYS.MONDAY;
-                if (cbTuesday.Checked) days |= SchemaManager.ScheduleDetails.DAYS.TUESDAY;
-                if (cbWednesday.Checked) days |= SchemaManager.ScheduleDetails.DAYS.WEDNESDAY;
-                if (cbThurday.Checked) days |= SchemaManager.ScheduleDetails.DAYS.THURDSAY;
-                if (cbFriday.Checked) days |= SchemaManager.ScheduleDetails.DAYS.FRIDAY;
-                if (cbSaturday.Checked) days |= SchemaManager.ScheduleDetails.DAYS.SATURDAY;
-                if (cbSunday.Checked) days |= SchemaManager.ScheduleDetails.DAYS.SUNDAY;
+                if (cbMonday.Checked) days |= SchemaManager.ScheduleDetails.DAYS.DAY_MONDAY;
+                if (cbTuesday.Checked) days |= SchemaManager.ScheduleDetails.DAYS.DAY_TUESDAY;
+                if (cbWednesday.Checked) days |= SchemaManager.ScheduleDetails.DAYS.DAY_WEDNESDAY;
+                if (cbThurday.Checked) days |= SchemaManager.ScheduleDetails.DAYS.DAY_THURSDAY;
+                if (cbFriday.Checked) days |= SchemaManager.ScheduleDetails.DAYS.DAY_FRIDAY;
+                if (cbSaturday.Checked) days |= SchemaManager.ScheduleDetails.DAYS.DAY_SATURDAY;
+                if (cbSunday.Checked) days |= SchemaManager.ScheduleDetails.DAYS.DAY_SUNDAY;
                 deets.m_schedulecontext2 = (int)days;
             }
             if (rbMonthly.Checked)
             {
-                deets.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.MONTHLY;
+                deets.m_scheduleType = SchemaManager.ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_MONTHLY;
                 if (rbMonthlyDay.Checked)
                 {
                     deets.m_schedulecontext1 = 1;
@@ -575,14 +575,14 @@ namespace SSMConsole
 
             if (rbRunningServer.Checked)
             {
-                source.m_sourceType = SchemaManager.SQLSourceType.LIVESERVER;
+                source.m_sourceType = SchemaManager.SQLSourceType.SM_LIVE_DB;
                 source.m_fullServerName = comboRunningServer.Text.Trim();
                 source.m_databaseName = comboRunningDatabase.Text.Trim();
             }
             else
             {
                 // Archived Schemas
-                source.m_sourceType = SchemaManager.SQLSourceType.ARCHIVE;
+                source.m_sourceType = SchemaManager.SQLSourceType.SM_ARCHIVED_SCHEMA;
                 source.m_fullServerName = comboArchivedServer.Text.Trim();
                 source.m_databaseName = comboArchivedDatabase.Text.Trim();
                 source.m_savedSchemaLabel = comboArchivedLabel.Text.Trim();
@@ -623,14 +623,14 @@ namespace SSMConsole
             m_plan.m_longName = tbPlanName.Text.Trim();
             m_plan.m_comments = tbComments.Text.Trim();
             // The plan type is forced to SYNCHRONIZATION on every save.
-            m_plan.m_planType = SchemaManager.SQLPlanType.SYNCHRONIZATION;
+            m_plan.m_planType = SchemaManager.SQLPlanType.SM_SYNCHRONIZATION;
 
             m_plan.m_compareSyncOptions = clbCompareOptions.m_checkedMask;
             m_plan.m_compareSyncObjectTypes = clbObjects.m_checkedMask;
             m_plan.m_excludeLists = clbObjects.GetObjectExcludes();
 
             m_plan.m_source = FigureOutSource();
-            if (m_plan.m_source.m_sourceType == SchemaManager.SQLSourceType.ARCHIVE)
+            if (m_plan.m_source.m_sourceType == SchemaManager.SQLSourceType.SM_ARCHIVED_SCHEMA)
             {
                 // An archived source needs an active row in comboArchivedLabel, or ActiveRow is
                 // null here. "recno" is the hidden column and the combo's ValueMember.
@@ -662,23 +662,23 @@ namespace SSMConsole
             // ALERTONLYONSYNCERROR ORed in when alert-on-error is checked. Event-log flags follow
             // the same rule below.
             if (!ucbSendEMail.Checked)
-                m_plan.m_EmailAlertFlags = SchemaManager.SQLAlertEvents.DONOTALERT;    
+                m_plan.m_EmailAlertFlags = SchemaManager.SQLAlertEvents.ALERT_OFF;    
             else
             {
                 // always alert on success
-                m_plan.m_EmailAlertFlags = SchemaManager.SQLAlertEvents.ALERTONALWAYS;
+                m_plan.m_EmailAlertFlags = SchemaManager.SQLAlertEvents.ALERT_NONE;
                 if (ucbAlertOnError.Checked)
-                    m_plan.m_EmailAlertFlags |= SchemaManager.SQLAlertEvents.ALERTONLYONSYNCERROR;
+                    m_plan.m_EmailAlertFlags |= SchemaManager.SQLAlertEvents.ALERT_ON_ERROR;
             }
 
             if (!ucbGenerateEventLog.Checked)
-                m_plan.m_EventLogAlertFlags = SchemaManager.SQLAlertEvents.DONOTALERT;   
+                m_plan.m_EventLogAlertFlags = SchemaManager.SQLAlertEvents.ALERT_OFF;   
             else
             {
                 // always alert on success
-                m_plan.m_EventLogAlertFlags = SchemaManager.SQLAlertEvents.ALERTONALWAYS;
+                m_plan.m_EventLogAlertFlags = SchemaManager.SQLAlertEvents.ALERT_NONE;
                 if (ucbAlertOnError.Checked)
-                    m_plan.m_EventLogAlertFlags |= SchemaManager.SQLAlertEvents.ALERTONLYONSYNCERROR;
+                    m_plan.m_EventLogAlertFlags |= SchemaManager.SQLAlertEvents.ALERT_ON_ERROR;
             }
         }
         private void bnOk_Click(object sender, EventArgs e)
@@ -2111,7 +2111,7 @@ namespace SSMConsole
             // MsSQLParser
             // 
             MsSQLParser.DefaultState = 0;
-            MsSQLParser.Language = QWhale.Syntax.Schemes.Languages.MsSQL;
+            MsSQLParser.Language = QWhale.Syntax.Schemes.Languages.Microsoft_T_SQL;
             MsSQLParser.XmlScheme = resources.GetString("MsSQLParser.XmlScheme");
             // 
             // tabPage2

@@ -167,11 +167,11 @@ namespace SSMConsole
 			
 			switch (m_plan.m_schedule.m_scheduleType)
 			{
-				case ScheduleDetails.SCHEDULETYPE.NONE:
+				case ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_DISABLED:
 					cbDisable.Checked	 = true;
 					break;
 
-				case ScheduleDetails.SCHEDULETYPE.DAILY:
+				case ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_DAILY:
 					rbDaily.Checked		 = true;
 					// 1 means every n days with n in context2; any other value means every
 					// weekday.
@@ -186,22 +186,22 @@ namespace SSMConsole
 					}
 					break;
 
-				case ScheduleDetails.SCHEDULETYPE.WEEKLY:
+				case ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_WEEKLY:
 					rbWeekly.Checked		 = true;
 					// context1 is the week interval and context2 a DAYS bitmask, e.g. Monday and
 					// Friday is MONDAY | FRIDAY.
 					tbRecurWeeks.Value		 = m_plan.m_schedule.m_schedulecontext1;
 
-					cbMonday.Checked		 = (m_plan.m_schedule.m_schedulecontext2 & (int)ScheduleDetails.DAYS.MONDAY)	!= 0;
-					cbTuesday.Checked		 = (m_plan.m_schedule.m_schedulecontext2 & (int)ScheduleDetails.DAYS.TUESDAY) != 0;
-					cbWednesday.Checked		 = (m_plan.m_schedule.m_schedulecontext2 & (int)ScheduleDetails.DAYS.WEDNESDAY) != 0;
-					cbThurday.Checked		 = (m_plan.m_schedule.m_schedulecontext2 & (int)ScheduleDetails.DAYS.THURSDAY) != 0;
-					cbFriday.Checked		 = (m_plan.m_schedule.m_schedulecontext2 & (int)ScheduleDetails.DAYS.FRIDAY) != 0;
-					cbSaturday.Checked		 = (m_plan.m_schedule.m_schedulecontext2 & (int)ScheduleDetails.DAYS.SATURDAY) != 0;
-					cbSunday.Checked		 = (m_plan.m_schedule.m_schedulecontext2 & (int)ScheduleDetails.DAYS.SUNDAY) != 0;
+					cbMonday.Checked		 = (m_plan.m_schedule.m_schedulecontext2 & (int)ScheduleDetails.DAYS.DAY_MONDAY)	!= 0;
+					cbTuesday.Checked		 = (m_plan.m_schedule.m_schedulecontext2 & (int)ScheduleDetails.DAYS.DAY_TUESDAY) != 0;
+					cbWednesday.Checked		 = (m_plan.m_schedule.m_schedulecontext2 & (int)ScheduleDetails.DAYS.DAY_WEDNESDAY) != 0;
+					cbThurday.Checked		 = (m_plan.m_schedule.m_schedulecontext2 & (int)ScheduleDetails.DAYS.DAY_THURSDAY) != 0;
+					cbFriday.Checked		 = (m_plan.m_schedule.m_schedulecontext2 & (int)ScheduleDetails.DAYS.DAY_FRIDAY) != 0;
+					cbSaturday.Checked		 = (m_plan.m_schedule.m_schedulecontext2 & (int)ScheduleDetails.DAYS.DAY_SATURDAY) != 0;
+					cbSunday.Checked		 = (m_plan.m_schedule.m_schedulecontext2 & (int)ScheduleDetails.DAYS.DAY_SUNDAY) != 0;
 					break;
 
-				case ScheduleDetails.SCHEDULETYPE.MONTHLY:
+				case ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_MONTHLY:
 					rbMonthly.Checked		 = true;
 					// 1 means day n of every m months (context2 = n, context3 = m); otherwise
 					// context2 is the 1-based week (1 = first ... 5 = last), context3 the combo
@@ -228,7 +228,7 @@ namespace SSMConsole
 			}
 
 			// A plan with no schedule leaves the picker at its default time.
-			if (m_plan.m_schedule.m_scheduleType != ScheduleDetails.SCHEDULETYPE.NONE)
+			if (m_plan.m_schedule.m_scheduleType != ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_DISABLED)
 				dtStartTime.Value	 = m_plan.m_schedule.m_starttime;
 
 			lblCreatedBy.Text		 = m_plan.m_createdByUserName;
@@ -238,10 +238,10 @@ namespace SSMConsole
 		
 			
 			// E-mail or event log counts as on unless all DONOTNOTIFY bits are set.
-			ucbSendEMail.Checked				 = ((m_plan.m_EmailAlertFlags & SQLAlertEvents.DONOTNOTIFY) != SQLAlertEvents.DONOTNOTIFY);
-			ucbGenerateEventLog.Checked			 = ((m_plan.m_EventLogAlertFlags & SQLAlertEvents.DONOTNOTIFY) != SQLAlertEvents.DONOTNOTIFY);
+			ucbSendEMail.Checked				 = ((m_plan.m_EmailAlertFlags & SQLAlertEvents.ALERT_OFF) != SQLAlertEvents.ALERT_OFF);
+			ucbGenerateEventLog.Checked			 = ((m_plan.m_EventLogAlertFlags & SQLAlertEvents.ALERT_OFF) != SQLAlertEvents.ALERT_OFF);
 			// Alert-on-error is shown checked if either channel carries the failure flag.
-			ucbAlertOnError.Checked				 = (((m_plan.m_EmailAlertFlags & SQLAlertEvents.FAILORERROROCCURED) == SQLAlertEvents.FAILORERROROCCURED)  || ((m_plan.m_EventLogAlertFlags & SQLAlertEvents.FAILORERROROCCURED) == SQLAlertEvents.FAILORERROROCCURED));
+			ucbAlertOnError.Checked				 = (((m_plan.m_EmailAlertFlags & SQLAlertEvents.ALERT_ON_ERROR) == SQLAlertEvents.ALERT_ON_ERROR)  || ((m_plan.m_EventLogAlertFlags & SQLAlertEvents.ALERT_ON_ERROR) == SQLAlertEvents.ALERT_ON_ERROR));
 			utbSendToEmail.Text					 = m_plan.m_emailSentToAddress;
 
 
@@ -435,7 +435,7 @@ namespace SSMConsole
 
 			if (cbDisable.Checked == true)
 			{
-				_sd.m_scheduleType		 = ScheduleDetails.SCHEDULETYPE.NONE;
+				_sd.m_scheduleType		 = ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_DISABLED;
 				return _sd;
 			}
 
@@ -443,7 +443,7 @@ namespace SSMConsole
 
 			if (rbDaily.Checked == true)
 			{
-				_sd.m_scheduleType		 = ScheduleDetails.SCHEDULETYPE.DAILY;
+				_sd.m_scheduleType		 = ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_DAILY;
 
 				// every n day, or every weekday...
 				if (rbDailyEvery.Checked == true)
@@ -458,7 +458,7 @@ namespace SSMConsole
 
 			if (rbWeekly.Checked == true)
 			{
-				_sd.m_scheduleType		 = ScheduleDetails.SCHEDULETYPE.WEEKLY;
+				_sd.m_scheduleType		 = ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_WEEKLY;
 
 				// weeknum | bitmask of days per week
 				_sd.m_schedulecontext1	 = (int)tbRecurWeeks.Value;
@@ -468,26 +468,26 @@ namespace SSMConsole
 				ScheduleDetails.DAYS	_days	 = 0;
 
 				if (cbMonday.Checked == true)
-					_days				|= ScheduleDetails.DAYS.MONDAY;
+					_days				|= ScheduleDetails.DAYS.DAY_MONDAY;
 				if (cbTuesday.Checked == true)
-					_days				|= ScheduleDetails.DAYS.TUESDAY;
+					_days				|= ScheduleDetails.DAYS.DAY_TUESDAY;
 				if (cbWednesday.Checked == true)
-					_days				|= ScheduleDetails.DAYS.WEDNESDAY;
+					_days				|= ScheduleDetails.DAYS.DAY_WEDNESDAY;
 				if (cbThurday.Checked == true)
-					_days				|= ScheduleDetails.DAYS.THURSDAY;
+					_days				|= ScheduleDetails.DAYS.DAY_THURSDAY;
 				if (cbFriday.Checked == true)
-					_days				|= ScheduleDetails.DAYS.FRIDAY;
+					_days				|= ScheduleDetails.DAYS.DAY_FRIDAY;
 				if (cbSaturday.Checked == true)
-					_days				|= ScheduleDetails.DAYS.SATURDAY;
+					_days				|= ScheduleDetails.DAYS.DAY_SATURDAY;
 				if (cbSunday.Checked == true)
-					_days				|= ScheduleDetails.DAYS.SUNDAY;
+					_days				|= ScheduleDetails.DAYS.DAY_SUNDAY;
 
 				_sd.m_schedulecontext2	 = (int) _days;
 			}
 
 			if (rbMonthly.Checked == true)
 			{
-				_sd.m_scheduleType		 = ScheduleDetails.SCHEDULETYPE.MONTHLY;
+				_sd.m_scheduleType		 = ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_MONTHLY;
 
 				if (rbMonthlyDay.Checked == true)
 				{
@@ -550,7 +550,7 @@ namespace SSMConsole
 			m_plan.m_shortName			 = tbShortName.Text.Trim();
 			m_plan.m_longName			 = tbPlanName.Text.Trim();
 			m_plan.m_comments			 = tbComments.Text.Trim();
-			m_plan.m_planType			 = SQLPlanType.VERSIONCONTROL;
+			m_plan.m_planType			 = SQLPlanType.SM_VERSION_CONTROL;
 		
 			// Targets are rebuilt from the list box, so removed entries drop out of the plan.
 			m_plan.m_targetDatabases	 = new List<DatabaseLocation>();
@@ -567,21 +567,21 @@ namespace SSMConsole
 			// The flags written here are the ones Load reads back: NOTIFYALWAYS for an enabled
 			// channel, plus FAILORERROROCCURED when alert-on-error is checked.
 			if (ucbSendEMail.Checked == false)
-				m_plan.m_EmailAlertFlags = SQLAlertEvents.DONOTNOTIFY;
+				m_plan.m_EmailAlertFlags = SQLAlertEvents.ALERT_OFF;
 			else
 			{
-				m_plan.m_EmailAlertFlags = SQLAlertEvents.NOTIFYALWAYS;
+				m_plan.m_EmailAlertFlags = SQLAlertEvents.ALERT_NONE;
 				if (ucbAlertOnError.Checked == true)
-					m_plan.m_EmailAlertFlags	|=  SQLAlertEvents.FAILORERROROCCURED;
+					m_plan.m_EmailAlertFlags	|=  SQLAlertEvents.ALERT_ON_ERROR;
 			}
 
 			if (ucbGenerateEventLog.Checked == false)
-				m_plan.m_EventLogAlertFlags = SQLAlertEvents.DONOTNOTIFY;
+				m_plan.m_EventLogAlertFlags = SQLAlertEvents.ALERT_OFF;
 			else
 			{
-				m_plan.m_EventLogAlertFlags = SQLAlertEvents.NOTIFYALWAYS;
+				m_plan.m_EventLogAlertFlags = SQLAlertEvents.ALERT_NONE;
 				if (ucbAlertOnError.Checked == true)
-					m_plan.m_EventLogAlertFlags	|=  SQLAlertEvents.FAILORERROROCCURED;
+					m_plan.m_EventLogAlertFlags	|=  SQLAlertEvents.ALERT_ON_ERROR;
 			}
 		}
 
@@ -1681,7 +1681,7 @@ namespace SSMConsole
 			// MsSQLParser
 			// 
 			this.MsSQLParser.DefaultState = 0;
-			this.MsSQLParser.Language = QWhale.Syntax.Schemes.Languages.Sql;
+			this.MsSQLParser.Language = QWhale.Syntax.Schemes.Languages.Microsoft_T_SQL;
 			this.MsSQLParser.XmlScheme = resources.GetString("MsSQLParser.XmlScheme");
 			// 
 			// Alerts

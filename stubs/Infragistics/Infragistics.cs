@@ -254,11 +254,17 @@ namespace Infragistics.Win.UltraWinEditors
 
         public Color BorderShadowColor { get; set; }
 
+        public new object Image
+        {
+            get { return base.Image; }
+            set { base.Image = (value as Image) ?? m_default; }
+        }
+
         /// <summary>Shown while no Image is set.</summary>
         public Image DefaultImage
         {
             get { return m_default; }
-            set { m_default = value; if (Image == null) base.Image = value; }
+            set { m_default = value; if (base.Image == null) base.Image = value; }
         }
     }
 }

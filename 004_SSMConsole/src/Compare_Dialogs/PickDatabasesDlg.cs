@@ -142,7 +142,7 @@ namespace SSMConsole.Compare_Dialogs
 		/// </summary>
 		private void PickDatabasesDlg_Load(object sender, System.EventArgs e)
 		{
-			if( m_compareSettings.m_source.m_sourceType == SQLSourceType.RUNNINGSERVER )
+			if( m_compareSettings.m_source.m_sourceType == SQLSourceType.SM_LIVE_DB )
 			{
 				rbDB1RunningServer.Checked = true;
 				comboDB1RunningServer.Text = ((DatabaseLocation)m_compareSettings.m_source).m_fullServerName;
@@ -156,7 +156,7 @@ namespace SSMConsole.Compare_Dialogs
                 uComboDB1Label.Text = m_compareSettings.m_source.m_savedSchemaLabel;
 			}
 
-			if( m_compareSettings.m_target.m_sourceType == SQLSourceType.RUNNINGSERVER )
+			if( m_compareSettings.m_target.m_sourceType == SQLSourceType.SM_LIVE_DB )
 			{
 				rbDB2RunningServer.Checked = true;
 				comboDB2RunningServer.Text = ((DatabaseLocation)m_compareSettings.m_target).m_fullServerName;
@@ -184,7 +184,7 @@ namespace SSMConsole.Compare_Dialogs
 			DatabaseSource source = new DatabaseSource();
 			if( rbDB1RunningServer.Checked )
 			{
-				source.m_sourceType = SQLSourceType.RUNNINGSERVER;
+				source.m_sourceType = SQLSourceType.SM_LIVE_DB;
 				source.m_fullServerName = comboDB1RunningServer.Text.Trim();
 				DBWithUpdateAbility ta = (DBWithUpdateAbility)comboDB1RunningDatabase.SelectedItem;
 				// A database counts only if it was picked from the list. Typed text with no
@@ -203,7 +203,7 @@ namespace SSMConsole.Compare_Dialogs
 			else
 			{
 				// Archived values are taken from the control text as shown.
-				source.m_sourceType = SQLSourceType.ARCHIVEDSCHEMA;
+				source.m_sourceType = SQLSourceType.SM_ARCHIVED_SCHEMA;
 				source.m_fullServerName = comboDB1ArchivedServer.Text.Trim();
 				source.m_databaseName = comboDB1ArchivedDatabase.Text.Trim();
                 source.m_savedSchemaLabel = uComboDB1Label.Text.Trim();
@@ -217,7 +217,7 @@ namespace SSMConsole.Compare_Dialogs
 			DatabaseSource source = new DatabaseSource();
 			if( rbDB2RunningServer.Checked )
 			{
-				source.m_sourceType = SQLSourceType.RUNNINGSERVER;
+				source.m_sourceType = SQLSourceType.SM_LIVE_DB;
 				source.m_fullServerName = comboDB2RunningServer.Text.Trim();
 				DBWithUpdateAbility ta = (DBWithUpdateAbility)comboDB2RunningDatabase.SelectedItem;
 				if( ta != null )
@@ -233,7 +233,7 @@ namespace SSMConsole.Compare_Dialogs
 			}
 			else
 			{
-				source.m_sourceType = SQLSourceType.ARCHIVEDSCHEMA;
+				source.m_sourceType = SQLSourceType.SM_ARCHIVED_SCHEMA;
 				source.m_fullServerName = comboDB2ArchivedServer.Text.Trim();
 				source.m_databaseName = comboDB2ArchivedDatabase.Text.Trim();
                 source.m_savedSchemaLabel = uComboDB2Label.Text.Trim();
@@ -247,11 +247,11 @@ namespace SSMConsole.Compare_Dialogs
 			m_compareSettings.m_source = FigureOutSource();
 			// An archived side needs an active label row. Its hidden recno cell, the combo's
 			// ValueMember, is unboxed to int.
-			if( m_compareSettings.m_source.m_sourceType == SQLSourceType.ARCHIVEDSCHEMA )
+			if( m_compareSettings.m_source.m_sourceType == SQLSourceType.SM_ARCHIVED_SCHEMA )
                 m_compareSettings.m_sourceSchemaMapIndex = (int)uComboDB1Label.ActiveRow.Cells["recno"].Value;
 
 			m_compareSettings.m_target = FigureOutTarget();
-            if (m_compareSettings.m_target.m_sourceType == SQLSourceType.ARCHIVEDSCHEMA)
+            if (m_compareSettings.m_target.m_sourceType == SQLSourceType.SM_ARCHIVED_SCHEMA)
                 m_compareSettings.m_targetSchemaMapIndex = (int)uComboDB2Label.ActiveRow.Cells["recno"].Value;
 	
 			// Settings are saved before the dialog closes, and SaveSettings may exit the

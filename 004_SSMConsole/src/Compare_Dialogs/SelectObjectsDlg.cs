@@ -176,7 +176,7 @@ namespace SSMConsole.Compare_Dialogs
             this.bnSelectAll = new System.Windows.Forms.Button();
             this.label14 = new System.Windows.Forms.Label();
             this.bnDefaults = new System.Windows.Forms.Button();
-            this.clbObjects = new SSMConsole.Compare_Dialogs.MibeDexObjectsCheckedListBox();
+            this.clbObjects = new SSMConsole.MibeDexObjectsCheckedListBox();
             ((System.ComponentModel.ISupportInitialize)(this.ultraDataSource1)).BeginInit();
             this.gbExclusionFilter.SuspendLayout();
             this.SuspendLayout();

@@ -56,7 +56,7 @@ namespace SSMConsole.Compare_Dialogs
 
                 // In restore mode only the source is checked, so the left-to-right choice always
                 // stays available.
-                if ((SchemaManager.SQLSourceType.SNAPSHOTREPOSITORY == m_compareParameters.m_source.m_sourceType) ||
+                if ((SchemaManager.SQLSourceType.SM_ARCHIVED_SCHEMA == m_compareParameters.m_source.m_sourceType) ||
                     (m_compareParameters.m_source.m_bIsUpdateable == false))
                 {
                     rbRightToLeft.Enabled = false;
@@ -82,7 +82,7 @@ namespace SSMConsole.Compare_Dialogs
             {
                 // Right-to-left writes into the left (source) database, so it is hidden for a
                 // snapshot repository or a source that is not updateable.
-                if ((SchemaManager.SQLSourceType.SNAPSHOTREPOSITORY == m_compareParameters.m_source.m_sourceType) ||
+                if ((SchemaManager.SQLSourceType.SM_ARCHIVED_SCHEMA == m_compareParameters.m_source.m_sourceType) ||
                     (m_compareParameters.m_source.m_bIsUpdateable == false))
                 {
                     rbRightToLeft.Enabled = false;
@@ -96,7 +96,7 @@ namespace SSMConsole.Compare_Dialogs
 
                 // Left-to-right writes into the right (target) database, under the same rule for
                 // the target.
-                if ((SchemaManager.SQLSourceType.SNAPSHOTREPOSITORY == m_compareParameters.m_target.m_sourceType) ||
+                if ((SchemaManager.SQLSourceType.SM_ARCHIVED_SCHEMA == m_compareParameters.m_target.m_sourceType) ||
                     (m_compareParameters.m_target.m_bIsUpdateable == false))
                 {
                     rbLeftToRight.Enabled = false;

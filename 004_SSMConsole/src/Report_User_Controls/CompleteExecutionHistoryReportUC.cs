@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using SqlSync.Connection;
-using SqlSync.SQL;
 using Microsoft.Reporting.WinForms;
 
 namespace SSMConsole.Report_User_Controls

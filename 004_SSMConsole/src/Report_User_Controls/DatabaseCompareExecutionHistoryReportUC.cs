@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 
-using SchemaMgr;
 
 namespace SSMConsole.Report_User_Controls
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ChangeManager;
 
 namespace SSMConsole.Report_User_Controls
 {

@@ -1,7 +1,5 @@
-using SSMConsole.Workspaces.CommonUIs;
 using System;
 using System.Windows.Forms;
-using mibeDex.SchemaManager;
 namespace SSMConsole.User_Controls
 {
 	public partial class AlertsUC : SSMConsole.UserControlWithRefresh

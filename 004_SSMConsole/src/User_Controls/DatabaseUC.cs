@@ -242,14 +242,14 @@ namespace SSMConsole.User_Controls
             {
                 // A DBNull plan type falls back to Sync, so such rows open the sync results
                 // dialog.
-                SQLPlanType planType = SQLPlanType.Sync;
+                SQLPlanType planType = SQLPlanType.SM_SYNCHRONIZATION;
                 if (ugPlansOnDB.ActiveRow.Cells["PlanTypeIndex"].Value.GetType() != typeof(DBNull))
                 {
                     planType = (SQLPlanType)ugPlansOnDB.ActiveRow.Cells["PlanTypeIndex"].Value;
                 }
                 switch (planType)
                 {
-                    case SQLPlanType.Monitoring:
+                    case SQLPlanType.SM_MONITORING:
                         // The wait cursor covers only constructing the dialog and is reset before
                         // the modal dialog is shown.
                         this.Cursor = Cursors.WaitCursor;
@@ -258,7 +258,7 @@ namespace SSMConsole.User_Controls
                         this.Cursor = Cursors.Default;
                         monDlg.ShowDialog();
                         break;
-                    case SQLPlanType.Sync:
+                    case SQLPlanType.SM_SYNCHRONIZATION:
                         this.Cursor = Cursors.WaitCursor;
                         int iRECNO2 = (int)this.ugExecutionHistory.ActiveRow.Cells["recno"].Value;
                         SyncResultsDlg syncDlg = new SyncResultsDlg(m_context, iRECNO2);
@@ -266,14 +266,14 @@ namespace SSMConsole.User_Controls
                         syncDlg.ShowDialog();
                         break;
                     // Ad hoc sync runs use the same results dialog as scheduled sync runs.
-                    case SQLPlanType.AdhocSync:
+                    case SQLPlanType.SM_ADHOC:
                         this.Cursor = Cursors.WaitCursor;
                         int iRECNO4 = (int)this.ugExecutionHistory.ActiveRow.Cells["recno"].Value;
                         SyncResultsDlg adhocSyncDlg = new SyncResultsDlg(m_context, iRECNO4);
                         this.Cursor = Cursors.Default;
                         adhocSyncDlg.ShowDialog();
                         break;
-                    case SQLPlanType.VersionControl:
+                    case SQLPlanType.SM_VERSION_CONTROL:
                         this.Cursor = Cursors.WaitCursor;
                         // Version control rows are keyed by TargetSchemaMapIndex rather than
                         // recno.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using SchemaManager;
-using SSMShared;
 using System.Security.Principal;
 
 namespace SSMConsole.Wizard_Pages
@@ -350,7 +349,7 @@ namespace SSMConsole.Wizard_Pages
             DatabaseSource source = new DatabaseSource();
             if (rbDB1RunningServer.Checked)
             {
-                source.m_sourceType = SchemaManager.SQLSourceType.SQLServerLive;
+                source.m_sourceType = SchemaManager.SQLSourceType.SM_LIVE_DB;
                 source.m_fullServerName = comboDB1RunningServer.Text.Trim();
 
                 // Only live databases can be updateable
@@ -368,7 +367,7 @@ namespace SSMConsole.Wizard_Pages
                 return source;
             }
 
-            source.m_sourceType = SchemaManager.SQLSourceType.StoredSchema;
+            source.m_sourceType = SchemaManager.SQLSourceType.SM_ARCHIVED_SCHEMA;
             source.m_fullServerName = comboDB1ArchivedServer.Text.Trim();
             source.m_databaseName = comboDB1ArchivedDatabase.Text.Trim();
             source.m_savedSchemaLabel = uComboDB1Label.Text.Trim();
@@ -392,7 +391,7 @@ namespace SSMConsole.Wizard_Pages
             DatabaseSource theTarget = new DatabaseSource();
             if (rbDB2RunningServer.Checked)
             {
-                theTarget.m_sourceType = SchemaManager.SQLSourceType.SQLServerLive;
+                theTarget.m_sourceType = SchemaManager.SQLSourceType.SM_LIVE_DB;
                 theTarget.m_fullServerName = comboDB2RunningServer.Text.Trim();
 
                 DBWithUpdateAbility theDB = (DBWithUpdateAbility)comboDB2RunningDatabase.SelectedItem;
@@ -412,7 +411,7 @@ namespace SSMConsole.Wizard_Pages
                 return theTarget;
             }
 
-            theTarget.m_sourceType = SchemaManager.SQLSourceType.StoredSchema;
+            theTarget.m_sourceType = SchemaManager.SQLSourceType.SM_ARCHIVED_SCHEMA;
             theTarget.m_fullServerName = comboDB2ArchivedServer.Text.Trim();
             theTarget.m_databaseName = comboDB2ArchivedDatabase.Text.Trim();
             theTarget.m_savedSchemaLabel = uComboDB2Label.Text.Trim();
@@ -459,7 +458,7 @@ namespace SSMConsole.Wizard_Pages
                 m_plan.m_shortName = tbPlanName.Text.Trim();
                 m_plan.m_longName = tbPlanName.Text.Trim();
                 m_plan.m_comments = tbComments.Text.Trim();
-                m_plan.m_planType = SchemaManager.SQLPlanType.Synchronization;
+                m_plan.m_planType = SchemaManager.SQLPlanType.SM_SYNCHRONIZATION;
 
                 m_plan.m_compareSyncOptions = clbCompareOptions.m_checkedMask;
                 m_plan.m_compareSyncObjectTypes = clbObjects.m_checkedMask;
@@ -470,7 +469,7 @@ namespace SSMConsole.Wizard_Pages
                 m_plan.m_source = FigureOutSource();
 
                 // This will be the currently selected row in the grid
-                if (m_plan.m_source.m_sourceType == SchemaManager.SQLSourceType.StoredSchema)
+                if (m_plan.m_source.m_sourceType == SchemaManager.SQLSourceType.SM_ARCHIVED_SCHEMA)
                 {
                     m_plan.m_source.m_archiveIndex = (int)uComboDB1Label.ActiveRow.Cells["recno"].Value; 
                 }
@@ -482,7 +481,7 @@ namespace SSMConsole.Wizard_Pages
 
                 m_plan.m_schedule = new ScheduleDetails();
                 // A plan made here has no schedule and empty pre- and post-sync scripts.
-                m_plan.m_schedule.m_scheduleType = ScheduleDetails.SCHEDULETYPE.schedNone;
+                m_plan.m_schedule.m_scheduleType = ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_DISABLED;
                 m_plan.m_preSyncScript = "";
                 m_plan.m_postSyncScript = "";
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using SchemaManager;
-using mibeDex.SharedDll;
 using SSMConsole.Wizard_Dialogs;
 using System.ComponentModel;
 using System.Linq;
@@ -311,17 +310,17 @@ namespace SSMConsole.Wizard_Pages
             plan.m_emailSentToAddress = "";
             plan.m_emailSubjectText = "";
             plan.m_eventDetails = "";
-            plan.m_planType = SQLPlanType.Compliance;
+            plan.m_planType = SQLPlanType.SM_MONITORING;
 
             plan.m_compareSyncOptions = 620958809971ul;
             plan.m_compareSyncObjectTypes = 4502496833044476ul;
 
 
             plan.m_source = new DatabaseSource();
-            plan.m_source.m_sourceType = SQLSourceType.Snapshot;
+            plan.m_source.m_sourceType = SQLSourceType.SM_SELF;
 
             plan.m_schedule = new ScheduleDetails();
-            plan.m_schedule.m_scheduleType = ScheduleDetails.SCHEDULETYPE.Interval;
+            plan.m_schedule.m_scheduleType = ScheduleDetails.SCHEDULETYPE.SCHEDULETYPE_DISABLED;
 
             plan.m_targetDatabases = new List<DatabaseLocation>();
             List<string> badServers = new List<string>();
@@ -376,8 +375,8 @@ namespace SSMConsole.Wizard_Pages
             plan.m_lastModifiedByUserName = System.Security.Principal.WindowsIdentity.GetCurrent().Name;
             plan.m_lastModifiedTime = System.DateTime.Now;
 
-            plan.m_EmailAlertFlags = SQLAlertEvents.MONITOR_SUCCESSES;
-            plan.m_EventLogAlertFlags = SQLAlertEvents.MONITOR_SUCCESSES;
+            plan.m_EmailAlertFlags = SQLAlertEvents.ALERT_NONE;
+            plan.m_EventLogAlertFlags = SQLAlertEvents.ALERT_NONE;
 
             // SavePlan takes a ref MaintenancePlan, and C# ref arguments must match the parameter
             // type exactly, so the plan goes through a base-typed local.
