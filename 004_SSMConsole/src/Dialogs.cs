@@ -55,7 +55,7 @@ namespace SSMConsole
         protected T AddRow<T>(string label, T control) where T : Control
         {
             m_rows.RowCount++;
-            m_rows.Controls.Add(new Label { Text = label, AutoSize = true, Anchor = AnchorStyles.Left, Padding = new Padding(0, 6, 0, 0) });
+            m_rows.Controls.Add(new Label { Text = label, AutoSize = true, Anchor = AnchorStyles.Left | AnchorStyles.Top, Padding = new Padding(0, 6, 0, 0) });
             control.Dock = DockStyle.Fill;
             m_rows.Controls.Add(control);
             return control;

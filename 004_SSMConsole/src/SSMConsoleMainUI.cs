@@ -1860,7 +1860,9 @@ namespace SSMConsole
 
         private void SSMConsoleMainUI_Shown(object sender, EventArgs e)
         {
-            
+            // Mono raises Shown even when Load has closed the form.
+            if (m_splash == null)
+                return;
             m_splash.ForceClose();
 
             // The quick start wizard is offered only for a trial licence with no registered
