@@ -1,9 +1,6 @@
 using System;
-using System.Collections;
 using System.Diagnostics;
 using System.IO;
-using System.Runtime.Remoting;
-using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
 using Microsoft.Win32;
 using Utility;
@@ -15,8 +12,6 @@ namespace SchemaManager.Tests
     [Collection("Registry")]
     public class ServiceTests
     {
-        private const string Machine = @"HKEY_LOCAL_MACHINE\Software\Melretro\SQLChangeManager";
-
         /// <summary>Runs SSMCMD as its users do; returns the exit code, with what it printed.</summary>
         private static int RunSSMCMD(out string output, params string[] args)
         {
@@ -62,21 +57,11 @@ namespace SchemaManager.Tests
         {
             using (StandIn server = new StandIn())
             {
-                Registry.SetValue(Machine, "RepositoryServer", server.Server);
-                Registry.SetValue(Machine, "RepositoryLoginType", 1);
-                Registry.SetValue(Machine, "RepositoryUserName", UsefulFunctions.EncryptString(StandIn.Login, "Schema Manager"));
-                Registry.SetValue(Machine, "RepositoryPassword", UsefulFunctions.EncryptString(StandIn.Password, "Schema Manager"));
                 using (RegistryKey k = Registry.CurrentUser.OpenSubKey(@"Software\Melretro\SQLChangeManager", true))
                     if (k != null) k.DeleteSubKeyTree(server.Server, false);
 
-                ExposedServiceRoutines service = new ExposedServiceRoutines();
-                service.StartUp();
-                Hashtable props = new Hashtable();
-                props["port"] = 8085;
-                props["name"] = "service under test";
-                TcpServerChannel channel = new TcpServerChannel(props, null);
-                ChannelServices.RegisterChannel(channel, false);
-                RemotingServices.Marshal(service, "SQLSchemaManagerService");
+                TcpServerChannel channel;
+                ExposedServiceRoutines service = server.HostService(out channel);
                 try
                 {
                     string error = "";
@@ -101,9 +86,7 @@ namespace SchemaManager.Tests
                 }
                 finally
                 {
-                    RemotingServices.Disconnect(service);
-                    ChannelServices.UnregisterChannel(channel);
-                    service.Disconnect();
+                    StandIn.StopService(service, channel);
                 }
 
                 string stopped;

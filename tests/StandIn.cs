@@ -3,6 +3,11 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.Remoting;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Tcp;
+using Microsoft.Win32;
+using Utility;
 using Xunit;
 
 namespace SchemaManager.Tests
@@ -70,6 +75,35 @@ namespace SchemaManager.Tests
             manager.StopRegisteredServerRefresh();
             Assert.Equal(1, manager.RegisterServer(Server, "", false, Login, Password));
             return manager;
+        }
+
+        /// <summary>
+        /// The service as mono-service runs it on this server's repository: the settings that
+        /// InstallCLI writes, StartUp, and its routines served on TCP 8085.
+        /// </summary>
+        public ExposedServiceRoutines HostService(out TcpServerChannel channel)
+        {
+            const string machine = @"HKEY_LOCAL_MACHINE\Software\Melretro\SQLChangeManager";
+            Registry.SetValue(machine, "RepositoryServer", Server);
+            Registry.SetValue(machine, "RepositoryLoginType", 1);
+            Registry.SetValue(machine, "RepositoryUserName", UsefulFunctions.EncryptString(Login, "Schema Manager"));
+            Registry.SetValue(machine, "RepositoryPassword", UsefulFunctions.EncryptString(Password, "Schema Manager"));
+            ExposedServiceRoutines service = new ExposedServiceRoutines();
+            service.StartUp();
+            System.Collections.Hashtable props = new System.Collections.Hashtable();
+            props["port"] = 8085;
+            props["name"] = "service under test";
+            channel = new TcpServerChannel(props, null);
+            ChannelServices.RegisterChannel(channel, false);
+            RemotingServices.Marshal(service, "SQLSchemaManagerService");
+            return service;
+        }
+
+        public static void StopService(ExposedServiceRoutines service, TcpServerChannel channel)
+        {
+            RemotingServices.Disconnect(service);
+            ChannelServices.UnregisterChannel(channel);
+            service.Disconnect();
         }
 
         public void Dispose()
