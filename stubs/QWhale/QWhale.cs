@@ -87,7 +87,7 @@ namespace QWhale.Editor
             m_edit = edit;
         }
 
-        /// <summary>Gives a line the back colour of one of the editor's line styles.</summary>
+        /// <summary>Gives a line the colours of one of the editor's line styles (Mono's RichTextBox draws the text colour only).</summary>
         public void SetLineStyle(int line, int styleIndex)
         {
             m_edit.m_lineStyles[line] = styleIndex;
@@ -175,6 +175,7 @@ namespace QWhale.Editor
                 if (first < 0) continue;
                 Select(first, Math.Max(base.Lines[s.Key].Length, 1));
                 SelectionBackColor = LinesStyles[s.Value].BackColor;
+                SelectionColor = LinesStyles[s.Value].ForeColor;
             }
             Select(start, length);
         }
