@@ -175,10 +175,14 @@ namespace DevComponents.DotNetBar
             Changed();
         }
 
+        /// <summary>Rebuilds the menus of the bar that holds the items, which may have been drawn before these were added.</summary>
         private void Changed()
         {
-            if (m_owner != null) m_owner.Changed();
-            else if (m_control is IItemHost) ((IItemHost)m_control).ItemsChanged();
+            BaseItem root = m_owner;
+            while (root != null && root.Parent != null) root = root.Parent;
+            Control host = root != null ? root.ContainerControl : m_control;
+            if (host is IItemHost) ((IItemHost)host).ItemsChanged();
+            else if (m_owner != null) m_owner.Changed();
         }
     }
 
