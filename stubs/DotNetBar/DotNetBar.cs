@@ -797,8 +797,11 @@ namespace DevComponents.DotNetBar
     }
 
     /// <summary>Tabs drawn as a row of buttons; the selected tab's attached panel is shown.</summary>
-    public class TabControl : Panel
+    public class TabControl : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         private readonly FlowLayoutPanel m_strip = new FlowLayoutPanel();
         private int m_selected;
 
@@ -1018,6 +1021,8 @@ namespace DevComponents.DotNetBar
             m_selected = page;
             if (page != null)
             {
+                // the designer's Anchor on a page undoes the Dock it got when added
+                page.Dock = DockStyle.Fill;
                 page.Visible = true;
                 page.BringToFront();
                 m_title.Text = page.PageTitle;
@@ -1042,7 +1047,7 @@ namespace DevComponents.DotNetBar
             if (m_selected == null) return;
             m_back.Enabled = State(m_selected.BackButtonEnabled, i > 0);
             m_next.Enabled = State(m_selected.NextButtonEnabled, !last);
-            m_finish.Enabled = State(m_selected.FinishButtonEnabled, last);
+            m_finish.Enabled = State(m_selected.FinishButtonEnabled, last || FinishButtonAlwaysVisible);
         }
 
         /// <summary>Moves to the next page unless the page's NextButtonClick cancels.</summary>

@@ -188,12 +188,15 @@ namespace Infragistics.Win.Misc
 
 namespace Infragistics.Win.UltraWinDataSource
 {
-    public class UltraDataSource : Component
+    public class UltraDataSource : Component, ISupportInitialize
     {
         public UltraDataSource(IContainer container)
         {
             if (container != null) container.Add(this);
         }
+
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }
 
@@ -237,9 +240,12 @@ namespace Infragistics.Win.UltraWinEditors
         }
     }
 
-    public class UltraTextEditor : TextBox
+    public class UltraTextEditor : TextBox, ISupportInitialize
     {
         public event EventHandler ValueChanged;
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         protected override void OnTextChanged(EventArgs e)
         {
