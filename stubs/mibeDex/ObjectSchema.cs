@@ -79,6 +79,11 @@ namespace mibeDex.ObjectSchema
             get { return Owner.Length == 0 ? Name : Owner + "." + Name; }
         }
 
+        public override string ToString()
+        {
+            return FullName;
+        }
+
         public string QuotedName
         {
             get { return Owner.Length == 0 ? "[" + Name + "]" : "[" + Owner + "].[" + Name + "]"; }
