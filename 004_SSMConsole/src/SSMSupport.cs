@@ -438,8 +438,19 @@ namespace SSMConsole
             ShowCompare(context, compare, false);
         }
 
+        /// <summary>Loads both schemas, as the compare screen does before it compares again, then opens it.</summary>
         private static void ShowCompare(SSMContext context, CompareParameters compare, bool hideOptions)
         {
+            bool bWindowOpen = StatusForm.ShowStatusWindow();
+            StatusForm.SetStatusText("Loading schemas...");
+            int status = compare.SnapshotAndLoadSchemas();
+            if (bWindowOpen)
+                StatusForm.CloseStatusWindow();
+            if (status != 1)
+            {
+                MessageBox.Show("Unable to load the schemas to compare. " + context.m_schemaManager.ErrorCodeToString(status), Properties.Resources.ProductName);
+                return;
+            }
             using (CompareSyncUI ui = new CompareSyncUI(compare, context, hideOptions))
                 ui.ShowDialog();
         }

@@ -172,8 +172,9 @@ namespace QWhale.Editor
             {
                 if (s.Key < 0 || s.Key >= base.Lines.Length || s.Value < 0 || s.Value >= LinesStyles.Count) continue;
                 int first = GetFirstCharIndexFromLine(s.Key);
-                if (first < 0) continue;
-                Select(first, Math.Max(base.Lines[s.Key].Length, 1));
+                // an empty line has no text to colour, and Mono's RichTextBox fails on it
+                if (first < 0 || base.Lines[s.Key].Length == 0) continue;
+                Select(first, base.Lines[s.Key].Length);
                 SelectionBackColor = LinesStyles[s.Value].BackColor;
                 SelectionColor = LinesStyles[s.Value].ForeColor;
             }
