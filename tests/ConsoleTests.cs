@@ -1,26 +1,76 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.Remoting.Channels.Tcp;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
 using Microsoft.Win32;
 using SSMConsole;
 using SSMConsole.Console_Dialogs;
+using SSMConsole.Wizard_Dialogs;
 using Xunit;
 
 namespace SchemaManager.Tests
 {
-    /// <summary>The console's start, as a new user meets it: service host, repository login, licence.</summary>
+    /// <summary>The console as a user meets it: its start, and its server and database jobs, answered as a user would.</summary>
     [Collection("Registry")]
     public class ConsoleTests
     {
         private const string User = @"Software\Melretro\SQLChangeManager";
 
-        private static IEnumerable<TextBox> TextBoxes(Control parent)
+        private static IEnumerable<T> Find<T>(Control parent) where T : Control
         {
             foreach (Control c in parent.Controls)
             {
-                if (c is TextBox) yield return (TextBox)c;
-                foreach (TextBox t in TextBoxes(c)) yield return t;
+                if (c is T) yield return (T)c;
+                foreach (T t in Find<T>(c)) yield return t;
             }
+        }
+
+        /// <summary>Clicks a button once the timer's tick is over, so the windows it opens get their ticks too.</summary>
+        private static void Click(Form form, string text)
+        {
+            Button button = Find<Button>(form).First(b => b.Text == text && b.Visible);
+            form.BeginInvoke((Action)button.PerformClick);
+        }
+
+        /// <summary>
+        /// Starts a job and answers each window it opens with the given answer, which returns true
+        /// once it has handled that window; any other window that does not close within 30
+        /// seconds ends the run, so a missing window fails the test rather than hanging it.
+        /// </summary>
+        private static void Drive(Action job, Func<Form, bool> answer)
+        {
+            Timer user = new Timer { Interval = 200 };
+            int ticks = 0;
+            HashSet<Form> answered = new HashSet<Form>();
+            user.Tick += (s, e) =>
+            {
+                if (++ticks > 150) foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
+                foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                    if (f.Visible && !answered.Contains(f) && answer(f)) { answered.Add(f); return; }
+            };
+            user.Start();
+            try { job(); }
+            finally { user.Dispose(); }
+        }
+
+        /// <summary>What a message box says: Mono's message box draws its text itself.</summary>
+        private static string Said(Form box)
+        {
+            return (string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box);
+        }
+
+        /// <summary>The console's context as SSMConsole_Load builds it, on the service hosted for the test.</summary>
+        private static SSMContext Context(StandIn server)
+        {
+            SSMContext context = new SSMContext();
+            string message = "";
+            context.m_servicePath = "localhost";
+            context.m_SSMService = SSMSupport.ConnectToService("localhost", ref message);
+            context.m_schemaManager = new SQLSchemaManager();
+            Assert.Equal(1, context.m_schemaManager.ConnectAndCreateRepository(server.Server, StandIn.Login, StandIn.Password, false));
+            return context;
         }
 
         [Fact]
@@ -32,40 +82,24 @@ namespace SchemaManager.Tests
                 TcpServerChannel channel;
                 ExposedServiceRoutines service = server.HostService(out channel);
                 List<string> seen = new List<string>();
+                SSMConsoleMainUI console = new SSMConsoleMainUI();
                 try
                 {
-                    // Answers each dialog as the user would: the service's host with the
-                    // repository's login, then Cancel on the licence dialog.
-                    Timer user = new Timer { Interval = 200 };
-                    int ticks = 0;
-                    user.Tick += (s, e) =>
+                    // The service's host with the repository's login, then Cancel on the licence dialog.
+                    Drive(() => Application.Run(console), f =>
                     {
-                        // A dialog that never comes fails the test rather than hanging it.
-                        if (++ticks > 150) Application.Exit();
-                        foreach (Form f in Application.OpenForms)
+                        if (f is ConnectToServiceDlg)
                         {
-                            if (seen.Contains(f.GetType().Name) || !f.Visible) continue;
-                            if (f is ConnectToServiceDlg)
-                            {
-                                string[] answers = { "localhost", StandIn.Login, StandIn.Password };
-                                int i = 0;
-                                foreach (TextBox t in TextBoxes(f)) t.Text = answers[i++];
-                                seen.Add(f.GetType().Name);
-                                f.AcceptButton.PerformClick();
-                                return;
-                            }
-                            if (f is EnterLicenseDlg)
-                            {
-                                seen.Add(f.GetType().Name);
-                                f.CancelButton.PerformClick();
-                                return;
-                            }
+                            string[] answers = { "localhost", StandIn.Login, StandIn.Password };
+                            int i = 0;
+                            foreach (TextBox t in Find<TextBox>(f)) t.Text = answers[i++];
+                            f.AcceptButton.PerformClick();
                         }
-                    };
-                    user.Start();
-                    SSMConsoleMainUI console = new SSMConsoleMainUI();
-                    Application.Run(console);
-                    user.Dispose();
+                        else if (f is EnterLicenseDlg) f.CancelButton.PerformClick();
+                        else return false;
+                        seen.Add(f.GetType().Name);
+                        return true;
+                    });
                     Assert.True(console.IsDisposed);
                 }
                 finally
@@ -76,6 +110,54 @@ namespace SchemaManager.Tests
                 Assert.Equal(new[] { "ConnectToServiceDlg", "EnterLicenseDlg" }, seen);
                 Assert.Equal("localhost", Registry.GetValue(@"HKEY_CURRENT_USER\" + User, "ServiceLocation", null));
                 Assert.Equal(1, Registry.GetValue(@"HKEY_CURRENT_USER\" + User + @"\" + server.Server, "LoginType", null));
+            }
+        }
+
+        [Fact]
+        public void RegisterServerWizard_RegistersTheServerAfterCheckingItsNameAndLogin()
+        {
+            using (StandIn server = new StandIn())
+            {
+                TcpServerChannel channel;
+                ExposedServiceRoutines service = server.HostService(out channel);
+                try
+                {
+                    SSMContext context = Context(server);
+                    List<string> said = new List<string>();
+                    string password = "wrong";
+                    DialogResult result = DialogResult.None;
+                    Drive(() => result = SSMSupport.RunRegisterServerWizard(context), f =>
+                    {
+                        if (!(f is RegisterServerWizard))
+                        {
+                            // a message box: note what it says and close it
+                            said.Add(Said(f));
+                            f.Close();
+                            return true;
+                        }
+                        // first an empty server name, then a wrong password, then the right one
+                        TextBox[] boxes = Find<TextBox>(f).Where(t => t.Visible).ToArray();
+                        if (!Find<CheckBox>(f).Any(c => c.Visible))
+                        {
+                            if (said.Count > 0) boxes[0].Text = server.Server;
+                            Click(f, "Next >");
+                            return false;
+                        }
+                        boxes[0].Text = StandIn.Login;
+                        boxes[1].Text = password;
+                        password = StandIn.Password;
+                        Click(f, "Finish");
+                        return false;
+                    });
+                    Assert.Equal(DialogResult.OK, result);
+                    Assert.Contains("Enter the name of the server.", said[0]);
+                    Assert.Contains("Unable to connect to " + server.Server + " with this login.", said[1]);
+                    Assert.Contains(server.Server.ToUpper(), SSMSupport.GetRegisteredServersList(context).Select(s => s.ToUpper()));
+                }
+                finally
+                {
+                    StandIn.StopService(service, channel);
+                }
             }
         }
     }
