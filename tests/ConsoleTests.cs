@@ -160,5 +160,45 @@ namespace SchemaManager.Tests
                 }
             }
         }
+        [Fact]
+        public void DraggingOneDatabaseOntoAnother_ComparesThemWithTheDefaults()
+        {
+            using (StandIn server = new StandIn())
+            {
+                server.Execute("master", "CREATE DATABASE Shop");
+                server.Execute("Shop", "CREATE TABLE Orders (id int NOT NULL, note varchar(20) NULL)");
+                server.Execute("Shop", "CREATE VIEW vOrders AS SELECT id FROM Orders");
+                server.Execute("master", "CREATE DATABASE ShopCopy");
+                server.Execute("ShopCopy", "CREATE TABLE Orders (id int NOT NULL)");
+                TcpServerChannel channel;
+                ExposedServiceRoutines service = server.HostService(out channel);
+                try
+                {
+                    SSMContext context = Context(server);
+                    Assert.Equal(1, context.m_SSMService.RegisterServer(server.Server, "", false, StandIn.Login, StandIn.Password));
+                    // the drop adds each database as managed, as SSMConsoleMainUI does for an unmanaged node
+                    int source = 0, target = 0;
+                    Assert.Equal(1, context.m_schemaManager.AddSearchManagedDatabase(server.Server, "Shop", true, ref source));
+                    Assert.Equal(1, context.m_schemaManager.AddSearchManagedDatabase(server.Server, "ShopCopy", true, ref target));
+                    List<string> rows = new List<string>();
+                    Drive(() => SSMSupport.RunAdhocCompareWithDefaults(context, source, target), f =>
+                    {
+                        // the compare runs while the window loads; its grid is bound when it is done
+                        System.Data.DataTable table = f is CompareSyncUI ? Find<UltraGrid>(f).First().DataSource as System.Data.DataTable : null;
+                        if (table == null) return false;
+                        foreach (System.Data.DataRow r in table.Rows)
+                            rows.Add((mibeDex.ObjectSchema.ObjectRelation)Convert.ToInt32(r["Status"]) + " " + r["ObjectType"] + " " + r["SourceObjectName"] + " | " + r["TargetObjectName"]);
+                        f.BeginInvoke((Action)f.Close);
+                        return true;
+                    });
+                    Assert.Contains("ObjectRelation_Different Table dbo.Orders | dbo.Orders", rows);
+                    Assert.Contains("ObjectRelation_Missing View dbo.vOrders | ", rows);
+                }
+                finally
+                {
+                    StandIn.StopService(service, channel);
+                }
+            }
+        }
     }
 }

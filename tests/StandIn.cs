@@ -88,6 +88,8 @@ namespace SchemaManager.Tests
             Registry.SetValue(machine, "RepositoryLoginType", 1);
             Registry.SetValue(machine, "RepositoryUserName", UsefulFunctions.EncryptString(Login, "Schema Manager"));
             Registry.SetValue(machine, "RepositoryPassword", UsefulFunctions.EncryptString(Password, "Schema Manager"));
+            // the service's calls run under its Windows identity, as SSMService sets it up
+            AppDomain.CurrentDomain.SetPrincipalPolicy(System.Security.Principal.PrincipalPolicy.WindowsPrincipal);
             ExposedServiceRoutines service = new ExposedServiceRoutines();
             service.StartUp();
             System.Collections.Hashtable props = new System.Collections.Hashtable();
