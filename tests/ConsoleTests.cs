@@ -200,5 +200,49 @@ namespace SchemaManager.Tests
                 }
             }
         }
+        [Fact]
+        public void CaptureSnapshotWizard_CapturesNowWithTheLabelAndSavesThePlan()
+        {
+            using (StandIn server = new StandIn())
+            {
+                server.Execute("master", "CREATE DATABASE Shop");
+                server.Execute("Shop", "CREATE TABLE Orders (id int NOT NULL)");
+                TcpServerChannel channel;
+                ExposedServiceRoutines service = server.HostService(out channel);
+                try
+                {
+                    SSMContext context = Context(server);
+                    Assert.Equal(1, context.m_SSMService.RegisterServer(server.Server, "", false, StandIn.Login, StandIn.Password));
+                    bool saved = false;
+                    Drive(() => saved = SSMSupport.RunCaptureSchemaWizard(context, server.Server.ToUpper(), "Shop"), f =>
+                    {
+                        if (!(f is CaptureSchemasToRepositoryWizard)) return false;
+                        CheckBox plan = Find<CheckBox>(f).First(c => c.Name == "cbCreatePlan");
+                        if (plan.Visible && !plan.Checked)
+                        {
+                            plan.Checked = true;
+                            Find<TextBox>(f).First(t => t.Name == "tbSchemaLabel").Text = "Before release";
+                            Find<TextBox>(f).First(t => t.Name == "tbShortName").Text = "Nightly";
+                            return false;
+                        }
+                        Button next = Find<Button>(f).First(b => b.Text == "Next >");
+                        Click(f, next.Enabled ? "Next >" : "Finish");
+                        return false;
+                    });
+                    Assert.True(saved);
+                    MaintenancePlan loaded = null;
+                    Assert.Equal(1, context.m_schemaManager.LoadPlan("Nightly", ref loaded));
+                    Assert.Equal(SQLPlanType.SM_VERSION_CONTROL, loaded.m_planType);
+                    int managed = 0;
+                    Assert.Equal(1, context.m_schemaManager.AddSearchManagedDatabase(server.Server, "Shop", false, ref managed));
+                    System.Data.DataTable history = context.m_schemaManager.EnumSavedSchema(SQLEventSourceClass.SM_EVENTCLASS_UI, managed).Tables[0];
+                    Assert.Equal(new[] { "Before release" }, history.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Label"]));
+                }
+                finally
+                {
+                    StandIn.StopService(service, channel);
+                }
+            }
+        }
     }
 }

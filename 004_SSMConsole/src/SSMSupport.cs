@@ -362,7 +362,19 @@ namespace SSMConsole
             {
                 if (wizard.ShowDialog() != DialogResult.OK)
                     return false;
-                SaveAndMaybeRun(context, wizard.m_plan, wizard.m_bRunNow);
+                if (wizard.m_saveAsPlan)
+                    SaveAndMaybeRun(context, wizard.m_plan, false);
+                // Run now captures each database with the wizard's label, plan or not.
+                if (!wizard.m_bRunNow || !context.TestAndReconnect())
+                    return true;
+                foreach (DatabaseLocation target in wizard.m_plan.m_targetDatabases)
+                {
+                    string server = "", instance = "";
+                    SplitSQLName(target.m_fullServerName, ref server, ref instance);
+                    int result = context.m_SSMService.SnapshotSchema(server, instance, target.m_databaseName, wizard.tbSchemaLabel.Text.Trim());
+                    if (result != 1)
+                        MessageBox.Show("Unable to capture the schema of " + target + ". " + context.m_SSMService.ErrorCodeToString(result), Properties.Resources.ProductName);
+                }
                 return true;
             }
         }
