@@ -237,6 +237,48 @@ namespace SchemaManager.Tests
                     Assert.Equal(1, context.m_schemaManager.AddSearchManagedDatabase(server.Server, "Shop", false, ref managed));
                     System.Data.DataTable history = context.m_schemaManager.EnumSavedSchema(SQLEventSourceClass.SM_EVENTCLASS_UI, managed).Tables[0];
                     Assert.Equal(new[] { "Before release" }, history.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Label"]));
+                    // the database view lists the ad-hoc row, then the new plan with its kind and role
+                    System.Data.DataTable plans = new DatabaseDataViews(context).EnumPlanLastExecutionByManagedDatabase(managed);
+                    Assert.Equal(new[] { "Ad-Hoc Synchronization", "Nightly Version Control Target" },
+                        plans.Rows.Cast<System.Data.DataRow>().Select(r => (r["PlanName"] + " " + r["PlanType"] + " " + r["PlanRole"]).Trim()));
+                }
+                finally
+                {
+                    StandIn.StopService(service, channel);
+                }
+            }
+        }
+        [Fact]
+        public void MonitorComplianceWizard_RefusesABlankNameThenSavesTheMonitoringPlan()
+        {
+            using (StandIn server = new StandIn())
+            {
+                server.Execute("master", "CREATE DATABASE Shop");
+                TcpServerChannel channel;
+                ExposedServiceRoutines service = server.HostService(out channel);
+                try
+                {
+                    SSMContext context = Context(server);
+                    Assert.Equal(1, context.m_SSMService.RegisterServer(server.Server, "", false, StandIn.Login, StandIn.Password));
+                    List<string> warnings = new List<string>();
+                    Drive(() => SSMSupport.RunMonitorComplianceWizard(context, server.Server.ToUpper(), "Shop"), f =>
+                    {
+                        if (!(f is MonitorComplianceWizard)) return false;
+                        TextBox name = Find<TextBox>(f).First(t => t.Name == "tbShortName");
+                        Button next = Find<Button>(f).First(b => b.Text == "Next >");
+                        if (name.Visible && name.Text.Length == 0)
+                        {
+                            warnings.Add((next.Enabled ? "Next " : "") + Find<Label>(f).First(l => l.Name == "lbWarning").Text);
+                            name.Text = "Watch";
+                            return false;
+                        }
+                        Click(f, next.Enabled ? "Next >" : "Finish");
+                        return false;
+                    });
+                    Assert.Equal(new[] { "Blank Plan names are not allowed" }, warnings);
+                    MaintenancePlan loaded = null;
+                    Assert.Equal(1, context.m_schemaManager.LoadPlan("Watch", ref loaded));
+                    Assert.Equal(SQLPlanType.SM_MONITORING, loaded.m_planType);
                 }
                 finally
                 {
