@@ -286,5 +286,39 @@ namespace SchemaManager.Tests
                 }
             }
         }
+        [Fact]
+        public void ChangeServerLogin_RefusesALoginThatCannotConnectAndKeepsOneThatCan()
+        {
+            using (StandIn server = new StandIn())
+            {
+                TcpServerChannel channel;
+                ExposedServiceRoutines service = server.HostService(out channel);
+                try
+                {
+                    SSMContext context = Context(server);
+                    Assert.Equal(1, context.m_SSMService.RegisterServer(server.Server, "", false, StandIn.Login, StandIn.Password));
+                    // as the server node's menu does it: the first server registered has index 1
+                    SQLServerInfo info = context.m_schemaManager.GetServerInfo(1, 1);
+                    ChangeRegisterServerLoginDlg dlg = new ChangeRegisterServerLoginDlg(context, info.GetFullName()) { m_sInfo = info };
+                    List<string> said = new List<string>();
+                    DialogResult result = DialogResult.None;
+                    Drive(() => result = dlg.ShowDialog(), f =>
+                    {
+                        if (f != dlg) { said.Add(Said(f)); f.Close(); return true; }
+                        Find<TextBox>(f).Last().Text = said.Count == 0 ? "wrong" : StandIn.Password;
+                        f.BeginInvoke((Action)((Button)f.AcceptButton).PerformClick);
+                        return false;
+                    });
+                    Assert.Equal(DialogResult.OK, result);
+                    Assert.Equal(new[] { "Unable to connect to " + info.GetFullName() + " with this login." }, said);
+                    Assert.Equal(1, context.m_SSMService.RegisterServer(ref info));
+                    Assert.Equal(StandIn.Password, context.m_schemaManager.GetServerInfo(1, 1).m_password);
+                }
+                finally
+                {
+                    StandIn.StopService(service, channel);
+                }
+            }
+        }
     }
 }
