@@ -1,8 +1,12 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.ExceptionServices;
 using System.Runtime.Remoting.Channels.Tcp;
+using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using Infragistics.Win.UltraWinGrid;
 using Microsoft.Win32;
 using SSMConsole;
@@ -17,6 +21,27 @@ namespace SchemaManager.Tests
     public class ConsoleTests
     {
         private const string User = @"Software\Melretro\SQLChangeManager";
+
+        private static readonly BlockingCollection<Action> s_uiWork = new BlockingCollection<Action>();
+
+        /// <summary>Mono's WinForms keeps to the thread that first used it, so every test's windows live on one thread.</summary>
+        static ConsoleTests()
+        {
+            Thread ui = new Thread(() => { foreach (Action work in s_uiWork.GetConsumingEnumerable()) work(); }) { IsBackground = true };
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+        }
+
+        private static void OnUiThread(Action body)
+        {
+            Exception error = null;
+            using (ManualResetEventSlim done = new ManualResetEventSlim())
+            {
+                s_uiWork.Add(() => { try { body(); } catch (Exception e) { error = e; } finally { done.Set(); } });
+                done.Wait();
+            }
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
 
         private static IEnumerable<T> Find<T>(Control parent) where T : Control
         {
@@ -76,249 +101,267 @@ namespace SchemaManager.Tests
         [Fact]
         public void Console_AsksForTheServiceAndLoginThenTheLicenseAndClosesOnCancel()
         {
-            using (StandIn server = new StandIn())
+            OnUiThread(() =>
             {
-                Registry.CurrentUser.DeleteSubKeyTree(User, false);
-                TcpServerChannel channel;
-                ExposedServiceRoutines service = server.HostService(out channel);
-                List<string> seen = new List<string>();
-                SSMConsoleMainUI console = new SSMConsoleMainUI();
-                try
+                using (StandIn server = new StandIn())
                 {
-                    // The service's host with the repository's login, then Cancel on the licence dialog.
-                    Drive(() => Application.Run(console), f =>
+                    Registry.CurrentUser.DeleteSubKeyTree(User, false);
+                    TcpServerChannel channel;
+                    ExposedServiceRoutines service = server.HostService(out channel);
+                    List<string> seen = new List<string>();
+                    SSMConsoleMainUI console = new SSMConsoleMainUI();
+                    try
                     {
-                        if (f is ConnectToServiceDlg)
+                        // The service's host with the repository's login, then Cancel on the licence dialog.
+                        Drive(() => Application.Run(console), f =>
                         {
-                            string[] answers = { "localhost", StandIn.Login, StandIn.Password };
-                            int i = 0;
-                            foreach (TextBox t in Find<TextBox>(f)) t.Text = answers[i++];
-                            f.AcceptButton.PerformClick();
-                        }
-                        else if (f is EnterLicenseDlg) f.CancelButton.PerformClick();
-                        else return false;
-                        seen.Add(f.GetType().Name);
-                        return true;
-                    });
-                    Assert.True(console.IsDisposed);
-                }
-                finally
-                {
-                    StandIn.StopService(service, channel);
-                }
+                            if (f is ConnectToServiceDlg)
+                            {
+                                string[] answers = { "localhost", StandIn.Login, StandIn.Password };
+                                int i = 0;
+                                foreach (TextBox t in Find<TextBox>(f)) t.Text = answers[i++];
+                                f.AcceptButton.PerformClick();
+                            }
+                            else if (f is EnterLicenseDlg) f.CancelButton.PerformClick();
+                            else return false;
+                            seen.Add(f.GetType().Name);
+                            return true;
+                        });
+                        Assert.True(console.IsDisposed);
+                    }
+                    finally
+                    {
+                        StandIn.StopService(service, channel);
+                    }
 
-                Assert.Equal(new[] { "ConnectToServiceDlg", "EnterLicenseDlg" }, seen);
-                Assert.Equal("localhost", Registry.GetValue(@"HKEY_CURRENT_USER\" + User, "ServiceLocation", null));
-                Assert.Equal(1, Registry.GetValue(@"HKEY_CURRENT_USER\" + User + @"\" + server.Server, "LoginType", null));
-            }
+                    Assert.Equal(new[] { "ConnectToServiceDlg", "EnterLicenseDlg" }, seen);
+                    Assert.Equal("localhost", Registry.GetValue(@"HKEY_CURRENT_USER\" + User, "ServiceLocation", null));
+                    Assert.Equal(1, Registry.GetValue(@"HKEY_CURRENT_USER\" + User + @"\" + server.Server, "LoginType", null));
+                }
+            });
         }
 
         [Fact]
         public void RegisterServerWizard_RegistersTheServerAfterCheckingItsNameAndLogin()
         {
-            using (StandIn server = new StandIn())
+            OnUiThread(() =>
             {
-                TcpServerChannel channel;
-                ExposedServiceRoutines service = server.HostService(out channel);
-                try
+                using (StandIn server = new StandIn())
                 {
-                    SSMContext context = Context(server);
-                    List<string> said = new List<string>();
-                    string password = "wrong";
-                    DialogResult result = DialogResult.None;
-                    Drive(() => result = SSMSupport.RunRegisterServerWizard(context), f =>
+                    TcpServerChannel channel;
+                    ExposedServiceRoutines service = server.HostService(out channel);
+                    try
                     {
-                        if (!(f is RegisterServerWizard))
+                        SSMContext context = Context(server);
+                        List<string> said = new List<string>();
+                        string password = "wrong";
+                        DialogResult result = DialogResult.None;
+                        Drive(() => result = SSMSupport.RunRegisterServerWizard(context), f =>
                         {
-                            // a message box: note what it says and close it
-                            said.Add(Said(f));
-                            f.Close();
-                            return true;
-                        }
-                        // first an empty server name, then a wrong password, then the right one
-                        TextBox[] boxes = Find<TextBox>(f).Where(t => t.Visible).ToArray();
-                        if (!Find<CheckBox>(f).Any(c => c.Visible))
-                        {
-                            if (said.Count > 0) boxes[0].Text = server.Server;
-                            Click(f, "Next >");
+                            if (!(f is RegisterServerWizard))
+                            {
+                                // a message box: note what it says and close it
+                                said.Add(Said(f));
+                                f.Close();
+                                return true;
+                            }
+                            // first an empty server name, then a wrong password, then the right one
+                            TextBox[] boxes = Find<TextBox>(f).Where(t => t.Visible).ToArray();
+                            if (!Find<CheckBox>(f).Any(c => c.Visible))
+                            {
+                                if (said.Count > 0) boxes[0].Text = server.Server;
+                                Click(f, "Next >");
+                                return false;
+                            }
+                            boxes[0].Text = StandIn.Login;
+                            boxes[1].Text = password;
+                            password = StandIn.Password;
+                            Click(f, "Finish");
                             return false;
-                        }
-                        boxes[0].Text = StandIn.Login;
-                        boxes[1].Text = password;
-                        password = StandIn.Password;
-                        Click(f, "Finish");
-                        return false;
-                    });
-                    Assert.Equal(DialogResult.OK, result);
-                    Assert.Contains("Enter the name of the server.", said[0]);
-                    Assert.Contains("Unable to connect to " + server.Server + " with this login.", said[1]);
-                    Assert.Contains(server.Server.ToUpper(), SSMSupport.GetRegisteredServersList(context).Select(s => s.ToUpper()));
+                        });
+                        Assert.Equal(DialogResult.OK, result);
+                        Assert.Contains("Enter the name of the server.", said[0]);
+                        Assert.Contains("Unable to connect to " + server.Server + " with this login.", said[1]);
+                        Assert.Contains(server.Server.ToUpper(), SSMSupport.GetRegisteredServersList(context).Select(s => s.ToUpper()));
+                    }
+                    finally
+                    {
+                        StandIn.StopService(service, channel);
+                    }
                 }
-                finally
-                {
-                    StandIn.StopService(service, channel);
-                }
-            }
+            });
         }
         [Fact]
         public void DraggingOneDatabaseOntoAnother_ComparesThemWithTheDefaults()
         {
-            using (StandIn server = new StandIn())
+            OnUiThread(() =>
             {
-                server.Execute("master", "CREATE DATABASE Shop");
-                server.Execute("Shop", "CREATE TABLE Orders (id int NOT NULL, note varchar(20) NULL)");
-                server.Execute("Shop", "CREATE VIEW vOrders AS SELECT id FROM Orders");
-                server.Execute("master", "CREATE DATABASE ShopCopy");
-                server.Execute("ShopCopy", "CREATE TABLE Orders (id int NOT NULL)");
-                TcpServerChannel channel;
-                ExposedServiceRoutines service = server.HostService(out channel);
-                try
+                using (StandIn server = new StandIn())
                 {
-                    SSMContext context = Context(server);
-                    Assert.Equal(1, context.m_SSMService.RegisterServer(server.Server, "", false, StandIn.Login, StandIn.Password));
-                    // the drop adds each database as managed, as SSMConsoleMainUI does for an unmanaged node
-                    int source = 0, target = 0;
-                    Assert.Equal(1, context.m_schemaManager.AddSearchManagedDatabase(server.Server, "Shop", true, ref source));
-                    Assert.Equal(1, context.m_schemaManager.AddSearchManagedDatabase(server.Server, "ShopCopy", true, ref target));
-                    List<string> rows = new List<string>();
-                    Drive(() => SSMSupport.RunAdhocCompareWithDefaults(context, source, target), f =>
+                    server.Execute("master", "CREATE DATABASE Shop");
+                    server.Execute("Shop", "CREATE TABLE Orders (id int NOT NULL, note varchar(20) NULL)");
+                    server.Execute("Shop", "CREATE VIEW vOrders AS SELECT id FROM Orders");
+                    server.Execute("master", "CREATE DATABASE ShopCopy");
+                    server.Execute("ShopCopy", "CREATE TABLE Orders (id int NOT NULL)");
+                    TcpServerChannel channel;
+                    ExposedServiceRoutines service = server.HostService(out channel);
+                    try
                     {
-                        // the compare runs while the window loads; its grid is bound when it is done
-                        System.Data.DataTable table = f is CompareSyncUI ? Find<UltraGrid>(f).First().DataSource as System.Data.DataTable : null;
-                        if (table == null) return false;
-                        foreach (System.Data.DataRow r in table.Rows)
-                            rows.Add((mibeDex.ObjectSchema.ObjectRelation)Convert.ToInt32(r["Status"]) + " " + r["ObjectType"] + " " + r["SourceObjectName"] + " | " + r["TargetObjectName"]);
-                        f.BeginInvoke((Action)f.Close);
-                        return true;
-                    });
-                    Assert.Contains("ObjectRelation_Different Table dbo.Orders | dbo.Orders", rows);
-                    Assert.Contains("ObjectRelation_Missing View dbo.vOrders | ", rows);
+                        SSMContext context = Context(server);
+                        Assert.Equal(1, context.m_SSMService.RegisterServer(server.Server, "", false, StandIn.Login, StandIn.Password));
+                        // the drop adds each database as managed, as SSMConsoleMainUI does for an unmanaged node
+                        int source = 0, target = 0;
+                        Assert.Equal(1, context.m_schemaManager.AddSearchManagedDatabase(server.Server, "Shop", true, ref source));
+                        Assert.Equal(1, context.m_schemaManager.AddSearchManagedDatabase(server.Server, "ShopCopy", true, ref target));
+                        List<string> rows = new List<string>();
+                        Drive(() => SSMSupport.RunAdhocCompareWithDefaults(context, source, target), f =>
+                        {
+                            // the compare runs while the window loads; its grid is bound when it is done
+                            System.Data.DataTable table = f is CompareSyncUI ? Find<UltraGrid>(f).First().DataSource as System.Data.DataTable : null;
+                            if (table == null) return false;
+                            foreach (System.Data.DataRow r in table.Rows)
+                                rows.Add((mibeDex.ObjectSchema.ObjectRelation)Convert.ToInt32(r["Status"]) + " " + r["ObjectType"] + " " + r["SourceObjectName"] + " | " + r["TargetObjectName"]);
+                            f.BeginInvoke((Action)f.Close);
+                            return true;
+                        });
+                        Assert.Contains("ObjectRelation_Different Table dbo.Orders | dbo.Orders", rows);
+                        Assert.Contains("ObjectRelation_Missing View dbo.vOrders | ", rows);
+                    }
+                    finally
+                    {
+                        StandIn.StopService(service, channel);
+                    }
                 }
-                finally
-                {
-                    StandIn.StopService(service, channel);
-                }
-            }
+            });
         }
         [Fact]
         public void CaptureSnapshotWizard_CapturesNowWithTheLabelAndSavesThePlan()
         {
-            using (StandIn server = new StandIn())
+            OnUiThread(() =>
             {
-                server.Execute("master", "CREATE DATABASE Shop");
-                server.Execute("Shop", "CREATE TABLE Orders (id int NOT NULL)");
-                TcpServerChannel channel;
-                ExposedServiceRoutines service = server.HostService(out channel);
-                try
+                using (StandIn server = new StandIn())
                 {
-                    SSMContext context = Context(server);
-                    Assert.Equal(1, context.m_SSMService.RegisterServer(server.Server, "", false, StandIn.Login, StandIn.Password));
-                    bool saved = false;
-                    Drive(() => saved = SSMSupport.RunCaptureSchemaWizard(context, server.Server.ToUpper(), "Shop"), f =>
+                    server.Execute("master", "CREATE DATABASE Shop");
+                    server.Execute("Shop", "CREATE TABLE Orders (id int NOT NULL)");
+                    TcpServerChannel channel;
+                    ExposedServiceRoutines service = server.HostService(out channel);
+                    try
                     {
-                        if (!(f is CaptureSchemasToRepositoryWizard)) return false;
-                        CheckBox plan = Find<CheckBox>(f).First(c => c.Name == "cbCreatePlan");
-                        if (plan.Visible && !plan.Checked)
+                        SSMContext context = Context(server);
+                        Assert.Equal(1, context.m_SSMService.RegisterServer(server.Server, "", false, StandIn.Login, StandIn.Password));
+                        bool saved = false;
+                        Drive(() => saved = SSMSupport.RunCaptureSchemaWizard(context, server.Server.ToUpper(), "Shop"), f =>
                         {
-                            plan.Checked = true;
-                            Find<TextBox>(f).First(t => t.Name == "tbSchemaLabel").Text = "Before release";
-                            Find<TextBox>(f).First(t => t.Name == "tbShortName").Text = "Nightly";
+                            if (!(f is CaptureSchemasToRepositoryWizard)) return false;
+                            CheckBox plan = Find<CheckBox>(f).First(c => c.Name == "cbCreatePlan");
+                            if (plan.Visible && !plan.Checked)
+                            {
+                                plan.Checked = true;
+                                Find<TextBox>(f).First(t => t.Name == "tbSchemaLabel").Text = "Before release";
+                                Find<TextBox>(f).First(t => t.Name == "tbShortName").Text = "Nightly";
+                                return false;
+                            }
+                            Button next = Find<Button>(f).First(b => b.Text == "Next >");
+                            Click(f, next.Enabled ? "Next >" : "Finish");
                             return false;
-                        }
-                        Button next = Find<Button>(f).First(b => b.Text == "Next >");
-                        Click(f, next.Enabled ? "Next >" : "Finish");
-                        return false;
-                    });
-                    Assert.True(saved);
-                    MaintenancePlan loaded = null;
-                    Assert.Equal(1, context.m_schemaManager.LoadPlan("Nightly", ref loaded));
-                    Assert.Equal(SQLPlanType.SM_VERSION_CONTROL, loaded.m_planType);
-                    int managed = 0;
-                    Assert.Equal(1, context.m_schemaManager.AddSearchManagedDatabase(server.Server, "Shop", false, ref managed));
-                    System.Data.DataTable history = context.m_schemaManager.EnumSavedSchema(SQLEventSourceClass.SM_EVENTCLASS_UI, managed).Tables[0];
-                    Assert.Equal(new[] { "Before release" }, history.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Label"]));
-                    // the database view lists the ad-hoc row, then the new plan with its kind and role
-                    System.Data.DataTable plans = new DatabaseDataViews(context).EnumPlanLastExecutionByManagedDatabase(managed);
-                    Assert.Equal(new[] { "Ad-Hoc Synchronization", "Nightly Version Control Target" },
-                        plans.Rows.Cast<System.Data.DataRow>().Select(r => (r["PlanName"] + " " + r["PlanType"] + " " + r["PlanRole"]).Trim()));
+                        });
+                        Assert.True(saved);
+                        MaintenancePlan loaded = null;
+                        Assert.Equal(1, context.m_schemaManager.LoadPlan("Nightly", ref loaded));
+                        Assert.Equal(SQLPlanType.SM_VERSION_CONTROL, loaded.m_planType);
+                        int managed = 0;
+                        Assert.Equal(1, context.m_schemaManager.AddSearchManagedDatabase(server.Server, "Shop", false, ref managed));
+                        System.Data.DataTable history = context.m_schemaManager.EnumSavedSchema(SQLEventSourceClass.SM_EVENTCLASS_UI, managed).Tables[0];
+                        Assert.Equal(new[] { "Before release" }, history.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Label"]));
+                        // the database view lists the ad-hoc row, then the new plan with its kind and role
+                        System.Data.DataTable plans = new DatabaseDataViews(context).EnumPlanLastExecutionByManagedDatabase(managed);
+                        Assert.Equal(new[] { "Ad-Hoc Synchronization", "Nightly Version Control Target" },
+                            plans.Rows.Cast<System.Data.DataRow>().Select(r => (r["PlanName"] + " " + r["PlanType"] + " " + r["PlanRole"]).Trim()));
+                    }
+                    finally
+                    {
+                        StandIn.StopService(service, channel);
+                    }
                 }
-                finally
-                {
-                    StandIn.StopService(service, channel);
-                }
-            }
+            });
         }
         [Fact]
         public void MonitorComplianceWizard_RefusesABlankNameThenSavesTheMonitoringPlan()
         {
-            using (StandIn server = new StandIn())
+            OnUiThread(() =>
             {
-                server.Execute("master", "CREATE DATABASE Shop");
-                TcpServerChannel channel;
-                ExposedServiceRoutines service = server.HostService(out channel);
-                try
+                using (StandIn server = new StandIn())
                 {
-                    SSMContext context = Context(server);
-                    Assert.Equal(1, context.m_SSMService.RegisterServer(server.Server, "", false, StandIn.Login, StandIn.Password));
-                    List<string> warnings = new List<string>();
-                    Drive(() => SSMSupport.RunMonitorComplianceWizard(context, server.Server.ToUpper(), "Shop"), f =>
+                    server.Execute("master", "CREATE DATABASE Shop");
+                    TcpServerChannel channel;
+                    ExposedServiceRoutines service = server.HostService(out channel);
+                    try
                     {
-                        if (!(f is MonitorComplianceWizard)) return false;
-                        TextBox name = Find<TextBox>(f).First(t => t.Name == "tbShortName");
-                        Button next = Find<Button>(f).First(b => b.Text == "Next >");
-                        if (name.Visible && name.Text.Length == 0)
+                        SSMContext context = Context(server);
+                        Assert.Equal(1, context.m_SSMService.RegisterServer(server.Server, "", false, StandIn.Login, StandIn.Password));
+                        List<string> warnings = new List<string>();
+                        Drive(() => SSMSupport.RunMonitorComplianceWizard(context, server.Server.ToUpper(), "Shop"), f =>
                         {
-                            warnings.Add((next.Enabled ? "Next " : "") + Find<Label>(f).First(l => l.Name == "lbWarning").Text);
-                            name.Text = "Watch";
+                            if (!(f is MonitorComplianceWizard)) return false;
+                            TextBox name = Find<TextBox>(f).First(t => t.Name == "tbShortName");
+                            Button next = Find<Button>(f).First(b => b.Text == "Next >");
+                            if (name.Visible && name.Text.Length == 0)
+                            {
+                                warnings.Add((next.Enabled ? "Next " : "") + Find<Label>(f).First(l => l.Name == "lbWarning").Text);
+                                name.Text = "Watch";
+                                return false;
+                            }
+                            Click(f, next.Enabled ? "Next >" : "Finish");
                             return false;
-                        }
-                        Click(f, next.Enabled ? "Next >" : "Finish");
-                        return false;
-                    });
-                    Assert.Equal(new[] { "Blank Plan names are not allowed" }, warnings);
-                    MaintenancePlan loaded = null;
-                    Assert.Equal(1, context.m_schemaManager.LoadPlan("Watch", ref loaded));
-                    Assert.Equal(SQLPlanType.SM_MONITORING, loaded.m_planType);
+                        });
+                        Assert.Equal(new[] { "Blank Plan names are not allowed" }, warnings);
+                        MaintenancePlan loaded = null;
+                        Assert.Equal(1, context.m_schemaManager.LoadPlan("Watch", ref loaded));
+                        Assert.Equal(SQLPlanType.SM_MONITORING, loaded.m_planType);
+                    }
+                    finally
+                    {
+                        StandIn.StopService(service, channel);
+                    }
                 }
-                finally
-                {
-                    StandIn.StopService(service, channel);
-                }
-            }
+            });
         }
         [Fact]
         public void ChangeServerLogin_RefusesALoginThatCannotConnectAndKeepsOneThatCan()
         {
-            using (StandIn server = new StandIn())
+            OnUiThread(() =>
             {
-                TcpServerChannel channel;
-                ExposedServiceRoutines service = server.HostService(out channel);
-                try
+                using (StandIn server = new StandIn())
                 {
-                    SSMContext context = Context(server);
-                    Assert.Equal(1, context.m_SSMService.RegisterServer(server.Server, "", false, StandIn.Login, StandIn.Password));
-                    // as the server node's menu does it: the first server registered has index 1
-                    SQLServerInfo info = context.m_schemaManager.GetServerInfo(1, 1);
-                    ChangeRegisterServerLoginDlg dlg = new ChangeRegisterServerLoginDlg(context, info.GetFullName()) { m_sInfo = info };
-                    List<string> said = new List<string>();
-                    DialogResult result = DialogResult.None;
-                    Drive(() => result = dlg.ShowDialog(), f =>
+                    TcpServerChannel channel;
+                    ExposedServiceRoutines service = server.HostService(out channel);
+                    try
                     {
-                        if (f != dlg) { said.Add(Said(f)); f.Close(); return true; }
-                        Find<TextBox>(f).Last().Text = said.Count == 0 ? "wrong" : StandIn.Password;
-                        f.BeginInvoke((Action)((Button)f.AcceptButton).PerformClick);
-                        return false;
-                    });
-                    Assert.Equal(DialogResult.OK, result);
-                    Assert.Equal(new[] { "Unable to connect to " + info.GetFullName() + " with this login." }, said);
-                    Assert.Equal(1, context.m_SSMService.RegisterServer(ref info));
-                    Assert.Equal(StandIn.Password, context.m_schemaManager.GetServerInfo(1, 1).m_password);
+                        SSMContext context = Context(server);
+                        Assert.Equal(1, context.m_SSMService.RegisterServer(server.Server, "", false, StandIn.Login, StandIn.Password));
+                        // as the server node's menu does it: the first server registered has index 1
+                        SQLServerInfo info = context.m_schemaManager.GetServerInfo(1, 1);
+                        ChangeRegisterServerLoginDlg dlg = new ChangeRegisterServerLoginDlg(context, info.GetFullName()) { m_sInfo = info };
+                        List<string> said = new List<string>();
+                        DialogResult result = DialogResult.None;
+                        Drive(() => result = dlg.ShowDialog(), f =>
+                        {
+                            if (f != dlg) { said.Add(Said(f)); f.Close(); return true; }
+                            Find<TextBox>(f).Last().Text = said.Count == 0 ? "wrong" : StandIn.Password;
+                            f.BeginInvoke((Action)((Button)f.AcceptButton).PerformClick);
+                            return false;
+                        });
+                        Assert.Equal(DialogResult.OK, result);
+                        Assert.Equal(new[] { "Unable to connect to " + info.GetFullName() + " with this login." }, said);
+                        Assert.Equal(1, context.m_SSMService.RegisterServer(ref info));
+                        Assert.Equal(StandIn.Password, context.m_schemaManager.GetServerInfo(1, 1).m_password);
+                    }
+                    finally
+                    {
+                        StandIn.StopService(service, channel);
+                    }
                 }
-                finally
-                {
-                    StandIn.StopService(service, channel);
-                }
-            }
+            });
         }
     }
 }

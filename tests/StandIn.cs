@@ -101,8 +101,10 @@ namespace SchemaManager.Tests
             return service;
         }
 
+        /// <summary>Stops the hosted service once the per-server refresh that a registration starts has read the repository.</summary>
         public static void StopService(ExposedServiceRoutines service, TcpServerChannel channel)
         {
+            System.Threading.Thread.Sleep(1000);
             RemotingServices.Disconnect(service);
             ChannelServices.UnregisterChannel(channel);
             service.Disconnect();
