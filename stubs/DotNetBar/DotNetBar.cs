@@ -755,10 +755,17 @@ namespace DevComponents.DotNetBar
 
         public event EventHandler Click;
 
+        private string m_text;
+
         public Control AttachedControl { get; set; }
         public string Name { get; set; }
-        public string Text { get; set; }
         public Image Image { get; set; }
+
+        public string Text
+        {
+            get { return m_text; }
+            set { m_text = value; if (Owner != null) Owner.LayoutTabs(); }
+        }
 
         public bool Visible
         {

@@ -197,10 +197,14 @@ namespace SSMConsole.User_Controls
             }
             Form details = plan is MonitoringPlan ? (Form)new MonitoringPlanDetailsDlg(m_context, plan)
                 : plan is SynchronizationPlan ? (Form)new SyncPlanDetailsDlg(m_context, plan) : new VersionControlPlanDetailsDlg(m_context, plan);
+            // The dialog writes its edits into the plan it was given; saving them is the caller's part.
             using (details)
                 if (details.ShowDialog() == DialogResult.OK)
                 {
-                        RefreshView();
+                    int saved = m_context.m_schemaManager.SavePlan(ref plan);
+                    if (saved != 1)
+                        MessageBox.Show(this, "Unable to save the plan. " + m_context.m_schemaManager.ErrorCodeToString(saved), Properties.Resources.ProductName);
+                    RefreshView();
                 }
         }
     }
