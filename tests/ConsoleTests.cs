@@ -363,5 +363,70 @@ namespace SchemaManager.Tests
                 }
             });
         }
+        [Fact]
+        public void SynchronizationPlan_SavedByItsWizardThenEditedFromThePlansView()
+        {
+            OnUiThread(() =>
+            {
+                using (StandIn server = new StandIn())
+                {
+                    server.Execute("master", "CREATE DATABASE Shop");
+                    server.Execute("master", "CREATE DATABASE ShopCopy");
+                    TcpServerChannel channel;
+                    ExposedServiceRoutines service = server.HostService(out channel);
+                    try
+                    {
+                        SSMContext context = Context(server);
+                        Assert.Equal(1, context.m_SSMService.RegisterServer(server.Server, "", false, StandIn.Login, StandIn.Password));
+                        int created = 0;
+                        Drive(() => created = SSMSupport.RunSynchronizationPlanWizard(context), f =>
+                        {
+                            if (!(f is CreateSynchronizationPlanWizard)) return false;
+                            Func<string, Control> named = n => Find<Control>(f).First(c => c.Name == n);
+                            ComboBox source = (ComboBox)named("comboRunningDatabase");
+                            ListBox databases = (ListBox)named("lbDatabases"), targets = (ListBox)named("lbTargetDatabases");
+                            if (named("tbShortName").Visible && named("tbShortName").Text.Length == 0) named("tbShortName").Text = "Push";
+                            else if (source.Visible && source.Text != "Shop") source.SelectedIndex = source.FindStringExact("Shop");
+                            else if (databases.Visible && targets.Items.Count == 0)
+                            {
+                                databases.ClearSelected();
+                                databases.SelectedIndex = databases.FindStringExact("ShopCopy");
+                                f.BeginInvoke((Action)((Button)named("bnAddTarget")).PerformClick);
+                            }
+                            else if (named("sePreSyncScript").Visible && named("sePreSyncScript").Text.Length == 0) named("sePreSyncScript").Text = "PRINT 'before'";
+                            else Click(f, Find<Button>(f).First(b => b.Text == "Next >").Enabled ? "Next >" : "Finish");
+                            return false;
+                        });
+                        Assert.Equal(1, created);
+
+                        // the plans view, as the main window shows it, opens the plan's details, whose edits it saves
+                        SSMConsole.User_Controls.PlansUC plans = new SSMConsole.User_Controls.PlansUC(null, context) { Dock = DockStyle.Fill };
+                        Form window = new Form();
+                        window.Controls.Add(plans);
+                        window.Show();
+                        plans.LoadPlanView((int)PlanTreeViewNodes.Synchronization);
+                        Drive(() => Find<Button>(window).First(b => b.Text == "Details").PerformClick(), f =>
+                        {
+                            if (!(f is SyncPlanDetailsDlg)) return false;
+                            Find<TextBox>(f).First(t => t.Name == "tbPlanName").Text = "nightly push";
+                            Click(f, "Ok");
+                            return true;
+                        });
+                        Application.DoEvents();
+                        window.Close();
+                        MaintenancePlan loaded = null;
+                        Assert.Equal(1, context.m_schemaManager.LoadPlan("Push", ref loaded));
+                        Assert.Equal("nightly push", loaded.m_longName);
+                        Assert.Equal("PRINT 'before'", loaded.m_preSyncScript);
+                        Assert.Equal("Shop", loaded.m_source.m_databaseName);
+                        Assert.Equal(new[] { server.Server.ToUpper() + ".ShopCopy" }, loaded.m_targetDatabases.Select(t => t.m_fullServerName.ToUpper() + "." + t.m_databaseName));
+                    }
+                    finally
+                    {
+                        StandIn.StopService(service, channel);
+                    }
+                }
+            });
+        }
     }
 }
