@@ -428,5 +428,54 @@ namespace SchemaManager.Tests
                 }
             });
         }
+        [Theory]
+        [InlineData(SQLPlanType.SM_MONITORING)]
+        [InlineData(SQLPlanType.SM_VERSION_CONTROL)]
+        public void PlanWizard_RefusesNoTargetThenSavesThePlanWithItsTarget(SQLPlanType kind)
+        {
+            OnUiThread(() =>
+            {
+                using (StandIn server = new StandIn())
+                {
+                    server.Execute("master", "CREATE DATABASE Shop");
+                    TcpServerChannel channel;
+                    ExposedServiceRoutines service = server.HostService(out channel);
+                    try
+                    {
+                        SSMContext context = Context(server);
+                        Assert.Equal(1, context.m_SSMService.RegisterServer(server.Server, "", false, StandIn.Login, StandIn.Password));
+                        bool refusedWithoutTarget = false;
+                        int created = 0;
+                        Drive(() => created = kind == SQLPlanType.SM_MONITORING ? SSMSupport.RunMonitoringPlanWizard(context) : SSMSupport.RunVersionControlPlanWizard(context), f =>
+                        {
+                            if (!(f is CreateMonitoringPlanWizard) && !(f is CreateVersionControlPlanWizard)) return false;
+                            Func<string, Control> named = n => Find<Control>(f).First(c => c.Name == n);
+                            ListBox databases = (ListBox)named("lbDatabases"), targets = (ListBox)named("lbTargetDatabases");
+                            Button next = Find<Button>(f).First(b => b.Text == "Next >");
+                            if (named("tbShortName").Visible && named("tbShortName").Text.Length == 0) named("tbShortName").Text = "Plan" + kind;
+                            else if (databases.Visible && targets.Items.Count == 0)
+                            {
+                                refusedWithoutTarget = !next.Enabled;
+                                databases.ClearSelected();
+                                databases.SelectedIndex = databases.FindStringExact("Shop");
+                                f.BeginInvoke((Action)((Button)named("bnAddTarget")).PerformClick);
+                            }
+                            else Click(f, next.Enabled ? "Next >" : "Finish");
+                            return false;
+                        });
+                        Assert.Equal(1, created);
+                        Assert.True(refusedWithoutTarget);
+                        MaintenancePlan loaded = null;
+                        Assert.Equal(1, context.m_schemaManager.LoadPlan("Plan" + kind, ref loaded));
+                        Assert.Equal(kind, loaded.m_planType);
+                        Assert.Equal(new[] { "Shop" }, loaded.m_targetDatabases.Select(t => t.m_databaseName));
+                    }
+                    finally
+                    {
+                        StandIn.StopService(service, channel);
+                    }
+                }
+            });
+        }
     }
 }
