@@ -159,6 +159,12 @@ namespace SSMConsole
             DataGridView grid = AddWide(new DataGridView { ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, Height = 300 });
             grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             grid.DataSource = new PlanDataViews(context).AllPlansWithSchedule();
+            // the indexes behind each row stay hidden, as in the plans view
+            grid.DataBindingComplete += (s, e) =>
+            {
+                foreach (string column in new[] { "planIndex", "planActive", "HistoryIndex", "planTypeIndex" })
+                    if (grid.Columns.Contains(column)) grid.Columns[column].Visible = false;
+            };
         }
     }
 
