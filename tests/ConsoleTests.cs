@@ -86,6 +86,26 @@ namespace SchemaManager.Tests
             return (string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box);
         }
 
+        /// <summary>Opens the plan's details from the plans view, as the main window shows it, and gives it a description.</summary>
+        private static void EditDescriptionFromPlansView(SSMContext context, PlanTreeViewNodes kind, string description)
+        {
+            SSMConsole.User_Controls.PlansUC plans = new SSMConsole.User_Controls.PlansUC(null, context) { Dock = DockStyle.Fill };
+            Form window = new Form();
+            window.Controls.Add(plans);
+            window.Show();
+            plans.LoadPlanView((int)kind);
+            Drive(() => Find<Button>(window).First(b => b.Text == "Details").PerformClick(), f =>
+            {
+                TextBox name = Find<TextBox>(f).FirstOrDefault(t => t.Name == "tbPlanName");
+                if (f == window || name == null) return false;
+                name.Text = description;
+                Click(f, "Ok");
+                return true;
+            });
+            Application.DoEvents();
+            window.Close();
+        }
+
         /// <summary>The console's context as SSMConsole_Load builds it, on the service hosted for the test.</summary>
         private static SSMContext Context(StandIn server)
         {
@@ -399,21 +419,7 @@ namespace SchemaManager.Tests
                         });
                         Assert.Equal(1, created);
 
-                        // the plans view, as the main window shows it, opens the plan's details, whose edits it saves
-                        SSMConsole.User_Controls.PlansUC plans = new SSMConsole.User_Controls.PlansUC(null, context) { Dock = DockStyle.Fill };
-                        Form window = new Form();
-                        window.Controls.Add(plans);
-                        window.Show();
-                        plans.LoadPlanView((int)PlanTreeViewNodes.Synchronization);
-                        Drive(() => Find<Button>(window).First(b => b.Text == "Details").PerformClick(), f =>
-                        {
-                            if (!(f is SyncPlanDetailsDlg)) return false;
-                            Find<TextBox>(f).First(t => t.Name == "tbPlanName").Text = "nightly push";
-                            Click(f, "Ok");
-                            return true;
-                        });
-                        Application.DoEvents();
-                        window.Close();
+                        EditDescriptionFromPlansView(context, PlanTreeViewNodes.Synchronization, "nightly push");
                         MaintenancePlan loaded = null;
                         Assert.Equal(1, context.m_schemaManager.LoadPlan("Push", ref loaded));
                         Assert.Equal("nightly push", loaded.m_longName);
@@ -431,7 +437,7 @@ namespace SchemaManager.Tests
         [Theory]
         [InlineData(SQLPlanType.SM_MONITORING)]
         [InlineData(SQLPlanType.SM_VERSION_CONTROL)]
-        public void PlanWizard_RefusesNoTargetThenSavesThePlanWithItsTarget(SQLPlanType kind)
+        public void PlanWizardAndDetails_RefuseNoTargetThenSaveThePlanAndItsEdits(SQLPlanType kind)
         {
             OnUiThread(() =>
             {
@@ -468,6 +474,11 @@ namespace SchemaManager.Tests
                         MaintenancePlan loaded = null;
                         Assert.Equal(1, context.m_schemaManager.LoadPlan("Plan" + kind, ref loaded));
                         Assert.Equal(kind, loaded.m_planType);
+                        Assert.Equal(new[] { "Shop" }, loaded.m_targetDatabases.Select(t => t.m_databaseName));
+
+                        EditDescriptionFromPlansView(context, kind == SQLPlanType.SM_MONITORING ? PlanTreeViewNodes.Monitoring : PlanTreeViewNodes.VersionControl, "described");
+                        Assert.Equal(1, context.m_schemaManager.LoadPlan("Plan" + kind, ref loaded));
+                        Assert.Equal("described", loaded.m_longName);
                         Assert.Equal(new[] { "Shop" }, loaded.m_targetDatabases.Select(t => t.m_databaseName));
                     }
                     finally
