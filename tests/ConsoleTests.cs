@@ -118,6 +118,34 @@ namespace SchemaManager.Tests
             return context;
         }
 
+        /// <summary>
+        /// Runs a console job on the UI thread against a stand-in server prepared for it, with the
+        /// service hosted for the test and, unless told otherwise, the server registered.
+        /// </summary>
+        private static void WithService(Action<StandIn> prepare, Action<StandIn, SSMContext> job, bool register = true)
+        {
+            OnUiThread(() =>
+            {
+                using (StandIn server = new StandIn())
+                {
+                    if (prepare != null) prepare(server);
+                    TcpServerChannel channel;
+                    ExposedServiceRoutines service = server.HostService(out channel);
+                    try
+                    {
+                        SSMContext context = Context(server);
+                        if (register)
+                            Assert.Equal(1, context.m_SSMService.RegisterServer(server.Server, "", false, StandIn.Login, StandIn.Password));
+                        job(server, context);
+                    }
+                    finally
+                    {
+                        StandIn.StopService(service, channel);
+                    }
+                }
+            });
+        }
+
         [Fact]
         public void Console_AsksForTheServiceAndLoginThenTheLicenseAndClosesOnCancel()
         {
@@ -164,328 +192,237 @@ namespace SchemaManager.Tests
         [Fact]
         public void RegisterServerWizard_RegistersTheServerAfterCheckingItsNameAndLogin()
         {
-            OnUiThread(() =>
+            WithService(null, (server, context) =>
             {
-                using (StandIn server = new StandIn())
+                List<string> said = new List<string>();
+                string password = "wrong";
+                DialogResult result = DialogResult.None;
+                Drive(() => result = SSMSupport.RunRegisterServerWizard(context), f =>
                 {
-                    TcpServerChannel channel;
-                    ExposedServiceRoutines service = server.HostService(out channel);
-                    try
+                    if (!(f is RegisterServerWizard))
                     {
-                        SSMContext context = Context(server);
-                        List<string> said = new List<string>();
-                        string password = "wrong";
-                        DialogResult result = DialogResult.None;
-                        Drive(() => result = SSMSupport.RunRegisterServerWizard(context), f =>
-                        {
-                            if (!(f is RegisterServerWizard))
-                            {
-                                // a message box: note what it says and close it
-                                said.Add(Said(f));
-                                f.Close();
-                                return true;
-                            }
-                            // first an empty server name, then a wrong password, then the right one
-                            TextBox[] boxes = Find<TextBox>(f).Where(t => t.Visible).ToArray();
-                            if (!Find<CheckBox>(f).Any(c => c.Visible))
-                            {
-                                if (said.Count > 0) boxes[0].Text = server.Server;
-                                Click(f, "Next >");
-                                return false;
-                            }
-                            boxes[0].Text = StandIn.Login;
-                            boxes[1].Text = password;
-                            password = StandIn.Password;
-                            Click(f, "Finish");
-                            return false;
-                        });
-                        Assert.Equal(DialogResult.OK, result);
-                        Assert.Contains("Enter the name of the server.", said[0]);
-                        Assert.Contains("Unable to connect to " + server.Server + " with this login.", said[1]);
-                        Assert.Contains(server.Server.ToUpper(), SSMSupport.GetRegisteredServersList(context).Select(s => s.ToUpper()));
+                        // a message box: note what it says and close it
+                        said.Add(Said(f));
+                        f.Close();
+                        return true;
                     }
-                    finally
+                    // first an empty server name, then a wrong password, then the right one
+                    TextBox[] boxes = Find<TextBox>(f).Where(t => t.Visible).ToArray();
+                    if (!Find<CheckBox>(f).Any(c => c.Visible))
                     {
-                        StandIn.StopService(service, channel);
+                        if (said.Count > 0) boxes[0].Text = server.Server;
+                        Click(f, "Next >");
+                        return false;
                     }
-                }
-            });
+                    boxes[0].Text = StandIn.Login;
+                    boxes[1].Text = password;
+                    password = StandIn.Password;
+                    Click(f, "Finish");
+                    return false;
+                });
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Contains("Enter the name of the server.", said[0]);
+                Assert.Contains("Unable to connect to " + server.Server + " with this login.", said[1]);
+                Assert.Contains(server.Server.ToUpper(), SSMSupport.GetRegisteredServersList(context).Select(s => s.ToUpper()));
+            }, false);
         }
+
         [Fact]
         public void DraggingOneDatabaseOntoAnother_ComparesThemWithTheDefaults()
         {
-            OnUiThread(() =>
+            WithService(server =>
             {
-                using (StandIn server = new StandIn())
+                server.Execute("master", "CREATE DATABASE Shop");
+                server.Execute("Shop", "CREATE TABLE Orders (id int NOT NULL, note varchar(20) NULL)");
+                server.Execute("Shop", "CREATE VIEW vOrders AS SELECT id FROM Orders");
+                server.Execute("master", "CREATE DATABASE ShopCopy");
+                server.Execute("ShopCopy", "CREATE TABLE Orders (id int NOT NULL)");
+            }, (server, context) =>
+            {
+                // the drop adds each database as managed, as SSMConsoleMainUI does for an unmanaged node
+                int source = 0, target = 0;
+                Assert.Equal(1, context.m_schemaManager.AddSearchManagedDatabase(server.Server, "Shop", true, ref source));
+                Assert.Equal(1, context.m_schemaManager.AddSearchManagedDatabase(server.Server, "ShopCopy", true, ref target));
+                List<string> rows = new List<string>();
+                Drive(() => SSMSupport.RunAdhocCompareWithDefaults(context, source, target), f =>
                 {
-                    server.Execute("master", "CREATE DATABASE Shop");
-                    server.Execute("Shop", "CREATE TABLE Orders (id int NOT NULL, note varchar(20) NULL)");
-                    server.Execute("Shop", "CREATE VIEW vOrders AS SELECT id FROM Orders");
-                    server.Execute("master", "CREATE DATABASE ShopCopy");
-                    server.Execute("ShopCopy", "CREATE TABLE Orders (id int NOT NULL)");
-                    TcpServerChannel channel;
-                    ExposedServiceRoutines service = server.HostService(out channel);
-                    try
-                    {
-                        SSMContext context = Context(server);
-                        Assert.Equal(1, context.m_SSMService.RegisterServer(server.Server, "", false, StandIn.Login, StandIn.Password));
-                        // the drop adds each database as managed, as SSMConsoleMainUI does for an unmanaged node
-                        int source = 0, target = 0;
-                        Assert.Equal(1, context.m_schemaManager.AddSearchManagedDatabase(server.Server, "Shop", true, ref source));
-                        Assert.Equal(1, context.m_schemaManager.AddSearchManagedDatabase(server.Server, "ShopCopy", true, ref target));
-                        List<string> rows = new List<string>();
-                        Drive(() => SSMSupport.RunAdhocCompareWithDefaults(context, source, target), f =>
-                        {
-                            // the compare runs while the window loads; its grid is bound when it is done
-                            System.Data.DataTable table = f is CompareSyncUI ? Find<UltraGrid>(f).First().DataSource as System.Data.DataTable : null;
-                            if (table == null) return false;
-                            foreach (System.Data.DataRow r in table.Rows)
-                                rows.Add((mibeDex.ObjectSchema.ObjectRelation)Convert.ToInt32(r["Status"]) + " " + r["ObjectType"] + " " + r["SourceObjectName"] + " | " + r["TargetObjectName"]);
-                            f.BeginInvoke((Action)f.Close);
-                            return true;
-                        });
-                        Assert.Contains("ObjectRelation_Different Table dbo.Orders | dbo.Orders", rows);
-                        Assert.Contains("ObjectRelation_Missing View dbo.vOrders | ", rows);
-                    }
-                    finally
-                    {
-                        StandIn.StopService(service, channel);
-                    }
-                }
+                    // the compare runs while the window loads; its grid is bound when it is done
+                    System.Data.DataTable table = f is CompareSyncUI ? Find<UltraGrid>(f).First().DataSource as System.Data.DataTable : null;
+                    if (table == null) return false;
+                    foreach (System.Data.DataRow r in table.Rows)
+                        rows.Add((mibeDex.ObjectSchema.ObjectRelation)Convert.ToInt32(r["Status"]) + " " + r["ObjectType"] + " " + r["SourceObjectName"] + " | " + r["TargetObjectName"]);
+                    f.BeginInvoke((Action)f.Close);
+                    return true;
+                });
+                Assert.Contains("ObjectRelation_Different Table dbo.Orders | dbo.Orders", rows);
+                Assert.Contains("ObjectRelation_Missing View dbo.vOrders | ", rows);
             });
         }
+
         [Fact]
         public void CaptureSnapshotWizard_CapturesNowWithTheLabelAndSavesThePlan()
         {
-            OnUiThread(() =>
+            WithService(server => { server.Execute("master", "CREATE DATABASE Shop"); server.Execute("Shop", "CREATE TABLE Orders (id int NOT NULL)"); }, (server, context) =>
             {
-                using (StandIn server = new StandIn())
+                bool saved = false;
+                Drive(() => saved = SSMSupport.RunCaptureSchemaWizard(context, server.Server.ToUpper(), "Shop"), f =>
                 {
-                    server.Execute("master", "CREATE DATABASE Shop");
-                    server.Execute("Shop", "CREATE TABLE Orders (id int NOT NULL)");
-                    TcpServerChannel channel;
-                    ExposedServiceRoutines service = server.HostService(out channel);
-                    try
+                    if (!(f is CaptureSchemasToRepositoryWizard)) return false;
+                    CheckBox plan = Find<CheckBox>(f).First(c => c.Name == "cbCreatePlan");
+                    if (plan.Visible && !plan.Checked)
                     {
-                        SSMContext context = Context(server);
-                        Assert.Equal(1, context.m_SSMService.RegisterServer(server.Server, "", false, StandIn.Login, StandIn.Password));
-                        bool saved = false;
-                        Drive(() => saved = SSMSupport.RunCaptureSchemaWizard(context, server.Server.ToUpper(), "Shop"), f =>
-                        {
-                            if (!(f is CaptureSchemasToRepositoryWizard)) return false;
-                            CheckBox plan = Find<CheckBox>(f).First(c => c.Name == "cbCreatePlan");
-                            if (plan.Visible && !plan.Checked)
-                            {
-                                plan.Checked = true;
-                                Find<TextBox>(f).First(t => t.Name == "tbSchemaLabel").Text = "Before release";
-                                Find<TextBox>(f).First(t => t.Name == "tbShortName").Text = "Nightly";
-                                return false;
-                            }
-                            Button next = Find<Button>(f).First(b => b.Text == "Next >");
-                            Click(f, next.Enabled ? "Next >" : "Finish");
-                            return false;
-                        });
-                        Assert.True(saved);
-                        MaintenancePlan loaded = null;
-                        Assert.Equal(1, context.m_schemaManager.LoadPlan("Nightly", ref loaded));
-                        Assert.Equal(SQLPlanType.SM_VERSION_CONTROL, loaded.m_planType);
-                        int managed = 0;
-                        Assert.Equal(1, context.m_schemaManager.AddSearchManagedDatabase(server.Server, "Shop", false, ref managed));
-                        System.Data.DataTable history = context.m_schemaManager.EnumSavedSchema(SQLEventSourceClass.SM_EVENTCLASS_UI, managed).Tables[0];
-                        Assert.Equal(new[] { "Before release" }, history.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Label"]));
-                        // the database view lists the ad-hoc row, then the new plan with its kind and role
-                        System.Data.DataTable plans = new DatabaseDataViews(context).EnumPlanLastExecutionByManagedDatabase(managed);
-                        Assert.Equal(new[] { "Ad-Hoc Synchronization", "Nightly Version Control Target" },
-                            plans.Rows.Cast<System.Data.DataRow>().Select(r => (r["PlanName"] + " " + r["PlanType"] + " " + r["PlanRole"]).Trim()));
+                        plan.Checked = true;
+                        Find<TextBox>(f).First(t => t.Name == "tbSchemaLabel").Text = "Before release";
+                        Find<TextBox>(f).First(t => t.Name == "tbShortName").Text = "Nightly";
+                        return false;
                     }
-                    finally
-                    {
-                        StandIn.StopService(service, channel);
-                    }
-                }
+                    Button next = Find<Button>(f).First(b => b.Text == "Next >");
+                    Click(f, next.Enabled ? "Next >" : "Finish");
+                    return false;
+                });
+                Assert.True(saved);
+                MaintenancePlan loaded = null;
+                Assert.Equal(1, context.m_schemaManager.LoadPlan("Nightly", ref loaded));
+                Assert.Equal(SQLPlanType.SM_VERSION_CONTROL, loaded.m_planType);
+                int managed = 0;
+                Assert.Equal(1, context.m_schemaManager.AddSearchManagedDatabase(server.Server, "Shop", false, ref managed));
+                System.Data.DataTable history = context.m_schemaManager.EnumSavedSchema(SQLEventSourceClass.SM_EVENTCLASS_UI, managed).Tables[0];
+                Assert.Equal(new[] { "Before release" }, history.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Label"]));
+                // the database view lists the ad-hoc row, then the new plan with its kind and role
+                System.Data.DataTable plans = new DatabaseDataViews(context).EnumPlanLastExecutionByManagedDatabase(managed);
+                Assert.Equal(new[] { "Ad-Hoc Synchronization", "Nightly Version Control Target" },
+                    plans.Rows.Cast<System.Data.DataRow>().Select(r => (r["PlanName"] + " " + r["PlanType"] + " " + r["PlanRole"]).Trim()));
             });
         }
+
         [Fact]
         public void MonitorComplianceWizard_RefusesABlankNameThenSavesTheMonitoringPlan()
         {
-            OnUiThread(() =>
+            WithService(server => { server.Execute("master", "CREATE DATABASE Shop"); }, (server, context) =>
             {
-                using (StandIn server = new StandIn())
+                List<string> warnings = new List<string>();
+                Drive(() => SSMSupport.RunMonitorComplianceWizard(context, server.Server.ToUpper(), "Shop"), f =>
                 {
-                    server.Execute("master", "CREATE DATABASE Shop");
-                    TcpServerChannel channel;
-                    ExposedServiceRoutines service = server.HostService(out channel);
-                    try
+                    if (!(f is MonitorComplianceWizard)) return false;
+                    TextBox name = Find<TextBox>(f).First(t => t.Name == "tbShortName");
+                    Button next = Find<Button>(f).First(b => b.Text == "Next >");
+                    if (name.Visible && name.Text.Length == 0)
                     {
-                        SSMContext context = Context(server);
-                        Assert.Equal(1, context.m_SSMService.RegisterServer(server.Server, "", false, StandIn.Login, StandIn.Password));
-                        List<string> warnings = new List<string>();
-                        Drive(() => SSMSupport.RunMonitorComplianceWizard(context, server.Server.ToUpper(), "Shop"), f =>
-                        {
-                            if (!(f is MonitorComplianceWizard)) return false;
-                            TextBox name = Find<TextBox>(f).First(t => t.Name == "tbShortName");
-                            Button next = Find<Button>(f).First(b => b.Text == "Next >");
-                            if (name.Visible && name.Text.Length == 0)
-                            {
-                                warnings.Add((next.Enabled ? "Next " : "") + Find<Label>(f).First(l => l.Name == "lbWarning").Text);
-                                name.Text = "Watch";
-                                return false;
-                            }
-                            Click(f, next.Enabled ? "Next >" : "Finish");
-                            return false;
-                        });
-                        Assert.Equal(new[] { "Blank Plan names are not allowed" }, warnings);
-                        MaintenancePlan loaded = null;
-                        Assert.Equal(1, context.m_schemaManager.LoadPlan("Watch", ref loaded));
-                        Assert.Equal(SQLPlanType.SM_MONITORING, loaded.m_planType);
+                        warnings.Add((next.Enabled ? "Next " : "") + Find<Label>(f).First(l => l.Name == "lbWarning").Text);
+                        name.Text = "Watch";
+                        return false;
                     }
-                    finally
-                    {
-                        StandIn.StopService(service, channel);
-                    }
-                }
+                    Click(f, next.Enabled ? "Next >" : "Finish");
+                    return false;
+                });
+                Assert.Equal(new[] { "Blank Plan names are not allowed" }, warnings);
+                MaintenancePlan loaded = null;
+                Assert.Equal(1, context.m_schemaManager.LoadPlan("Watch", ref loaded));
+                Assert.Equal(SQLPlanType.SM_MONITORING, loaded.m_planType);
             });
         }
+
         [Fact]
         public void ChangeServerLogin_RefusesALoginThatCannotConnectAndKeepsOneThatCan()
         {
-            OnUiThread(() =>
+            WithService(null, (server, context) =>
             {
-                using (StandIn server = new StandIn())
+                // as the server node's menu does it: the first server registered has index 1
+                SQLServerInfo info = context.m_schemaManager.GetServerInfo(1, 1);
+                ChangeRegisterServerLoginDlg dlg = new ChangeRegisterServerLoginDlg(context, info.GetFullName()) { m_sInfo = info };
+                List<string> said = new List<string>();
+                DialogResult result = DialogResult.None;
+                Drive(() => result = dlg.ShowDialog(), f =>
                 {
-                    TcpServerChannel channel;
-                    ExposedServiceRoutines service = server.HostService(out channel);
-                    try
-                    {
-                        SSMContext context = Context(server);
-                        Assert.Equal(1, context.m_SSMService.RegisterServer(server.Server, "", false, StandIn.Login, StandIn.Password));
-                        // as the server node's menu does it: the first server registered has index 1
-                        SQLServerInfo info = context.m_schemaManager.GetServerInfo(1, 1);
-                        ChangeRegisterServerLoginDlg dlg = new ChangeRegisterServerLoginDlg(context, info.GetFullName()) { m_sInfo = info };
-                        List<string> said = new List<string>();
-                        DialogResult result = DialogResult.None;
-                        Drive(() => result = dlg.ShowDialog(), f =>
-                        {
-                            if (f != dlg) { said.Add(Said(f)); f.Close(); return true; }
-                            Find<TextBox>(f).Last().Text = said.Count == 0 ? "wrong" : StandIn.Password;
-                            f.BeginInvoke((Action)((Button)f.AcceptButton).PerformClick);
-                            return false;
-                        });
-                        Assert.Equal(DialogResult.OK, result);
-                        Assert.Equal(new[] { "Unable to connect to " + info.GetFullName() + " with this login." }, said);
-                        Assert.Equal(1, context.m_SSMService.RegisterServer(ref info));
-                        Assert.Equal(StandIn.Password, context.m_schemaManager.GetServerInfo(1, 1).m_password);
-                    }
-                    finally
-                    {
-                        StandIn.StopService(service, channel);
-                    }
-                }
+                    if (f != dlg) { said.Add(Said(f)); f.Close(); return true; }
+                    Find<TextBox>(f).Last().Text = said.Count == 0 ? "wrong" : StandIn.Password;
+                    f.BeginInvoke((Action)((Button)f.AcceptButton).PerformClick);
+                    return false;
+                });
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Equal(new[] { "Unable to connect to " + info.GetFullName() + " with this login." }, said);
+                Assert.Equal(1, context.m_SSMService.RegisterServer(ref info));
+                Assert.Equal(StandIn.Password, context.m_schemaManager.GetServerInfo(1, 1).m_password);
             });
         }
+
         [Fact]
         public void SynchronizationPlan_SavedByItsWizardThenEditedFromThePlansView()
         {
-            OnUiThread(() =>
+            WithService(server =>
             {
-                using (StandIn server = new StandIn())
+                server.Execute("master", "CREATE DATABASE Shop");
+                server.Execute("master", "CREATE DATABASE ShopCopy");
+            }, (server, context) =>
+            {
+                int created = 0;
+                Drive(() => created = SSMSupport.RunSynchronizationPlanWizard(context), f =>
                 {
-                    server.Execute("master", "CREATE DATABASE Shop");
-                    server.Execute("master", "CREATE DATABASE ShopCopy");
-                    TcpServerChannel channel;
-                    ExposedServiceRoutines service = server.HostService(out channel);
-                    try
+                    if (!(f is CreateSynchronizationPlanWizard)) return false;
+                    Func<string, Control> named = n => Find<Control>(f).First(c => c.Name == n);
+                    ComboBox source = (ComboBox)named("comboRunningDatabase");
+                    ListBox databases = (ListBox)named("lbDatabases"), targets = (ListBox)named("lbTargetDatabases");
+                    if (named("tbShortName").Visible && named("tbShortName").Text.Length == 0) named("tbShortName").Text = "Push";
+                    else if (source.Visible && source.Text != "Shop") source.SelectedIndex = source.FindStringExact("Shop");
+                    else if (databases.Visible && targets.Items.Count == 0)
                     {
-                        SSMContext context = Context(server);
-                        Assert.Equal(1, context.m_SSMService.RegisterServer(server.Server, "", false, StandIn.Login, StandIn.Password));
-                        int created = 0;
-                        Drive(() => created = SSMSupport.RunSynchronizationPlanWizard(context), f =>
-                        {
-                            if (!(f is CreateSynchronizationPlanWizard)) return false;
-                            Func<string, Control> named = n => Find<Control>(f).First(c => c.Name == n);
-                            ComboBox source = (ComboBox)named("comboRunningDatabase");
-                            ListBox databases = (ListBox)named("lbDatabases"), targets = (ListBox)named("lbTargetDatabases");
-                            if (named("tbShortName").Visible && named("tbShortName").Text.Length == 0) named("tbShortName").Text = "Push";
-                            else if (source.Visible && source.Text != "Shop") source.SelectedIndex = source.FindStringExact("Shop");
-                            else if (databases.Visible && targets.Items.Count == 0)
-                            {
-                                databases.ClearSelected();
-                                databases.SelectedIndex = databases.FindStringExact("ShopCopy");
-                                f.BeginInvoke((Action)((Button)named("bnAddTarget")).PerformClick);
-                            }
-                            else if (named("sePreSyncScript").Visible && named("sePreSyncScript").Text.Length == 0) named("sePreSyncScript").Text = "PRINT 'before'";
-                            else Click(f, Find<Button>(f).First(b => b.Text == "Next >").Enabled ? "Next >" : "Finish");
-                            return false;
-                        });
-                        Assert.Equal(1, created);
+                        databases.ClearSelected();
+                        databases.SelectedIndex = databases.FindStringExact("ShopCopy");
+                        f.BeginInvoke((Action)((Button)named("bnAddTarget")).PerformClick);
+                    }
+                    else if (named("sePreSyncScript").Visible && named("sePreSyncScript").Text.Length == 0) named("sePreSyncScript").Text = "PRINT 'before'";
+                    else Click(f, Find<Button>(f).First(b => b.Text == "Next >").Enabled ? "Next >" : "Finish");
+                    return false;
+                });
+                Assert.Equal(1, created);
 
-                        EditDescriptionFromPlansView(context, PlanTreeViewNodes.Synchronization, "nightly push");
-                        MaintenancePlan loaded = null;
-                        Assert.Equal(1, context.m_schemaManager.LoadPlan("Push", ref loaded));
-                        Assert.Equal("nightly push", loaded.m_longName);
-                        Assert.Equal("PRINT 'before'", loaded.m_preSyncScript);
-                        Assert.Equal("Shop", loaded.m_source.m_databaseName);
-                        Assert.Equal(new[] { server.Server.ToUpper() + ".ShopCopy" }, loaded.m_targetDatabases.Select(t => t.m_fullServerName.ToUpper() + "." + t.m_databaseName));
-                    }
-                    finally
-                    {
-                        StandIn.StopService(service, channel);
-                    }
-                }
+                EditDescriptionFromPlansView(context, PlanTreeViewNodes.Synchronization, "nightly push");
+                MaintenancePlan loaded = null;
+                Assert.Equal(1, context.m_schemaManager.LoadPlan("Push", ref loaded));
+                Assert.Equal("nightly push", loaded.m_longName);
+                Assert.Equal("PRINT 'before'", loaded.m_preSyncScript);
+                Assert.Equal("Shop", loaded.m_source.m_databaseName);
+                Assert.Equal(new[] { server.Server.ToUpper() + ".ShopCopy" }, loaded.m_targetDatabases.Select(t => t.m_fullServerName.ToUpper() + "." + t.m_databaseName));
             });
         }
+
         [Theory]
         [InlineData(SQLPlanType.SM_MONITORING)]
         [InlineData(SQLPlanType.SM_VERSION_CONTROL)]
         public void PlanWizardAndDetails_RefuseNoTargetThenSaveThePlanAndItsEdits(SQLPlanType kind)
         {
-            OnUiThread(() =>
+            WithService(server => { server.Execute("master", "CREATE DATABASE Shop"); }, (server, context) =>
             {
-                using (StandIn server = new StandIn())
+                bool refusedWithoutTarget = false;
+                int created = 0;
+                Drive(() => created = kind == SQLPlanType.SM_MONITORING ? SSMSupport.RunMonitoringPlanWizard(context) : SSMSupport.RunVersionControlPlanWizard(context), f =>
                 {
-                    server.Execute("master", "CREATE DATABASE Shop");
-                    TcpServerChannel channel;
-                    ExposedServiceRoutines service = server.HostService(out channel);
-                    try
+                    if (!(f is CreateMonitoringPlanWizard) && !(f is CreateVersionControlPlanWizard)) return false;
+                    Func<string, Control> named = n => Find<Control>(f).First(c => c.Name == n);
+                    ListBox databases = (ListBox)named("lbDatabases"), targets = (ListBox)named("lbTargetDatabases");
+                    Button next = Find<Button>(f).First(b => b.Text == "Next >");
+                    if (named("tbShortName").Visible && named("tbShortName").Text.Length == 0) named("tbShortName").Text = "Plan" + kind;
+                    else if (databases.Visible && targets.Items.Count == 0)
                     {
-                        SSMContext context = Context(server);
-                        Assert.Equal(1, context.m_SSMService.RegisterServer(server.Server, "", false, StandIn.Login, StandIn.Password));
-                        bool refusedWithoutTarget = false;
-                        int created = 0;
-                        Drive(() => created = kind == SQLPlanType.SM_MONITORING ? SSMSupport.RunMonitoringPlanWizard(context) : SSMSupport.RunVersionControlPlanWizard(context), f =>
-                        {
-                            if (!(f is CreateMonitoringPlanWizard) && !(f is CreateVersionControlPlanWizard)) return false;
-                            Func<string, Control> named = n => Find<Control>(f).First(c => c.Name == n);
-                            ListBox databases = (ListBox)named("lbDatabases"), targets = (ListBox)named("lbTargetDatabases");
-                            Button next = Find<Button>(f).First(b => b.Text == "Next >");
-                            if (named("tbShortName").Visible && named("tbShortName").Text.Length == 0) named("tbShortName").Text = "Plan" + kind;
-                            else if (databases.Visible && targets.Items.Count == 0)
-                            {
-                                refusedWithoutTarget = !next.Enabled;
-                                databases.ClearSelected();
-                                databases.SelectedIndex = databases.FindStringExact("Shop");
-                                f.BeginInvoke((Action)((Button)named("bnAddTarget")).PerformClick);
-                            }
-                            else Click(f, next.Enabled ? "Next >" : "Finish");
-                            return false;
-                        });
-                        Assert.Equal(1, created);
-                        Assert.True(refusedWithoutTarget);
-                        MaintenancePlan loaded = null;
-                        Assert.Equal(1, context.m_schemaManager.LoadPlan("Plan" + kind, ref loaded));
-                        Assert.Equal(kind, loaded.m_planType);
-                        Assert.Equal(new[] { "Shop" }, loaded.m_targetDatabases.Select(t => t.m_databaseName));
+                        refusedWithoutTarget = !next.Enabled;
+                        databases.ClearSelected();
+                        databases.SelectedIndex = databases.FindStringExact("Shop");
+                        f.BeginInvoke((Action)((Button)named("bnAddTarget")).PerformClick);
+                    }
+                    else Click(f, next.Enabled ? "Next >" : "Finish");
+                    return false;
+                });
+                Assert.Equal(1, created);
+                Assert.True(refusedWithoutTarget);
+                MaintenancePlan loaded = null;
+                Assert.Equal(1, context.m_schemaManager.LoadPlan("Plan" + kind, ref loaded));
+                Assert.Equal(kind, loaded.m_planType);
+                Assert.Equal(new[] { "Shop" }, loaded.m_targetDatabases.Select(t => t.m_databaseName));
 
-                        EditDescriptionFromPlansView(context, kind == SQLPlanType.SM_MONITORING ? PlanTreeViewNodes.Monitoring : PlanTreeViewNodes.VersionControl, "described");
-                        Assert.Equal(1, context.m_schemaManager.LoadPlan("Plan" + kind, ref loaded));
-                        Assert.Equal("described", loaded.m_longName);
-                        Assert.Equal(new[] { "Shop" }, loaded.m_targetDatabases.Select(t => t.m_databaseName));
-                    }
-                    finally
-                    {
-                        StandIn.StopService(service, channel);
-                    }
-                }
+                EditDescriptionFromPlansView(context, kind == SQLPlanType.SM_MONITORING ? PlanTreeViewNodes.Monitoring : PlanTreeViewNodes.VersionControl, "described");
+                Assert.Equal(1, context.m_schemaManager.LoadPlan("Plan" + kind, ref loaded));
+                Assert.Equal("described", loaded.m_longName);
+                Assert.Equal(new[] { "Shop" }, loaded.m_targetDatabases.Select(t => t.m_databaseName));
             });
         }
     }
