@@ -135,7 +135,13 @@ namespace SchemaManager.Tests
                     {
                         SSMContext context = Context(server);
                         if (register)
+                        {
                             Assert.Equal(1, context.m_SSMService.RegisterServer(server.Server, "", false, StandIn.Login, StandIn.Password));
+                            // the service lists the server's databases once its refresh has reached it
+                            for (int i = 0; i < 100 && !(context.m_SSMService.GetRegisteredServerTree() ?? new List<ServerNameIndex>())
+                                .Any(s => s.IsAvailable() && s.m_databases.Count > 0); i++)
+                                Thread.Sleep(100);
+                        }
                         job(server, context);
                     }
                     finally
