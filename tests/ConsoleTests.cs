@@ -86,24 +86,29 @@ namespace SchemaManager.Tests
             return (string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box);
         }
 
-        /// <summary>Opens the plan's details from the plans view, as the main window shows it, and gives it a description.</summary>
-        private static void EditDescriptionFromPlansView(SSMContext context, PlanTreeViewNodes kind, string description)
+        /// <summary>Opens the first plan's details from the plans view, as the main window shows it, and answers what opens.</summary>
+        private static void DetailsFromPlansView(SSMContext context, PlanTreeViewNodes kind, Func<Form, bool> answer)
         {
             SSMConsole.User_Controls.PlansUC plans = new SSMConsole.User_Controls.PlansUC(null, context) { Dock = DockStyle.Fill };
             Form window = new Form();
             window.Controls.Add(plans);
             window.Show();
             plans.LoadPlanView((int)kind);
-            Drive(() => Find<Button>(window).First(b => b.Text == "Details").PerformClick(), f =>
+            Drive(() => Find<Button>(window).First(b => b.Text == "Details").PerformClick(), f => f != window && answer(f));
+            Application.DoEvents();
+            window.Close();
+        }
+
+        private static void EditDescriptionFromPlansView(SSMContext context, PlanTreeViewNodes kind, string description)
+        {
+            DetailsFromPlansView(context, kind, f =>
             {
                 TextBox name = Find<TextBox>(f).FirstOrDefault(t => t.Name == "tbPlanName");
-                if (f == window || name == null) return false;
+                if (name == null) return false;
                 name.Text = description;
                 Click(f, "Ok");
                 return true;
             });
-            Application.DoEvents();
-            window.Close();
         }
 
         /// <summary>The console's context as SSMConsole_Load builds it, on the service hosted for the test.</summary>
@@ -385,6 +390,28 @@ namespace SchemaManager.Tests
                 EditDescriptionFromPlansView(context, PlanTreeViewNodes.Synchronization, "nightly push");
                 MaintenancePlan loaded = null;
                 Assert.Equal(1, context.m_schemaManager.LoadPlan("Push", ref loaded));
+                Assert.Equal("nightly push", loaded.m_longName);
+
+                // Save As refuses a taken name, then keeps a copy under a new one
+                List<bool> okEnabled = new List<bool>();
+                bool asked = false;
+                DetailsFromPlansView(context, PlanTreeViewNodes.Synchronization, f =>
+                {
+                    TextBox newName = Find<TextBox>(f).FirstOrDefault(t => t.Name == "tbNewPlanName");
+                    if (newName == null)
+                    {
+                        if (asked && okEnabled.Count < 2) return false;
+                        Click(f, asked ? "Cancel" : "Save As");
+                        asked = true;
+                        return okEnabled.Count == 2;
+                    }
+                    newName.Text = okEnabled.Count == 0 ? "Push" : "PushCopy";
+                    okEnabled.Add(Find<Button>(f).First(b => b.Text == "OK").Enabled);
+                    if (okEnabled.Count == 2) Click(f, "OK");
+                    return okEnabled.Count == 2;
+                });
+                Assert.Equal(new[] { false, true }, okEnabled);
+                Assert.Equal(1, context.m_schemaManager.LoadPlan("PushCopy", ref loaded));
                 Assert.Equal("nightly push", loaded.m_longName);
                 Assert.Equal("PRINT 'before'", loaded.m_preSyncScript);
                 Assert.Equal("Shop", loaded.m_source.m_databaseName);
