@@ -309,6 +309,13 @@ namespace mibeDex.ObjectSchema
             using (connection.Open(null)) { }
         }
 
+        /// <summary>The server a snapshot was taken on, named but not connected.</summary>
+        internal SQLServer(string server)
+        {
+            DBConnection = new Connection(server, "", "", "", false, 15, 30);
+            DBConnection.SQLServer = this;
+        }
+
         public SQLServer(string server, string userName, string password, bool trusted)
             : this(new Connection(server, "", userName, password, trusted, 15, 30))
         {
@@ -520,6 +527,7 @@ namespace mibeDex.ObjectSchema
                 w.Write(DatabaseId().ToString("B").ToUpperInvariant());
 
                 w.Write(Name);
+                w.Write(DBConnection != null ? DBConnection.Server : "");
                 w.Write(DBOption.IsCaseSensitive);
                 w.Write(DBOption.Status);
                 w.Write(DBOption.Updateability);
@@ -552,6 +560,12 @@ namespace mibeDex.ObjectSchema
                 r.ReadString();
 
                 Name = r.ReadString();
+                string server = r.ReadString();
+                if (server.Length > 0)
+                {
+                    SQLServer = new SQLServer(server);
+                    DBConnection = new Connection(server, Name, "", "", false, 15, 30) { SQLServer = SQLServer };
+                }
                 DBOption.IsCaseSensitive = r.ReadBoolean();
                 DBOption.Status = r.ReadString();
                 DBOption.Updateability = r.ReadString();
