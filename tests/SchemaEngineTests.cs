@@ -59,6 +59,8 @@ namespace SchemaManager.Tests
                 SSMDatabase loaded = null;
                 Assert.Equal(1, manager.BuildDatabaseSchemaFromRepository(first, ref loaded));
                 Assert.True(loaded.IsLoadedFromSnapshot);
+                // the snapshot keeps the server it was taken on, which the sync script form names
+                Assert.Equal(server.Server.ToUpper(), loaded.DBConnection.SQLServer.ToString().ToUpper());
                 Assert.Equal(new[] { "Customers", "Orders", "tmp_Work" }, loaded.Tables.Select(t => t.Name));
                 Assert.Contains("[Email] varchar(200) NULL", loaded.Tables[0].ScriptObject(0));
                 Assert.Equal("CREATE PROCEDURE GetCustomer @id int AS SELECT * FROM Customers WHERE id = @id", loaded.StoredProcedures[0].ScriptObject(0));
