@@ -160,11 +160,7 @@ namespace SSMConsole
             grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             grid.DataSource = new PlanDataViews(context).AllPlansWithSchedule();
             // the indexes behind each row stay hidden, as in the plans view
-            grid.DataBindingComplete += (s, e) =>
-            {
-                foreach (string column in new[] { "planIndex", "planActive", "HistoryIndex", "planTypeIndex" })
-                    if (grid.Columns.Contains(column)) grid.Columns[column].Visible = false;
-            };
+            grid.DataBindingComplete += (s, e) => SSMSupport.HideColumns(grid, "planIndex", "planActive", "HistoryIndex", "planTypeIndex");
         }
     }
 

@@ -97,6 +97,13 @@ namespace SSMConsole
             return fullServerName + "." + databaseName;
         }
 
+        /// <summary>Hides the grid's columns of these names (the indexes behind its rows).</summary>
+        public static void HideColumns(DataGridView grid, params string[] columns)
+        {
+            foreach (string c in columns)
+                if (grid.Columns.Contains(c)) grid.Columns[c].Visible = false;
+        }
+
         public static string YesOrNo(bool value)
         {
             return value ? "Yes" : "No";
@@ -323,37 +330,30 @@ namespace SSMConsole
         }
 
         /// <returns>1 when the plan was saved, 3 when the wizard was cancelled</returns>
-        public static int RunMonitoringPlanWizard(SSMContext context)
+        private static int SavePlanFromWizard<T>(SSMContext context, T wizard, Func<T, MaintenancePlan> plan) where T : Form
         {
-            using (CreateMonitoringPlanWizard wizard = new CreateMonitoringPlanWizard(context, new WizardPreselects("", "")))
+            using (wizard)
             {
                 if (wizard.ShowDialog() != DialogResult.OK)
                     return SQLSchemaStatusCodes.SM_PLANCREATIONCANCELLED;
-                SaveAndMaybeRun(context, wizard.m_plan, false);
+                SaveAndMaybeRun(context, plan(wizard), false);
                 return 1;
             }
+        }
+
+        public static int RunMonitoringPlanWizard(SSMContext context)
+        {
+            return SavePlanFromWizard(context, new CreateMonitoringPlanWizard(context, new WizardPreselects("", "")), w => w.m_plan);
         }
 
         public static int RunSynchronizationPlanWizard(SSMContext context)
         {
-            using (CreateSynchronizationPlanWizard wizard = new CreateSynchronizationPlanWizard(context))
-            {
-                if (wizard.ShowDialog() != DialogResult.OK)
-                    return SQLSchemaStatusCodes.SM_PLANCREATIONCANCELLED;
-                SaveAndMaybeRun(context, wizard.m_plan, false);
-                return 1;
-            }
+            return SavePlanFromWizard(context, new CreateSynchronizationPlanWizard(context), w => w.m_plan);
         }
 
         public static int RunVersionControlPlanWizard(SSMContext context)
         {
-            using (CreateVersionControlPlanWizard wizard = new CreateVersionControlPlanWizard(context))
-            {
-                if (wizard.ShowDialog() != DialogResult.OK)
-                    return SQLSchemaStatusCodes.SM_PLANCREATIONCANCELLED;
-                SaveAndMaybeRun(context, wizard.m_plan, false);
-                return 1;
-            }
+            return SavePlanFromWizard(context, new CreateVersionControlPlanWizard(context), w => w.m_plan);
         }
 
         public static bool RunCaptureSchemaWizard(SSMContext context, string serverName, string databaseName)

@@ -164,11 +164,7 @@ namespace SSMConsole.Console_Dialogs
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false });
             grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             grid.DataSource = context.m_schemaManager.EnumSavedSchema(SQLEventSourceClass.SM_EVENTCLASS_UI, managedDatabaseIndex).Tables[0];
-            grid.DataBindingComplete += (s, e) =>
-            {
-                foreach (string hidden in new[] { "RawSchemaIndex", "ManagedDatabaseIndex", "recno" })
-                    if (grid.Columns.Contains(hidden)) grid.Columns[hidden].Visible = false;
-            };
+            grid.DataBindingComplete += (s, e) => SSMSupport.HideColumns(grid, "RawSchemaIndex", "ManagedDatabaseIndex", "recno");
             Action browse = () =>
             {
                 if (grid.CurrentRow != null)

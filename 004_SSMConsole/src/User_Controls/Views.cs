@@ -35,11 +35,6 @@ namespace SSMConsole.User_Controls
             return grid;
         }
 
-        protected static void Hide(DataGridView grid, params string[] columns)
-        {
-            foreach (string c in columns)
-                if (grid.Columns.Contains(c)) grid.Columns[c].Visible = false;
-        }
     }
 
     /// <summary>The home page: the repository's figures and its latest activity.</summary>
@@ -64,7 +59,7 @@ namespace SSMConsole.User_Controls
             foreach (DataColumn c in summary.Table.Columns) figures.Rows.Add(c.ColumnName, Convert.ToString(summary[c]));
             m_summary.DataSource = figures;
             m_activity.DataSource = views.RecentSSMActivity();
-            Hide(m_activity, "recno", "ReferringObjectIndex");
+            SSMSupport.HideColumns(m_activity, "recno", "ReferringObjectIndex");
         }
     }
 
@@ -92,10 +87,10 @@ namespace SSMConsole.User_Controls
             if (m_context.m_schemaManager.EnumDBsAndPlanCounts(m_serverIndex, ref ds) == 1)
             {
                 m_databases.DataSource = ds.Tables[0];
-                Hide(m_databases, "recno");
+                SSMSupport.HideColumns(m_databases, "recno");
             }
             m_history.DataSource = new ServerGroupDataViews(m_context).EnumServerExecutionHistory(m_serverIndex);
-            Hide(m_history, "recno", "SourceSchemaMapIndex", "TargetSchemaMapIndex");
+            SSMSupport.HideColumns(m_history, "recno", "SourceSchemaMapIndex", "TargetSchemaMapIndex");
         }
     }
 
@@ -144,7 +139,7 @@ namespace SSMConsole.User_Controls
                 case PlanTreeViewNodes.VersionControl: m_plans.DataSource = views.PlansByTypeWithSchedule(SQLPlanType.SM_VERSION_CONTROL); break;
                 default: m_plans.DataSource = views.AllPlansWithSchedule(); break;
             }
-            Hide(m_plans, "planIndex", "planActive", "HistoryIndex", "planTypeIndex");
+            SSMSupport.HideColumns(m_plans, "planIndex", "planActive", "HistoryIndex", "planTypeIndex");
             LoadHistory();
         }
 
@@ -162,7 +157,7 @@ namespace SSMConsole.User_Controls
                 return;
             }
             m_history.DataSource = new PlanDataViews(m_context).PlanHistoryDetails((int)plan["planIndex"]);
-            Hide(m_history, "recno", "HistoryIndex");
+            SSMSupport.HideColumns(m_history, "recno", "HistoryIndex");
         }
 
         private void OnButton(string text)

@@ -158,11 +158,7 @@ namespace SSMConsole.Wizard_Dialogs
             int mdb = 0;
             if (context.m_schemaManager.AddSearchManagedDatabase(preselects.m_serverName, preselects.m_databaseName, false, ref mdb) == 1)
                 m_schemas.DataSource = context.m_schemaManager.EnumSavedSchema(SQLEventSourceClass.SM_EVENTCLASS_UI, mdb).Tables[0];
-            m_schemas.DataBindingComplete += (s, e) =>
-            {
-                foreach (string hidden in new[] { "RawSchemaIndex", "ManagedDatabaseIndex", "recno" })
-                    if (m_schemas.Columns.Contains(hidden)) m_schemas.Columns[hidden].Visible = false;
-            };
+            m_schemas.DataBindingComplete += (s, e) => SSMSupport.HideColumns(m_schemas, "RawSchemaIndex", "ManagedDatabaseIndex", "recno");
             page.FinishButtonClick += OnFinish;
         }
 
