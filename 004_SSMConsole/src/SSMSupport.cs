@@ -394,7 +394,24 @@ namespace SSMConsole
             {
                 if (wizard.ShowDialog() != DialogResult.OK)
                     return false;
-                SaveAndMaybeRun(context, wizard.m_plan, wizard.m_bRunNow);
+                if (wizard.m_saveAsPlan)
+                    SaveAndMaybeRun(context, wizard.m_plan, false);
+                // Run now compares the source with each target in the compare screen, a new database
+                // being created first.
+                if (!wizard.m_bRunNow)
+                    return true;
+                foreach (DatabaseLocation target in wizard.m_plan.m_targetDatabases)
+                {
+                    CompareParameters compare = new CompareParameters(context);
+                    compare.m_source = wizard.m_plan.m_source;
+                    compare.m_target.m_sourceType = SQLSourceType.SM_LIVE_DB;
+                    compare.m_target.m_fullServerName = target.m_fullServerName;
+                    compare.m_target.m_databaseName = target.m_databaseName;
+                    compare.m_target.m_bIsUpdateable = true;
+                    compare.m_objectsToCompare = compare.m_viewObjectFilters = wizard.m_plan.m_compareSyncObjectTypes;
+                    compare.m_excludeLists = wizard.m_plan.m_excludeLists;
+                    ShowCompare(context, compare, false, true);
+                }
                 return true;
             }
         }
@@ -451,11 +468,14 @@ namespace SSMConsole
         }
 
         /// <summary>Loads both schemas, as the compare screen does before it compares again, then opens it.</summary>
-        private static void ShowCompare(SSMContext context, CompareParameters compare, bool hideOptions)
+        private static void ShowCompare(SSMContext context, CompareParameters compare, bool hideOptions, bool createTarget = false)
         {
             bool bWindowOpen = StatusForm.ShowStatusWindow();
             StatusForm.SetStatusText("Loading schemas...");
-            int status = compare.SnapshotAndLoadSchemas();
+            bool bWasCreated = false;
+            int status = createTarget ? compare.SnapshotAndLoadSource() : compare.SnapshotAndLoadSchemas();
+            if (createTarget && status == 1)
+                status = compare.SnapshotAndLoadTargetWithCreate(ref bWasCreated);
             if (bWindowOpen)
                 StatusForm.CloseStatusWindow();
             if (status != 1)
