@@ -86,6 +86,24 @@ namespace SchemaManager.Tests
             return (string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box);
         }
 
+        /// <summary>Notes the compare screen's rows, once the compare that runs while it loads has bound its grid, and closes it.</summary>
+        private static bool CompareRows(Form f, List<string> rows)
+        {
+            System.Data.DataTable table = f is CompareSyncUI ? Find<UltraGrid>(f).First().DataSource as System.Data.DataTable : null;
+            if (table == null) return false;
+            foreach (System.Data.DataRow r in table.Rows)
+                rows.Add((mibeDex.ObjectSchema.ObjectRelation)Convert.ToInt32(r["Status"]) + " " + r["ObjectType"] + " " + r["SourceObjectName"] + " | " + r["TargetObjectName"]);
+            f.BeginInvoke((Action)f.Close);
+            return true;
+        }
+
+        private static void CreateShop(StandIn server)
+        {
+            server.Execute("master", "CREATE DATABASE Shop");
+            server.Execute("Shop", "CREATE TABLE Orders (id int NOT NULL, note varchar(20) NULL)");
+            server.Execute("Shop", "CREATE VIEW vOrders AS SELECT id FROM Orders");
+        }
+
         /// <summary>Opens the first plan's details from the plans view, as the main window shows it, and answers what opens.</summary>
         private static void DetailsFromPlansView(SSMContext context, PlanTreeViewNodes kind, Func<Form, bool> answer)
         {
@@ -255,18 +273,135 @@ namespace SchemaManager.Tests
                 Assert.Equal(1, context.m_schemaManager.AddSearchManagedDatabase(server.Server, "Shop", true, ref source));
                 Assert.Equal(1, context.m_schemaManager.AddSearchManagedDatabase(server.Server, "ShopCopy", true, ref target));
                 List<string> rows = new List<string>();
-                Drive(() => SSMSupport.RunAdhocCompareWithDefaults(context, source, target), f =>
+                Drive(() => SSMSupport.RunAdhocCompareWithDefaults(context, source, target), f => CompareRows(f, rows));
+                Assert.Contains("ObjectRelation_Different Table dbo.Orders | dbo.Orders", rows);
+                Assert.Contains("ObjectRelation_Missing View dbo.vOrders | ", rows);
+            });
+        }
+
+        [Fact]
+        public void AdhocCompareWizard_RefusesTheSameDatabaseTwiceThenComparesAndSavesThePlan()
+        {
+            WithService(server =>
+            {
+                CreateShop(server);
+                server.Execute("master", "CREATE DATABASE ShopCopy");
+                server.Execute("ShopCopy", "CREATE TABLE Orders (id int NOT NULL)");
+            }, (server, context) =>
+            {
+                List<string> said = new List<string>(), rows = new List<string>();
+                Drive(() => SSMSupport.RunAdhocCompareWizard(context, server.Server.ToUpper(), "Shop"), f =>
                 {
-                    // the compare runs while the window loads; its grid is bound when it is done
-                    System.Data.DataTable table = f is CompareSyncUI ? Find<UltraGrid>(f).First().DataSource as System.Data.DataTable : null;
-                    if (table == null) return false;
-                    foreach (System.Data.DataRow r in table.Rows)
-                        rows.Add((mibeDex.ObjectSchema.ObjectRelation)Convert.ToInt32(r["Status"]) + " " + r["ObjectType"] + " " + r["SourceObjectName"] + " | " + r["TargetObjectName"]);
+                    if (CompareRows(f, rows)) return true;
+                    Form wizard = Application.OpenForms.OfType<SSMConsole.Wizard_Pages.AdhocCompare>().FirstOrDefault();
+                    if (wizard == null || f is CompareSyncUI) return false;
+                    if (f != wizard)
+                    {
+                        // the refusal: the target becomes the other database
+                        said.Add(Said(f));
+                        f.Close();
+                        return true;
+                    }
+                    ComboBox target = Find<ComboBox>(f).First(c => c.Name == "comboDB2RunningDatabase");
+                    if (target.Visible)
+                        target.SelectedItem = target.Items.Cast<object>().First(i => i.ToString() == (said.Count == 0 ? "Shop" : "ShopCopy"));
+                    CheckBox plan = Find<CheckBox>(f).First(c => c.Name == "cbCreateSyncPlan");
+                    if (plan.Visible && !plan.Checked)
+                    {
+                        plan.Checked = true;
+                        Find<TextBox>(f).First(t => t.Name == "tbPlanName").Text = "ShopSync";
+                    }
+                    Click(f, Find<Button>(f).First(b => b.Text == "Next >").Enabled ? "Next >" : "Finish");
+                    return false;
+                });
+                Assert.Contains("Source and target cannot be the same.", said.Single());
+                Assert.Contains("ObjectRelation_Different Table dbo.Orders | dbo.Orders", rows);
+                MaintenancePlan loaded = null;
+                Assert.Equal(1, context.m_schemaManager.LoadPlan("ShopSync", ref loaded));
+                Assert.Equal("Shop", loaded.m_source.m_databaseName);
+                Assert.Equal("ShopCopy", loaded.m_targetDatabases.Single().m_databaseName);
+            });
+        }
+
+        [Fact]
+        public void RollOutWizard_RunNowCreatesTheNewDatabaseAndComparesItWithTheSource()
+        {
+            WithService(CreateShop, (server, context) =>
+            {
+                List<string> rows = new List<string>();
+                bool asked = false;
+                Drive(() => SSMSupport.RunRollOutWizard(context, server.Server.ToUpper(), "Shop"), f =>
+                {
+                    if (CompareRows(f, rows)) return true;
+                    if (f is AddStringDlg)
+                    {
+                        Find<TextBox>(f).First().Text = "ShopNew";
+                        Click(f, "OK");
+                        return true;
+                    }
+                    if (!(f is RollOutWizard)) return false;
+                    Find<CheckBox>(f).First(c => c.Name == "cbRunNow").Checked = true;
+                    Find<CheckBox>(f).First(c => c.Name == "cbCreatePlan").Checked = false;
+                    Button create = Find<Button>(f).First(b => b.Name == "bnCreateDatabase");
+                    if (create.Visible && !asked)
+                    {
+                        asked = true;
+                        f.BeginInvoke((Action)create.PerformClick);
+                    }
+                    else if (!create.Visible || Find<ListBox>(f).First(l => l.Name == "lbTargetDatabases").Items.Count > 0)
+                        Click(f, Find<Button>(f).First(b => b.Text == "Next >").Enabled ? "Next >" : "Finish");
+                    return false;
+                });
+                server.Execute("ShopNew", "SELECT 1");
+                Assert.Contains("ObjectRelation_Missing Table dbo.Orders | ", rows);
+                Assert.Contains("ObjectRelation_Missing View dbo.vOrders | ", rows);
+            });
+        }
+
+        [Fact]
+        public void RestoreObjectsWizard_OpensTheCompareInRepairModeWithTheDroppedObject()
+        {
+            WithService(CreateShop, (server, context) =>
+            {
+                Assert.Equal(1, context.m_SSMService.SnapshotSchema(server.Server, "", "Shop", "Before the drop"));
+                server.Execute("Shop", "DROP VIEW vOrders");
+                List<string> rows = new List<string>();
+                string title = null;
+                Drive(() => SSMSupport.RunRepairWizard(context, server.Server.ToUpper(), "Shop"), f =>
+                {
+                    if (f is CompareSyncUI) title = f.Text;
+                    if (CompareRows(f, rows)) return true;
+                    if (!(f is RestoreObjectsWizard)) return false;
+                    Click(f, "Finish");
+                    return true;
+                });
+                Assert.Equal("Restore Schema Objects", title);
+                Assert.Contains("ObjectRelation_Missing View dbo.vOrders | ", rows);
+            });
+        }
+
+        [Fact]
+        public void SchemaBrowser_ListsTheSavedSchemasObjectKindsWithCountsAndEachObjectsScript()
+        {
+            WithService(CreateShop, (server, context) =>
+            {
+                int saved = 0;
+                Assert.Equal(1, context.m_SSMService.SnapshotSchema(server.Server, "", "Shop", "Release 1"));
+                Assert.Equal(1, context.m_schemaManager.LookupSchemaMapIndex(server.Server, "Shop", "Release 1", ref saved));
+                List<string> kinds = new List<string>(), views = new List<string>();
+                Drive(() => SSMSupport.BrowseSavedSchema(context, saved), f =>
+                {
+                    if (!(f is SchemaBrowserDlg)) return false;
+                    TreeView tree = Find<TreeView>(f).First();
+                    kinds.AddRange(tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                    tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith("View"));
+                    views.AddRange(Find<ListBox>(f).First().Items.Cast<TwoStrings>().Select(o => o.m_str1 + ": " + o.m_str2));
                     f.BeginInvoke((Action)f.Close);
                     return true;
                 });
-                Assert.Contains("ObjectRelation_Different Table dbo.Orders | dbo.Orders", rows);
-                Assert.Contains("ObjectRelation_Missing View dbo.vOrders | ", rows);
+                Assert.Contains("Table (1)", kinds);
+                Assert.Contains("View (1)", kinds);
+                Assert.Contains("vOrders: CREATE VIEW vOrders AS SELECT id FROM Orders", views.Single());
             });
         }
 

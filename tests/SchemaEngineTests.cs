@@ -116,6 +116,11 @@ namespace SchemaManager.Tests
                 int detail = 0;
                 Assert.Equal(1, manager.RunAdhocSyncScript(source, target, compare.RightAsLeftSchemaScript.GetScript(), 0,
                     plan.m_compareSyncObjectTypes, plan.m_excludeLists, ref detail));
+                // the script form then saves the comparison under the run's detail row
+                Assert.Equal(1, manager.SaveComparisonResults(detail, compare));
+                DataSet results = null;
+                Assert.Equal(1, manager.EnumComparisonDetails(detail, ref results));
+                Assert.Contains(results.Tables[0].Rows.Cast<DataRow>(), r => (string)r["ObjectName"] == "Orders");
 
                 int after = 0;
                 Assert.Equal(1, manager.SnapshotSchema(server.Server, "SalesCopy", "after", false, ref after));
