@@ -1849,7 +1849,10 @@ namespace SSMConsole
             ReportInstance report = (ReportInstance)e.Node.Tag;
 
             if (report != null)
+            {
+                SwitchView(m_reportsUC);
                 m_reportsUC.ReportChanged(report);
+            }
         }
 
         private void SSMConsoleMainUI_HelpRequested(object sender, HelpEventArgs hlpevent)

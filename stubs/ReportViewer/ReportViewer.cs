@@ -1,6 +1,6 @@
 // Stand-in for Microsoft's ReportViewer WinForms control (Microsoft.Reporting.WinForms), which no
-// package registry serves for .NET Framework on Mono: it renders a local report as its title, its
-// parameters and a table of its first data source, and prints that table.
+// package registry serves for .NET Framework on Mono: it renders a local report from its embedded
+// definition as its title, its parameters and a table of its data set's fields, and prints that table.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -84,6 +84,15 @@ namespace Microsoft.Reporting.WinForms
             m_grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             Controls.Add(m_grid);
             Controls.Add(m_title);
+            // the toolbar's print button raises Print, which the report may cancel to print its own way
+            ToolStrip toolbar = new ToolStrip { Dock = DockStyle.Top };
+            toolbar.Items.Add("Print...", null, (s, e) =>
+            {
+                CancelEventArgs args = new CancelEventArgs();
+                if (Print != null) Print(this, args);
+                if (!args.Cancel) PrintDialog();
+            });
+            Controls.Add(toolbar);
         }
 
         public event CancelEventHandler Print;
@@ -98,23 +107,38 @@ namespace Microsoft.Reporting.WinForms
             string title = rdl == null ? "" : string.Join(" ", rdl.Descendants().Where(e => e.Name.LocalName == "Value" && e.Parent != null
                 && e.Parent.Name.LocalName == "TextRun").Select(e => e.Value).Where(v => !v.StartsWith("=")).Take(1));
             m_title.Text = title + (LocalReport.Parameters.Count > 0 ? "\n" + string.Join("   ", LocalReport.Parameters.Select(p => p.Name + ": " + p.Value)) : "");
-            object data = LocalReport.DataSources.Count > 0 ? LocalReport.DataSources[0].Value : null;
-            m_grid.DataSource = data is DataSet ? ((DataSet)data).Tables[0] : data;
+            m_grid.DataSource = null;
+            if (rdl == null) return;
+            // the table shows the fields of the data set the report's table is bound to, from the data source of that name
+            XElement set = rdl.Descendants().FirstOrDefault(e => e.Name.LocalName == "DataSet");
+            if (set == null) return;
+            string name = (string)set.Attribute("Name");
+            ReportDataSource source = LocalReport.DataSources.FirstOrDefault(d => d.Name == name);
+            DataTable data = source == null ? null : source.Value is DataSet ? ((DataSet)source.Value).Tables[0] : source.Value as DataTable;
+            if (data == null)
+            {
+                m_title.Text += "\nA data source instance has not been supplied for the data source '" + name + "'.";
+                return;
+            }
+            string[] fields = set.Descendants().Where(e => e.Name.LocalName == "DataField").Select(e => e.Value).Where(f => data.Columns.Contains(f)).ToArray();
+            m_grid.DataSource = new DataView(data).ToTable(false, fields);
         }
 
         /// <summary>Asks for a printer, then prints the report's table.</summary>
         public DialogResult PrintDialog()
         {
-            CancelEventArgs e = new CancelEventArgs();
-            if (Print != null) Print(this, e);
-            if (e.Cancel) return DialogResult.Cancel;
             using (PrintDocument doc = new PrintDocument())
             using (PrintDialog dialog = new PrintDialog { Document = doc })
             {
                 if (dialog.ShowDialog() != DialogResult.OK) return DialogResult.Cancel;
                 m_printed = 0;
                 doc.PrintPage += PrintPage;
-                doc.Print();
+                try { doc.Print(); }
+                catch (InvalidPrinterException e)
+                {
+                    MessageBox.Show(this, e.Message, "Print");
+                    return DialogResult.Cancel;
+                }
                 return DialogResult.OK;
             }
         }
