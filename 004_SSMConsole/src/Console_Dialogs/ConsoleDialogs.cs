@@ -223,15 +223,14 @@ namespace SSMConsole.Console_Dialogs
     {
         private readonly AlertConfiguration m_config;
         private readonly TextBox m_server = new TextBox(), m_user = new TextBox(), m_password = new TextBox { UseSystemPasswordChar = true },
-            m_from = new TextBox(), m_fromName = new TextBox();
-        private readonly NumericUpDown m_port = new NumericUpDown { Minimum = 1, Maximum = 65535, Value = 25 };
+            m_from = new TextBox(), m_fromName = new TextBox(), m_port = new TextBox();
 
         public ConfigureSMTPDlg(SSMContext context, ref AlertConfiguration alertConfiguration) : base("Configure SMTP")
         {
             m_config = alertConfiguration;
             ClientSize = new Size(460, 240);
             AddRow("SMTP server:", m_server).Text = m_config.m_SMTPServer;
-            AddRow("Port:", m_port).Value = Math.Max(1, Math.Min(65535, m_config.m_SMTPPort));
+            AddRow("Port:", m_port).Text = (m_config.m_SMTPPort > 0 ? m_config.m_SMTPPort : 25).ToString();
             AddRow("User name:", m_user).Text = m_config.m_userName;
             AddRow("Password:", m_password).Text = m_config.m_password;
             AddRow("Send from e-mail:", m_from).Text = m_config.m_sendFromEmail;
@@ -241,10 +240,12 @@ namespace SSMConsole.Console_Dialogs
         protected override bool ValidateInput()
         {
             if (m_server.Text.Trim().Length == 0) return Refuse("Enter the SMTP server.");
+            int port;
+            if (!int.TryParse(m_port.Text.Trim(), out port) || port < 1 || port > 65535) return Refuse("The SMTP port must be a number from 1 to 65535.");
             try { new System.Net.Mail.MailAddress(m_from.Text.Trim()); }
             catch (FormatException) { return Refuse("Enter a valid e-mail address to send from."); }
             m_config.m_SMTPServer = m_server.Text.Trim();
-            m_config.m_SMTPPort = (int)m_port.Value;
+            m_config.m_SMTPPort = port;
             m_config.m_userName = m_user.Text.Trim();
             m_config.m_password = m_password.Text;
             m_config.m_sendFromEmail = m_from.Text.Trim();
