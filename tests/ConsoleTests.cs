@@ -406,6 +406,148 @@ namespace SchemaManager.Tests
         }
 
         [Fact]
+        public void Reports_EachRunsIntoTheTableOfTheDataSetItsDefinitionNames()
+        {
+            WithService(CreateShop, (server, context) =>
+            {
+                Assert.Equal(1, context.m_SSMService.SnapshotSchema(server.Server, "", "Shop", "Release 1"));
+                MaintenancePlan plan = PlanTests.NewPlan<MonitoringPlan>(server, "Watch", SQLPlanType.SM_MONITORING, SQLSourceType.SM_SELF, "Shop");
+                Assert.Equal(1, context.m_schemaManager.SavePlan(ref plan));
+                Dictionary<string, string> shown = new Dictionary<string, string>();
+                SSMConsole.User_Controls.ReportsUC reports = new SSMConsole.User_Controls.ReportsUC(null, context);
+                Form window = new Form();
+                window.Controls.Add(reports);
+                window.Show();
+                foreach (SSMConsole.User_Controls.ReportInstance report in reports.GetReportsList())
+                {
+                    // as choosing it in the reports tree does
+                    reports.ReportChanged(report);
+                    Find<Button>(report.m_reportInstanceUC).First(b => b.Text == "Run Report").PerformClick();
+                    Microsoft.Reporting.WinForms.ReportViewer viewer = Find<Microsoft.Reporting.WinForms.ReportViewer>(report.m_reportInstanceUC).Single();
+                    System.Xml.Linq.XDocument rdl;
+                    using (System.IO.Stream definition = typeof(SSMContext).Assembly.GetManifestResourceStream(viewer.LocalReport.ReportEmbeddedResource))
+                        rdl = System.Xml.Linq.XDocument.Load(definition);
+                    DataGridView table = Find<DataGridView>(viewer).Single();
+                    Assert.Equal(rdl.Descendants().Where(e => e.Name.LocalName == "DataField").Select(e => e.Value).Prepend(report.m_reportName),
+                        table.Columns.Cast<DataGridViewColumn>().Select(c => c.Name).Prepend(report.m_reportName));
+                    shown[report.m_reportName] = string.Join(" | ", table.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue))));
+                }
+                window.Close();
+                Assert.Equal(7, shown.Count);
+                Assert.Contains("Release 1", shown.Single(r => r.Key.Contains("Version History")).Value);
+                Assert.Contains("Watch", shown.Single(r => r.Key == "Management Plans").Value);
+            });
+        }
+
+        [Fact]
+        public void ConfigureSMTP_RefusesAPortThatIsNotANumberThenSavesWhatIsReadBack()
+        {
+            WithService(null, (server, context) =>
+            {
+                AlertConfiguration config = new AlertConfiguration();
+                context.m_schemaManager.GetAlertConfiguation(ref config);
+                List<string> said = new List<string>();
+                string port = "2x5";
+                Drive(() =>
+                {
+                    if (new ConfigureSMTPDlg(context, ref config).ShowDialog() == DialogResult.OK)
+                        context.m_schemaManager.SetAlertConfiguation(config);
+                }, f =>
+                {
+                    if (!(f is ConfigureSMTPDlg))
+                    {
+                        said.Add(Said(f));
+                        f.Close();
+                        return true;
+                    }
+                    TextBox[] boxes = Find<TextBox>(f).ToArray();
+                    boxes[0].Text = "mail.example.com";
+                    boxes[1].Text = port;
+                    boxes[4].Text = "alerts@example.com";
+                    port = "2525";
+                    Click(f, "OK");
+                    return false;
+                });
+                Assert.Equal(new[] { "The SMTP port must be a number from 1 to 65535." }, said);
+                AlertConfiguration saved = new AlertConfiguration();
+                context.m_schemaManager.GetAlertConfiguation(ref saved);
+                Assert.Equal("mail.example.com", saved.m_SMTPServer);
+                Assert.Equal(2525, saved.m_SMTPPort);
+                Assert.Equal("alerts@example.com", saved.m_sendFromEmail);
+            }, false);
+        }
+
+        [Fact]
+        public void Tools_TheRegisteredOnesAreListedAndLaunched()
+        {
+            const string products = @"SOFTWARE\Melretro\RegisteredProducts";
+            string marker = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            System.IO.File.WriteAllText(marker + ".sh", "#!/bin/sh\ntouch " + marker + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + marker + ".sh").WaitForExit();
+            Registry.SetValue(@"HKEY_LOCAL_MACHINE\" + products + @"\Marker", "Name", "Marker Tool");
+            Registry.SetValue(@"HKEY_LOCAL_MACHINE\" + products + @"\Marker", "Path", marker + ".sh");
+            Registry.SetValue(@"HKEY_LOCAL_MACHINE\" + products + @"\Uninstalled", "Name", "No Path");
+            try
+            {
+                List<Utility.RegisteredTool> tools = Utility.ToolFinder.GetRegisteredTools(products);
+                Assert.Equal(new[] { "Marker Tool" }, tools.Select(t => t.Name));
+                tools[0].Launch();
+                for (int i = 0; i < 50 && !System.IO.File.Exists(marker); i++) Thread.Sleep(100);
+                Assert.True(System.IO.File.Exists(marker));
+            }
+            finally
+            {
+                Registry.LocalMachine.DeleteSubKeyTree(products + @"\Marker", false);
+                Registry.LocalMachine.DeleteSubKeyTree(products + @"\Uninstalled", false);
+            }
+        }
+
+        [Fact]
+        public void QuickStart_RegistersTheServersCreatesTheMonitoringPlanAndListsTheOnesItCannotReach()
+        {
+            WithService(CreateShop, (server, context) =>
+            {
+                List<string> failures = new List<string>();
+                bool asked = false;
+                Drive(() => new SSMConsole.Wizard_Pages.QuickStartWizard(context).ShowDialog(), f =>
+                {
+                    if (f is BulkServerListDlg)
+                    {
+                        TextBox[] boxes = Find<TextBox>(f).ToArray();
+                        boxes[0].Text = server.Server + ";nosuchhost";
+                        boxes[1].Text = StandIn.Login;
+                        boxes[2].Text = StandIn.Password;
+                        Click(f, "OK");
+                        return true;
+                    }
+                    if (f is SSMConsole.Wizard_Dialogs.DisplayListDlg)
+                    {
+                        failures.AddRange(Find<ListBox>(f).Single().Items.Cast<string>());
+                        Click(f, "OK");
+                        return true;
+                    }
+                    if (!(f is SSMConsole.Wizard_Pages.QuickStartWizard)) return false;
+                    Button add = Find<Button>(f).First(b => b.Name == "bnAddServer");
+                    ListBox servers = Find<ListBox>(f).First(l => l.Name == "lbServers");
+                    Find<CheckBox>(f).First(c => c.Name == "cbLaunchAdhocCompare").Checked = false;
+                    if (add.Visible && !asked)
+                    {
+                        asked = true;
+                        f.BeginInvoke((Action)add.PerformClick);
+                    }
+                    else if (!add.Visible || servers.Items.Count > 0)
+                        Click(f, Find<Button>(f).First(b => b.Text == "Next >").Enabled ? "Next >" : "Finish");
+                    return false;
+                });
+                Assert.Equal(new[] { "NOSUCHHOST" }, failures);
+                MaintenancePlan plan = null;
+                Assert.Equal(1, context.m_schemaManager.LoadPlan("QuickStartMonitoringPlan", ref plan));
+                Assert.Equal(SQLPlanType.SM_MONITORING, plan.m_planType);
+                Assert.Contains(plan.m_targetDatabases, t => t.m_databaseName == "Shop");
+            }, false);
+        }
+
+        [Fact]
         public void CaptureSnapshotWizard_CapturesNowWithTheLabelAndSavesThePlan()
         {
             WithService(server => { server.Execute("master", "CREATE DATABASE Shop"); server.Execute("Shop", "CREATE TABLE Orders (id int NOT NULL)"); }, (server, context) =>

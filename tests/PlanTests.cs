@@ -28,7 +28,7 @@ namespace SchemaManager.Tests
             }
         }
 
-        private static T NewPlan<T>(StandIn server, string name, SQLPlanType type, SQLSourceType sourceType, params string[] targets) where T : MaintenancePlan, new()
+        internal static T NewPlan<T>(StandIn server, string name, SQLPlanType type, SQLSourceType sourceType, params string[] targets) where T : MaintenancePlan, new()
         {
             T plan = new T();
             plan.m_shortName = name;
