@@ -68,6 +68,8 @@ namespace SchemaManager.Tests
                     Assert.True(service.TestServiceConnectionIsValid(ref error));
                     Assert.Equal(server.Server, service.GetRepositoryPath(12));
                     Assert.False(service.IsLicenseValid());
+                    // the registered-server refresh that StartUp begins builds the tree
+                    for (int i = 0; i < 100 && service.GetRegisteredServerTree() == null; i++) System.Threading.Thread.Sleep(100);
                     Assert.NotNull(service.GetRegisteredServerTree());
 
                     string output;
