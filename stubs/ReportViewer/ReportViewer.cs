@@ -145,25 +145,33 @@ namespace Microsoft.Reporting.WinForms
 
         private void PrintPage(object sender, PrintPageEventArgs e)
         {
-            using (Font font = new Font(FontFamily.GenericSansSerif, 8))
+            // Mono's printer graphics take hundredths of an inch as points, so they are scaled, the fonts kept
+            float scale = Type.GetType("Mono.Runtime") != null ? 0.72f : 1f;
+            e.Graphics.ScaleTransform(scale, scale);
+            using (Font font = new Font(FontFamily.GenericSansSerif, 8 / scale))
+            using (Font titleFont = new Font(m_title.Font.FontFamily, m_title.Font.Size / scale, m_title.Font.Style))
             {
                 float y = e.MarginBounds.Top;
                 if (m_printed == 0)
                 {
-                    e.Graphics.DrawString(m_title.Text, m_title.Font, Brushes.Black, e.MarginBounds.Left, y);
-                    y += m_title.Font.Height * 2 + 4;
+                    e.Graphics.DrawString(m_title.Text, titleFont, Brushes.Black, e.MarginBounds.Left, y);
+                    y += e.Graphics.MeasureString(m_title.Text, titleFont).Height + 8;
                 }
                 int columns = m_grid.Columns.Count;
                 float width = e.MarginBounds.Width / (float)Math.Max(columns, 1);
-                while (m_printed <= m_grid.Rows.Count && y + font.Height < e.MarginBounds.Bottom)
+                float line = font.GetHeight(e.Graphics) + 2;
+                while (m_printed <= m_grid.Rows.Count && y + line < e.MarginBounds.Bottom)
                 {
                     for (int c = 0; c < columns; c++)
                     {
                         string text = m_printed == 0 ? m_grid.Columns[c].HeaderText : Convert.ToString(m_grid.Rows[m_printed - 1].Cells[c].FormattedValue);
-                        e.Graphics.DrawString(text, font, Brushes.Black, new RectangleF(e.MarginBounds.Left + c * width, y, width, font.Height));
+                        // cut to the column and drawn at a point: Mono's printing draws no text into a layout rectangle
+                        while (text.Length > 0 && e.Graphics.MeasureString(text, font).Width > width)
+                            text = text.Substring(0, text.Length - 1);
+                        e.Graphics.DrawString(text, font, Brushes.Black, e.MarginBounds.Left + c * width, y);
                     }
                     m_printed++;
-                    y += font.Height + 2;
+                    y += line;
                 }
             }
             e.HasMorePages = m_printed <= m_grid.Rows.Count;
