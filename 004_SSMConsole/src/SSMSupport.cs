@@ -473,9 +473,9 @@ namespace SSMConsole
             bool bWindowOpen = StatusForm.ShowStatusWindow();
             StatusForm.SetStatusText("Loading schemas...");
             bool bWasCreated = false;
-            int status = createTarget ? compare.SnapshotAndLoadSource() : compare.SnapshotAndLoadSchemas();
-            if (createTarget && status == 1)
-                status = compare.SnapshotAndLoadTargetWithCreate(ref bWasCreated);
+            int status = compare.SnapshotAndLoadSource();
+            if (status == 1)
+                status = createTarget ? compare.SnapshotAndLoadTargetWithCreate(ref bWasCreated) : compare.SnapshotAndLoadTarget();
             if (bWindowOpen)
                 StatusForm.CloseStatusWindow();
             if (status != 1)
