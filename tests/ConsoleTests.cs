@@ -10,6 +10,7 @@ using Timer = System.Windows.Forms.Timer;
 using Infragistics.Win.UltraWinGrid;
 using Microsoft.Win32;
 using SSMConsole;
+using SSMConsole.Compare_Dialogs;
 using SSMConsole.Console_Dialogs;
 using SSMConsole.Wizard_Dialogs;
 using Xunit;
@@ -266,6 +267,7 @@ namespace SchemaManager.Tests
                 server.Execute("Shop", "CREATE VIEW vOrders AS SELECT id FROM Orders");
                 server.Execute("master", "CREATE DATABASE ShopCopy");
                 server.Execute("ShopCopy", "CREATE TABLE Orders (id int NOT NULL)");
+                server.Execute("ShopCopy", "CREATE TABLE Products (id int NOT NULL)");
             }, (server, context) =>
             {
                 // the drop adds each database as managed, as SSMConsoleMainUI does for an unmanaged node
@@ -273,9 +275,30 @@ namespace SchemaManager.Tests
                 Assert.Equal(1, context.m_schemaManager.AddSearchManagedDatabase(server.Server, "Shop", true, ref source));
                 Assert.Equal(1, context.m_schemaManager.AddSearchManagedDatabase(server.Server, "ShopCopy", true, ref target));
                 List<string> rows = new List<string>();
-                Drive(() => SSMSupport.RunAdhocCompareWithDefaults(context, source, target), f => CompareRows(f, rows));
+                Form compare = null;
+                string script = null;
+                Drive(() => SSMSupport.RunAdhocCompareWithDefaults(context, source, target), f =>
+                {
+                    if (f is SyncScriptForm)
+                    {
+                        script = Find<Control>(f).First(c => c.Name == "syntaxEditScript").Text;
+                        f.BeginInvoke((Action)f.Close);
+                        return CompareRows(compare, rows);
+                    }
+                    System.Data.DataTable table = f is CompareSyncUI ? Find<UltraGrid>(f).First().DataSource as System.Data.DataTable : null;
+                    if (table == null) return false;
+                    // Products is left unchecked, then Run Synchronization writes the script of the checked rows
+                    compare = f;
+                    table.Rows.Cast<System.Data.DataRow>().First(r => (string)r["TargetObjectName"] == "dbo.Products")["Include"] = false;
+                    object run = typeof(CompareSyncUI).GetField("bnRunSynchronization", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f);
+                    f.BeginInvoke((Action)(() => run.GetType().GetMethod("RaiseClick").Invoke(run, null)));
+                    return true;
+                });
                 Assert.Contains("ObjectRelation_Different Table dbo.Orders | dbo.Orders", rows);
                 Assert.Contains("ObjectRelation_Missing View dbo.vOrders | ", rows);
+                Assert.Contains("ALTER TABLE [dbo].[Orders] ADD [note] varchar(20) NULL", script);
+                Assert.Contains("CREATE VIEW vOrders", script);
+                Assert.DoesNotContain("Products", script);
             });
         }
 

@@ -58,7 +58,7 @@ namespace SchemaManager.Tests
             return loaded;
         }
 
-        private static DataTable History(SQLSchemaManager manager, StandIn server, string database, MaintenancePlan plan)
+        internal static DataTable History(SQLSchemaManager manager, StandIn server, string database, MaintenancePlan plan)
         {
             int mdb = 0;
             manager.AddSearchManagedDatabase(server.Server, database, false, ref mdb);
@@ -256,7 +256,7 @@ namespace SchemaManager.Tests
             }
         }
 
-        private static object Scalar(StandIn server, string database, string sql)
+        internal static object Scalar(StandIn server, string database, string sql)
         {
             using (System.Data.SqlClient.SqlConnection c = new System.Data.SqlClient.SqlConnection(
                 "Data Source=" + server.Server + ";User ID=sa;Password=secret;Initial Catalog=" + database))

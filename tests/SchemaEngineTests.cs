@@ -18,13 +18,16 @@ namespace SchemaManager.Tests
         {
             server.Execute("master", "CREATE DATABASE Sales");
             server.Execute("master", "CREATE DATABASE SalesCopy");
-            foreach (string db in new[] { "Sales", "SalesCopy" })
-            {
-                server.Execute(db, "CREATE TABLE Customers (id int IDENTITY(1,1) PRIMARY KEY, Name nvarchar(100) NOT NULL DEFAULT (''), Created datetime DEFAULT (getdate()))");
-                server.Execute(db, "CREATE TABLE tmp_Work (x int)");
-            }
+            foreach (string db in new[] { "Sales", "SalesCopy" }) server.Execute(db, "CREATE TABLE tmp_Work (x int)");
+            // the copy's Phone has another type and length and holds a row; its Region, with a default, is not in Sales; Email is only in Sales, between two columns
+            server.Execute("Sales", "CREATE TABLE Customers (id int IDENTITY(1,1) PRIMARY KEY, Name nvarchar(100) NOT NULL DEFAULT (''), Email varchar(200) NULL, "
+                + "Phone nvarchar(30) NULL, Created datetime DEFAULT (getdate()))");
+            server.Execute("SalesCopy", "CREATE TABLE Customers (id int IDENTITY(1,1) PRIMARY KEY, Name nvarchar(100) NOT NULL DEFAULT (''), Phone varchar(20) NULL, "
+                + "Created datetime DEFAULT (getdate()), Region varchar(10) NULL DEFAULT ('EU'))");
+            server.Execute("SalesCopy", "INSERT INTO Customers (Name, Phone) VALUES ('Ann', '555-1234')");
+            server.Execute("Sales", "CREATE USER Reporter WITHOUT LOGIN");
+            server.Execute("Sales", "CREATE ROLE Readers");
             server.Execute("Sales", "CREATE TABLE Orders (id int IDENTITY(1,1) PRIMARY KEY, CustomerId int NOT NULL)");
-            server.Execute("Sales", "ALTER TABLE Customers ADD Email varchar(200) NULL");
             server.Execute("Sales", "CREATE PROCEDURE GetCustomer @id int AS SELECT * FROM Customers WHERE id = @id");
             server.Execute("SalesCopy", "CREATE PROCEDURE GetCustomer @id int AS SELECT Name FROM Customers WHERE id = @id");
             server.Execute("SalesCopy", "CREATE VIEW CustomerNames AS SELECT Name FROM Customers");
@@ -34,7 +37,7 @@ namespace SchemaManager.Tests
         private static Dictionary<string, ObjectRelation> Relations(SchemaCompare compare)
         {
             Dictionary<string, ObjectRelation> result = new Dictionary<string, ObjectRelation>();
-            foreach (EntityPairBaseCollection pairs in new[] { compare.TablePairs, compare.ViewPairs, compare.ProcedurePairs })
+            foreach (EntityPairBaseCollection pairs in new[] { compare.TablePairs, compare.ViewPairs, compare.ProcedurePairs, compare.UserPairs, compare.RolePairs })
                 foreach (EntityPair p in pairs) result[(p.LeftEntity ?? p.RightEntity).Name] = p.ObjectRelation;
             return result;
         }
@@ -110,7 +113,13 @@ namespace SchemaManager.Tests
                 Assert.Equal(ObjectRelation.ObjectRelation_New, relations["Orders"]);
                 Assert.Equal(ObjectRelation.ObjectRelation_Different, relations["GetCustomer"]);
                 Assert.Equal(ObjectRelation.ObjectRelation_Missing, relations["CustomerNames"]);
+                Assert.Equal(ObjectRelation.ObjectRelation_New, relations["Reporter"]);
+                Assert.Equal(ObjectRelation.ObjectRelation_New, relations["Readers"]);
                 Assert.False(relations.ContainsKey("tmp_Work"));
+                // the copy's column is altered in place after its default is dropped by name, which dropping Region needs too
+                string script = compare.RightAsLeftSchemaScript.GetScript();
+                Assert.Contains("ALTER TABLE [dbo].[Customers] ALTER COLUMN [Phone] nvarchar(30) NULL", script);
+                Assert.Contains("DROP CONSTRAINT [' + @default", script);
 
                 Thread.CurrentPrincipal = new WindowsPrincipal(WindowsIdentity.GetCurrent());
                 int detail = 0;
@@ -127,7 +136,15 @@ namespace SchemaManager.Tests
                 manager.BuildDatabaseSchemaFromRepository(after, ref right);
                 Assert.Equal(1, plan.CompareDatabaseSchemas(left, right, ref compare));
                 Assert.All(Relations(compare).Values, r => Assert.Equal(ObjectRelation.ObjectRelation_Equal, r));
+                Assert.Equal("", compare.RightAsLeftSchemaScript.GetScript());
                 Assert.Contains(right.Tables, t => t.Name == "tmp_Work" && ((Table)t).Columns.Count == 2);
+                Assert.Equal("555-1234", PlanTests.Scalar(server, "SalesCopy", "SELECT Phone FROM Customers"));
+                // a monitoring plan on the synchronized copy finds it like the source
+                MaintenancePlan watch = PlanTests.NewPlan<MonitoringPlan>(server, "Watch", SQLPlanType.SM_MONITORING, SQLSourceType.SM_LIVE_DB, "SalesCopy");
+                watch.m_excludeLists = plan.m_excludeLists;
+                Assert.Equal(1, manager.SavePlan(ref watch));
+                Assert.Equal(1, watch.RunPlan(manager, false));
+                Assert.Equal("0 differences found", PlanTests.History(manager, server, "SalesCopy", watch).Rows[0]["ExecutionResultText"]);
             }
         }
     }

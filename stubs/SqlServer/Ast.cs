@@ -107,7 +107,17 @@ namespace SqlServerStandIn
         public List<List<string>> Uniques = new List<List<string>>();
     }
 
-    public class AlterTableStmt : Stmt { public List<string> Name; public List<ColumnDef> Add = new List<ColumnDef>(); public List<string> DropColumns = new List<string>(); }
+    public class AlterTableStmt : Stmt
+    {
+        public List<string> Name;
+        public List<ColumnDef> Add = new List<ColumnDef>();
+        public List<string> DropColumns = new List<string>();
+        public ColumnDef AlterColumn;
+        public string DropConstraint;
+        public List<ColumnDef> AddDefaults = new List<ColumnDef>();   // ADD DEFAULT ... FOR column
+    }
+    /// <summary>CREATE or DROP of a database USER (type S) or ROLE (type R).</summary>
+    public class PrincipalStmt : Stmt { public bool Create; public string Type; public string Name; }
     public class CreateIndexStmt : Stmt { public string Name; public List<string> Table; public List<string> Columns = new List<string>(); public bool Unique; }
 
     /// <summary>CREATE or ALTER of a PROCEDURE, VIEW, FUNCTION or TRIGGER: kept as its text.</summary>

@@ -10,7 +10,8 @@
 //          WHERE o.type IN ('V', 'P', 'FN', 'IF', 'TF') AND o.is_ms_shipped = 0
 //   SELECT name, type FROM sys.database_principals WHERE type IN ('S', 'U', 'G', 'R') AND is_fixed_role = 0 ...
 // Tables and views come from SQLite's own catalog, procedures, views and functions from the stand-in's
-// __modules table (their T-SQL text), columns from each table's declared types.
+// __modules table (their T-SQL text), columns from each table's declared types, users and roles
+// beside the built-in principals from its __principals table.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -60,7 +61,7 @@ namespace SqlServerStandIn
             ["sys.default_constraints"] = new View
             {
                 Columns = new[] { "object_id int", "name nvarchar(128)", "parent_object_id int", "parent_column_id int", "definition nvarchar(max)" },
-                Rows = s => Columns(s).Where(c => c[10] != null).Select(c => new object[] { c[9], "DF_" + c[11] + "_" + c[1], c[0], c[2], c[10] }).ToList()
+                Rows = s => Columns(s).Where(c => c[10] != null).Select(c => new object[] { c[9], DefaultName((string)c[11], (string)c[1]), c[0], c[2], c[10] }).ToList()
             },
             ["sys.sql_modules"] = new View
             {
@@ -75,11 +76,18 @@ namespace SqlServerStandIn
                     new object[] { 0L, "public", "R", "DATABASE_ROLE", 0L }, new object[] { 1L, "dbo", "S", "SQL_USER", 0L },
                     new object[] { 2L, "guest", "S", "SQL_USER", 0L }, new object[] { 3L, "INFORMATION_SCHEMA", "S", "SQL_USER", 0L },
                     new object[] { 4L, "sys", "S", "SQL_USER", 0L }, new object[] { 16384L, "db_owner", "R", "DATABASE_ROLE", 1L }
-                }
+                }.Concat(Select(s, "SELECT rowid, name, type FROM __principals").Select(r => new object[] { (long)r[0] + 4,
+                    r[1], r[2], (string)r[2] == "R" ? "DATABASE_ROLE" : "SQL_USER", 0L })).ToList()
             }
         };
 
         private const long ModuleIdBase = 1000000;
+
+        /// <summary>The name under which a column's default is listed and dropped.</summary>
+        public static string DefaultName(string table, string column)
+        {
+            return "DF_" + table + "_" + column;
+        }
 
         private static readonly string[][] s_types =
         {

@@ -479,9 +479,17 @@ namespace SqlServerStandIn
                         while (!AtStatementEnd()) Next();
                         return s;
                     }
-                case "SCHEMA":
                 case "USER":
                 case "ROLE":
+                    if (!alter)
+                    {
+                        PrincipalStmt s = new PrincipalStmt { Create = true, Type = what == "ROLE" ? "R" : "S", Name = ParseIdent() };
+                        while (!AtStatementEnd()) Next();
+                        return s;
+                    }
+                    while (!AtStatementEnd()) Next();
+                    return new NoOpStmt();
+                case "SCHEMA":
                 case "LOGIN":
                     while (!AtStatementEnd()) Next();
                     return new NoOpStmt();
@@ -501,12 +509,7 @@ namespace SqlServerStandIn
                 }
                 else if (AcceptWord("NOT")) { ExpectWord("NULL"); c.NotNull = true; }
                 else if (AcceptWord("NULL")) { }
-                else if (AcceptWord("DEFAULT"))
-                {
-                    int start = m_tokens[m_pos].Start;
-                    c.Default = ParseUnary();
-                    c.DefaultText = m_sql.Substring(start, m_tokens[m_pos - 1].End - start);
-                }
+                else if (AcceptWord("DEFAULT")) ParseDefault(c);
                 else if (AcceptWord("CONSTRAINT")) ParseIdent();
                 else if (AcceptWord("PRIMARY")) { ExpectWord("KEY"); c.PrimaryKey = true; AcceptWord("CLUSTERED"); AcceptWord("NONCLUSTERED"); }
                 else if (AcceptWord("UNIQUE")) { c.Unique = true; AcceptWord("CLUSTERED"); AcceptWord("NONCLUSTERED"); }
@@ -520,6 +523,13 @@ namespace SqlServerStandIn
                 else if (AcceptWord("CHECK")) SkipParens();
                 else return c;
             }
+        }
+
+        private void ParseDefault(ColumnDef c)
+        {
+            int start = m_tokens[m_pos].Start;
+            c.Default = ParseUnary();
+            c.DefaultText = m_sql.Substring(start, m_tokens[m_pos - 1].End - start);
         }
 
         private void SkipParens()
@@ -598,12 +608,30 @@ namespace SqlServerStandIn
                 do
                 {
                     CreateTableStmt dummy = new CreateTableStmt();
+                    int save = m_pos;
+                    if (AcceptWord("CONSTRAINT")) ParseIdent();
+                    if (AcceptWord("DEFAULT"))
+                    {
+                        // ADD [CONSTRAINT name] DEFAULT expression FOR column
+                        ColumnDef d = new ColumnDef();
+                        ParseDefault(d);
+                        ExpectWord("FOR");
+                        d.Name = ParseIdent();
+                        s.AddDefaults.Add(d);
+                        continue;
+                    }
+                    m_pos = save;
                     if (!ParseTableConstraint(dummy)) s.Add.Add(ParseColumnDef());
                 } while (Accept(","));
             }
+            else if (AcceptWord("ALTER"))
+            {
+                ExpectWord("COLUMN");
+                s.AlterColumn = ParseColumnDef();
+            }
             else if (AcceptWord("DROP"))
             {
-                if (AcceptWord("CONSTRAINT")) { ParseIdent(); return new NoOpStmt(); }
+                if (AcceptWord("CONSTRAINT")) { s.DropConstraint = ParseIdent(); return s; }
                 ExpectWord("COLUMN");
                 do { s.DropColumns.Add(ParseIdent()); } while (Accept(","));
             }
@@ -630,7 +658,9 @@ namespace SqlServerStandIn
                 case "INDEX": s.Kind = "I"; break;
                 case "DATABASE":
                     return new DatabaseStmt { Create = false, Name = ParseIdent() };
-                case "SCHEMA": case "USER": case "ROLE": case "LOGIN":
+                case "USER": case "ROLE":
+                    return new PrincipalStmt { Type = what == "ROLE" ? "R" : "S", Name = ParseIdent() };
+                case "SCHEMA": case "LOGIN":
                     while (!AtStatementEnd()) Next();
                     return new NoOpStmt();
                 default: throw Error();

@@ -70,7 +70,7 @@ namespace SqlServerStandIn
             Functions.Register(c, this);
             using (SqliteCommand cmd = c.CreateCommand())
             {
-                cmd.CommandText = "PRAGMA journal_mode=WAL; PRAGMA busy_timeout=30000;";
+                cmd.CommandText = "PRAGMA journal_mode=WAL; PRAGMA busy_timeout=30000; CREATE TABLE IF NOT EXISTS __principals (name TEXT COLLATE NOCASE PRIMARY KEY, type TEXT)";
                 cmd.ExecuteNonQuery();
             }
             return c;

@@ -311,6 +311,9 @@ namespace SqlServerStandIn
                 case AlterTableStmt at:
                     AlterTable(at);
                     return;
+                case PrincipalStmt ps:
+                    Principal(ps);
+                    return;
                 case CreateIndexStmt ci:
                     NonQuery("CREATE " + (ci.Unique ? "UNIQUE " : "") + "INDEX " + SqlGen.Quote(ci.Table.Last() + "." + ci.Name) + " ON "
                         + SqlGen.Quote(ci.Table.Last()) + " (" + string.Join(", ", ci.Columns.Select(SqlGen.Quote)) + ")");
@@ -690,11 +693,16 @@ namespace SqlServerStandIn
             StringBuilder sb = new StringBuilder(SqlGen.Quote(c.Name) + " " + c.Type.SqliteText());
             if (IsText(c.Type)) sb.Append(" COLLATE NOCASE");
             if (c.NotNull) sb.Append(" NOT NULL");
-            // The default is kept as written, so the catalog shows it; T-SQL's functions in it exist in SQLite too.
-            if (c.Default != null) sb.Append(" DEFAULT " + (c.DefaultText.Contains("'") && c.DefaultText.IndexOf("N'", StringComparison.OrdinalIgnoreCase) >= 0
-                ? "(" + new SqlGen(this, null, true).Gen(c.Default) + ")" : c.DefaultText.StartsWith("(") ? c.DefaultText : "(" + c.DefaultText + ")"));
+            if (c.Default != null) sb.Append(DefaultSql(c));
             if (c.Unique) sb.Append(" UNIQUE");
             return sb.ToString();
+        }
+
+        /// <summary>The default is kept as written, so the catalog shows it; T-SQL's functions in it exist in SQLite too.</summary>
+        private string DefaultSql(ColumnDef c)
+        {
+            return " DEFAULT " + (c.DefaultText.Contains("'") && c.DefaultText.IndexOf("N'", StringComparison.OrdinalIgnoreCase) >= 0
+                ? "(" + new SqlGen(this, null, true).Gen(c.Default) + ")" : c.DefaultText.StartsWith("(") ? c.DefaultText : "(" + c.DefaultText + ")");
         }
 
         private void CreateTable(CreateTableStmt ct)
@@ -720,8 +728,124 @@ namespace SqlServerStandIn
                 if (c.NotNull && c.Default == null) c.NotNull = false;
                 NonQuery("ALTER TABLE " + table + " ADD COLUMN " + ColumnSql(c, false));
             }
-            foreach (string c in at.DropColumns) NonQuery("ALTER TABLE " + table + " DROP COLUMN " + SqlGen.Quote(c));
+            foreach (string c in at.DropColumns)
+            {
+                BoundDefault(at.Name.Last(), c, "DROP COLUMN");
+                NonQuery("ALTER TABLE " + table + " DROP COLUMN " + SqlGen.Quote(c));
+            }
+            if (at.AlterColumn != null) AlterColumn(at.Name.Last(), at.AlterColumn);
+            foreach (ColumnDef d in at.AddDefaults)
+                RewriteColumn(at.Name.Last(), d.Name, null, (decl, dflt) =>
+                {
+                    if (dflt != null) throw new SqlError(1781, "Column already has a DEFAULT bound to it.");
+                    return decl + DefaultSql(d);
+                });
+            if (at.DropConstraint != null)
+            {
+                string[] names, declared;
+                string column = Query("SELECT name FROM pragma_table_info($t) WHERE dflt_value IS NOT NULL", new Dictionary<string, object> { { "$t", at.Name.Last() } },
+                    out names, out declared).Select(r => (string)r[0]).FirstOrDefault(c => Catalog.DefaultName(at.Name.Last(), c).Equals(at.DropConstraint, StringComparison.OrdinalIgnoreCase));
+                if (column == null) throw new SqlError(3728, "'" + at.DropConstraint + "' is not a constraint.");
+                RewriteColumn(at.Name.Last(), column, null, (decl, dflt) =>
+                {
+                    // the default stands as DEFAULT (expression), as DefaultSql writes it
+                    int start = decl.IndexOf(" DEFAULT (", StringComparison.OrdinalIgnoreCase), end = start + 9, depth = 0;
+                    do { depth += decl[end] == '(' ? 1 : decl[end] == ')' ? -1 : 0; end++; } while (depth > 0);
+                    return decl.Remove(start, end - start);
+                });
+            }
             m_columnTypes.Clear();
+        }
+
+        /// <summary>
+        /// ALTER COLUMN: the column takes its new type and nullability where it stands, and each
+        /// row keeps its value converted to the new type; a value that does not fit fails it.
+        /// </summary>
+        private void AlterColumn(string table, ColumnDef c)
+        {
+            string[] names, declared;
+            string column = SqlGen.Quote(c.Name);
+            List<object[]> rows = Query("SELECT rowid, " + column + " FROM " + SqlGen.Quote(table), null, out names, out declared);
+            foreach (object[] r in rows)
+            {
+                object v = Values.Coerce(r[1], c.Type);
+                if (v is string && r[1] is string && ((string)v).Length < ((string)r[1]).Length)
+                    throw new SqlError(8152, "String or binary data would be truncated.");
+                if (v == null && c.NotNull)
+                    throw new SqlError(515, "Cannot insert the value NULL into column '" + c.Name + "', table '" + table + "'; column does not allow nulls. UPDATE fails.");
+                r[1] = v;
+            }
+            RewriteColumn(table, c.Name, "ALTER COLUMN", (decl, dflt) => ColumnSql(c, false) + (decl.EndsWith(" UNIQUE") && !c.Unique ? " UNIQUE" : ""));
+            foreach (object[] r in rows)
+                NonQuery("UPDATE " + SqlGen.Quote(table) + " SET " + column + " = $v WHERE rowid = $r", new Dictionary<string, object> { { "$v", r[1] }, { "$r", r[0] } });
+        }
+
+        /// <summary>
+        /// The column's default, null when it has none. An action that needs the column free
+        /// (ALTER COLUMN, DROP COLUMN) fails while a default is bound to it, as on SQL Server.
+        /// </summary>
+        private string BoundDefault(string table, string column, string action)
+        {
+            string[] names, declared;
+            List<object[]> info = Query("SELECT dflt_value FROM pragma_table_info($t) WHERE name = $c COLLATE NOCASE",
+                new Dictionary<string, object> { { "$t", table }, { "$c", column } }, out names, out declared);
+            if (info.Count == 0)
+                throw new SqlError(4924, "ALTER TABLE " + (action ?? "ALTER COLUMN") + " failed because column '" + column + "' does not exist in table '" + table + "'.");
+            string dflt = info[0][0] as string;
+            if (action != null && dflt != null)
+                throw new SqlError(5074, "The object '" + Catalog.DefaultName(table, column) + "' is dependent on column '" + column + "'. ALTER TABLE "
+                    + action + " " + column + " failed because one or more objects access this column.");
+            return dflt;
+        }
+
+        /// <summary>
+        /// Changes one column's declaration in the table's stored CREATE TABLE text, where SQLite
+        /// keeps a table's columns, their types, nullability and defaults. The change is given the
+        /// declaration and the column's default (null when it has none).
+        /// </summary>
+        private void RewriteColumn(string table, string column, string action, Func<string, string, string> change)
+        {
+            string[] names, declared;
+            string dflt = BoundDefault(table, column, action);
+            Dictionary<string, object> p = new Dictionary<string, object> { { "$t", table } };
+            string sql = (string)Query("SELECT sql FROM sqlite_master WHERE type = 'table' AND name = $t COLLATE NOCASE", p, out names, out declared)[0][0];
+            int open = sql.IndexOf('(') + 1, close = sql.LastIndexOf(')');
+            List<string> parts = new List<string>();
+            int depth = 0, start = open;
+            char quote = '\0';
+            for (int i = open; i < close; i++)
+            {
+                char ch = sql[i];
+                if (quote != '\0') { if (ch == quote) quote = '\0'; }
+                else if (ch == '\'' || ch == '"') quote = ch;
+                else if (ch == '(') depth++;
+                else if (ch == ')') depth--;
+                else if (ch == ',' && depth == 0) { parts.Add(sql.Substring(start, i - start).Trim()); start = i + 1; }
+            }
+            parts.Add(sql.Substring(start, close - start).Trim());
+            int at = parts.FindIndex(d => d.StartsWith(SqlGen.Quote(column), StringComparison.OrdinalIgnoreCase));
+            parts[at] = change(parts[at], dflt);
+            p["$s"] = sql.Substring(0, open) + string.Join(", ", parts) + sql.Substring(close);
+            long version = (long)Query("PRAGMA schema_version", null, out names, out declared)[0][0];
+            NonQuery("PRAGMA writable_schema = ON");
+            try { NonQuery("UPDATE sqlite_master SET sql = $s WHERE type = 'table' AND name = $t COLLATE NOCASE", p); }
+            finally
+            {
+                NonQuery("PRAGMA schema_version = " + (version + 1));
+                NonQuery("PRAGMA writable_schema = OFF");
+            }
+            m_columnTypes.Clear();
+        }
+
+        private void Principal(PrincipalStmt ps)
+        {
+            string[] names, declared;
+            Dictionary<string, object> p = new Dictionary<string, object> { { "$n", ps.Name }, { "$t", ps.Type } };
+            bool exists = Query("SELECT 1 FROM __principals WHERE name = $n", p, out names, out declared).Count > 0;
+            if (ps.Create && exists) throw new SqlError(15023, "User, group, or role '" + ps.Name + "' already exists in the current database.");
+            if (!ps.Create && !exists)
+                throw new SqlError(15151, "Cannot drop the " + (ps.Type == "R" ? "role" : "user") + " '" + ps.Name + "', because it does not exist or you do not have permission.");
+            NonQuery(ps.Create ? "INSERT INTO __principals (name, type) VALUES ($n, $t)" : "DELETE FROM __principals WHERE name = $n", p);
         }
 
         private void CreateModule(CreateModuleStmt cm, Frame frame)

@@ -100,6 +100,12 @@ namespace mibeDex.ObjectSchema
             return Definition;
         }
 
+        /// <summary>What a compare holds against the other side's object: its script.</summary>
+        internal virtual string CompareText()
+        {
+            return ScriptObject(0);
+        }
+
         /// <summary>The T-SQL that drops the object.</summary>
         public virtual string ScriptDrop()
         {
@@ -159,6 +165,12 @@ namespace mibeDex.ObjectSchema
         public override string ScriptObject(long scriptFormat)
         {
             return "CREATE TABLE " + QuotedName + " (\r\n    " + string.Join(",\r\n    ", Columns.Select(c => c.Script())) + ")";
+        }
+
+        /// <summary>The columns in name order: where a column stands is not compared, as ADD puts it last.</summary>
+        internal override string CompareText()
+        {
+            return "CREATE TABLE " + QuotedName + " (\r\n    " + string.Join(",\r\n    ", Columns.Select(c => c.Script()).OrderBy(c => c, StringComparer.OrdinalIgnoreCase)) + ")";
         }
 
         internal override void Write(BinaryWriter w)

@@ -142,7 +142,7 @@ namespace mibeDex.SchemaCompare
         {
             if (RightEntity == null) ObjectRelation = ObjectRelation.ObjectRelation_New;
             else if (LeftEntity == null) ObjectRelation = ObjectRelation.ObjectRelation_Missing;
-            else ObjectRelation = Normalize(LeftEntity.ScriptObject(0), ignoreWhiteSpace) == Normalize(RightEntity.ScriptObject(0), ignoreWhiteSpace)
+            else ObjectRelation = Normalize(LeftEntity.CompareText(), ignoreWhiteSpace) == Normalize(RightEntity.CompareText(), ignoreWhiteSpace)
                 ? ObjectRelation.ObjectRelation_Equal : ObjectRelation.ObjectRelation_Different;
         }
 
@@ -154,7 +154,7 @@ namespace mibeDex.SchemaCompare
 
         /// <summary>
         /// Creates what only the source has, drops what only the target has, and changes what
-        /// differs: columns are added or dropped, other objects dropped and created anew.
+        /// differs: columns are added, altered or dropped, other objects dropped and created anew.
         /// </summary>
         internal override string Script(bool rightAsLeft, List<string> warnings)
         {
@@ -186,14 +186,25 @@ namespace mibeDex.SchemaCompare
                         warnings.Add("Table " + target.FullName + " is created anew because its identity column changes; its data is lost.");
                         return target.ScriptDrop() + "\r\nGO\r\n" + source.ScriptObject(0);
                     }
-                    warnings.Add("Dropping column " + c.Name + " of " + target.FullName + " loses its data.");
-                    batches.Add("ALTER TABLE " + target.QuotedName + " DROP COLUMN [" + c.Name + "]");
+                    bool retype = s != null && (s.TypeName != c.TypeName || s.Nullable != c.Nullable);
+                    // a column cannot be altered or dropped while a default is bound to it
+                    bool dropDefault = c.Default.Length > 0 && (s == null || retype || s.Default != c.Default);
+                    if (dropDefault) batches.Add(DropDefault(target, c));
+                    if (s == null)
+                    {
+                        warnings.Add("Dropping column " + c.Name + " of " + target.FullName + " loses its data.");
+                        batches.Add("ALTER TABLE " + target.QuotedName + " DROP COLUMN [" + c.Name + "]");
+                        continue;
+                    }
+                    if (retype)
+                        batches.Add("ALTER TABLE " + target.QuotedName + " ALTER COLUMN [" + s.Name + "] " + s.TypeName + (s.Nullable ? " NULL" : " NOT NULL"));
+                    if (s.Default.Length > 0 && (dropDefault || c.Default.Length == 0))
+                        batches.Add("ALTER TABLE " + target.QuotedName + " ADD DEFAULT " + s.Default + " FOR [" + s.Name + "]");
                 }
             }
             foreach (Column s in source.Columns)
             {
-                Column c = target.Columns.FirstOrDefault(x => string.Equals(x.Name, s.Name, StringComparison.OrdinalIgnoreCase));
-                if (c == null || s.Script() != c.Script())
+                if (!target.Columns.Any(x => string.Equals(x.Name, s.Name, StringComparison.OrdinalIgnoreCase)))
                 {
                     if (!s.Nullable && s.Default.Length == 0)
                         warnings.Add("Column " + s.Name + " of " + source.FullName + " allows no NULL and has no default: adding it fails if the table has rows.");
@@ -201,6 +212,16 @@ namespace mibeDex.SchemaCompare
                 }
             }
             return string.Join("\r\nGO\r\n", batches);
+        }
+
+        /// <summary>Drops the default bound to a column by the name the server gave it.</summary>
+        private static string DropDefault(Table table, Column column)
+        {
+            Func<string, string> text = n => "N'" + n.Replace("'", "''") + "'";
+            return "DECLARE @default nvarchar(128)\r\nSELECT @default = d.name FROM sys.default_constraints d INNER JOIN sys.objects o ON o.object_id = d.parent_object_id "
+                + "INNER JOIN sys.schemas s ON s.schema_id = o.schema_id INNER JOIN sys.columns c ON c.object_id = d.parent_object_id AND c.column_id = d.parent_column_id "
+                + "WHERE s.name = " + text(table.Owner) + " AND o.name = " + text(table.Name) + " AND c.name = " + text(column.Name)
+                + "\r\nIF @default IS NOT NULL EXEC (" + text("ALTER TABLE " + table.QuotedName + " DROP CONSTRAINT [") + " + @default + N']')";
         }
     }
 
@@ -333,6 +354,7 @@ namespace mibeDex.SchemaCompare
         public SchemaScript RightAsLeftSchemaScript = new SchemaScript();
         private readonly HashSet<string> m_flagged = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         private bool m_flagValue = true;
+        private bool m_flagSet;
         public EntityPairBaseCollection AggregatePairs = new EntityPairBaseCollection();
         public EntityPairBaseCollection AsymmetricKeyPairs = new EntityPairBaseCollection();
         public EntityPairBaseCollection CatalogPairs = new EntityPairBaseCollection();
@@ -405,7 +427,6 @@ namespace mibeDex.SchemaCompare
 
         private bool Excluded(Entity e)
         {
-            if (m_flagged.Count > 0 && m_flagged.Contains(e.SqlObjectType + "|" + e.FullName) != m_flagValue) return true;
             return SchemaFilters != null && SchemaFilters.Any(f => f.Excludes(e));
         }
 
@@ -444,12 +465,19 @@ namespace mibeDex.SchemaCompare
             foreach (EntityPair p in AllPairs()) p.Compare((SchemaOptions & OptionIgnoreWhiteSpace) != 0);
         }
 
-        /// <summary>Limits the next pairing to the objects given (flag true) or to all others (flag false).</summary>
+        /// <summary>Limits the scripts that SynchronizeSchema writes to the objects given (flag true) or to all others (flag false).</summary>
         public void FlagObjects(DBObjectCollection objects, bool flag)
         {
             m_flagged.Clear();
             foreach (DBObject o in objects) m_flagged.Add(o.SqlObjectType + "|" + (string.IsNullOrEmpty(o.Owner) ? o.Name : o.Owner + "." + o.Name));
             m_flagValue = flag;
+            m_flagSet = true;
+        }
+
+        private bool Flagged(EntityPair p)
+        {
+            Entity e = p.LeftEntity ?? p.RightEntity;
+            return !m_flagSet || m_flagged.Contains(e.SqlObjectType + "|" + e.FullName) == m_flagValue;
         }
 
         /// <summary>Writes both scripts: the right made like the left, and the left made like the right.</summary>
@@ -463,7 +491,7 @@ namespace mibeDex.SchemaCompare
         {
             SchemaScript s = new SchemaScript();
             List<string> batches = new List<string>();
-            List<EntityPair> changed = AllPairs().Where(p => p.ObjectRelation != ObjectRelation.ObjectRelation_Equal).ToList();
+            List<EntityPair> changed = AllPairs().Where(p => p.ObjectRelation != ObjectRelation.ObjectRelation_Equal && Flagged(p)).ToList();
             Func<EntityPair, Entity> source = p => rightAsLeft ? p.LeftEntity : p.RightEntity;
             Func<EntityPair, Entity> target = p => rightAsLeft ? p.RightEntity : p.LeftEntity;
             // modules first go, as they may depend on tables; tables change; then modules come back
