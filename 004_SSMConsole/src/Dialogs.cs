@@ -94,9 +94,30 @@ namespace SSMConsole
             Controls.Add(new Label { Text = Properties.Resources.ProductName + "\r\nLoading...", Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, Font = new Font(Font.FontFamily, 14) });
         }
 
-        /// <summary>Closes the splash from any thread.</summary>
+        private readonly ManualResetEvent m_closed = new ManualResetEvent(false);
+
+        /// <summary>
+        /// Shows the splash on the calling thread until ForceClose. Mono's WinForms cannot run a
+        /// window on a second thread beside the main one (the main window's load stalls), so
+        /// there the thread only waits.
+        /// </summary>
+        public new DialogResult ShowDialog()
+        {
+            if (Type.GetType("Mono.Runtime") == null) return base.ShowDialog();
+            m_closed.WaitOne();
+            return DialogResult.Cancel;
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (m_closed.WaitOne(0)) Close();
+        }
+
+        /// <summary>Closes the splash from any thread, also before it has opened.</summary>
         public void ForceClose()
         {
+            m_closed.Set();
             if (IsHandleCreated) BeginInvoke(new MethodInvoker(Close));
         }
     }

@@ -50,6 +50,7 @@ namespace SSMConsole
             treeNode9,
             treeNode10});
             this.ConsoleMenu = new DevComponents.DotNetBar.DotNetBarManager(this.components);
+            this.tmServerTreeRefresh = new System.Windows.Forms.Timer(this.components);
             this.barBottomDockSite = new DevComponents.DotNetBar.DockSite();
             this.barLeftDockSite = new DevComponents.DotNetBar.DockSite();
             this.barRightDockSite = new DevComponents.DotNetBar.DockSite();
@@ -1067,6 +1068,7 @@ namespace SSMConsole
             // 
             this.bnDeletePlan.Name = "bnDeletePlan";
             this.bnDeletePlan.Text = "Delete Plan";
+            this.bnDeletePlan.Click += new System.EventHandler(this.bnDeletePlan_Click);
             // 
             // bnManagementPlans
             // 
@@ -1306,6 +1308,12 @@ namespace SSMConsole
             this.bubbleButton6.ImageLarge = ((System.Drawing.Image)(resources.GetObject("bubbleButton6.ImageLarge")));
             this.bubbleButton6.Name = "bubbleButton6";
             // 
+            // tmServerTreeRefresh
+            // 
+            this.tmServerTreeRefresh.Enabled = true;
+            this.tmServerTreeRefresh.Interval = 10000;
+            this.tmServerTreeRefresh.Tick += new System.EventHandler(this.tmServerTreeRefresh_Tick);
+            // 
             // SSMConsoleMainUI
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -1447,5 +1455,6 @@ namespace SSMConsole
         private DevComponents.DotNetBar.ButtonItem bnAlerts;
         private DevComponents.DotNetBar.ButtonItem bnConfigureSMTP;
         private DevComponents.DotNetBar.ButtonItem bnAlertLog;
+        private System.Windows.Forms.Timer tmServerTreeRefresh;
     }
 }

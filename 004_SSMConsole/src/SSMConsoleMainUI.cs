@@ -199,7 +199,6 @@ namespace SSMConsole
         /// </summary>
         private void ShowSplashScreen()
         {
-            m_splash = new Splash();
             m_splash.ShowDialog();
         }
 
@@ -327,6 +326,7 @@ namespace SSMConsole
 
             // The splash runs modally on its own thread while the trees load;
             // SSMConsoleMainUI_Shown closes it with ForceClose.
+            m_splash = new Splash();
             Thread oThread = new Thread(new ThreadStart(this.ShowSplashScreen));
             oThread.Start();
 
@@ -1568,6 +1568,11 @@ namespace SSMConsole
             }
 
             HandleManagementPlansPane();
+        }
+
+        private void bnDeletePlan_Click(object sender, EventArgs e)
+        {
+            m_managementPlansUC.OnButton("Delete");
         }
 
         private void bnAddPlan_Click(object sender, EventArgs e)

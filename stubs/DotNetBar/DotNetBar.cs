@@ -285,7 +285,13 @@ namespace DevComponents.DotNetBar
         public bool Checked
         {
             get { return m_checked; }
-            set { m_checked = value; if (m_view is ToolStripMenuItem) ((ToolStripMenuItem)m_view).Checked = value; else Changed(); }
+            set
+            {
+                m_checked = value;
+                if (m_view is ToolStripMenuItem) ((ToolStripMenuItem)m_view).Checked = value; else Changed();
+                // a navigation pane's checked button shows its panel
+                if (value && ContainerControl is NavigationPane) ((NavigationPane)ContainerControl).SelectPanelOf(this);
+            }
         }
 
         public Image Image { get; set; }
@@ -687,6 +693,12 @@ namespace DevComponents.DotNetBar
                 }
                 if (value != null && value.ParentItem != null) TitlePanel.Text = value.ParentItem.Text;
             }
+        }
+
+        internal void SelectPanelOf(BaseItem item)
+        {
+            NavigationPanePanel p = Panels().FirstOrDefault(x => x.ParentItem == item);
+            if (p != null) SelectedPanel = p;
         }
 
         protected override void OnControlAdded(ControlEventArgs e)

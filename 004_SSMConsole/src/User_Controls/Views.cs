@@ -160,7 +160,8 @@ namespace SSMConsole.User_Controls
             SSMSupport.HideColumns(m_history, "recno", "HistoryIndex");
         }
 
-        private void OnButton(string text)
+        /// <summary>Details, Run now or Delete for the selected plan; the main window's Delete Plan comes here too.</summary>
+        internal void OnButton(string text)
         {
             DataRowView selected = Selected();
             if (selected == null)
@@ -199,8 +200,9 @@ namespace SSMConsole.User_Controls
                     int saved = m_context.m_schemaManager.SavePlan(ref plan);
                     if (saved != 1)
                         MessageBox.Show(this, "Unable to save the plan. " + m_context.m_schemaManager.ErrorCodeToString(saved), Properties.Resources.ProductName);
-                    RefreshView();
                 }
+            // a copy saved with Save As is listed even when the dialog is then cancelled
+            RefreshView();
         }
     }
 }
