@@ -142,6 +142,27 @@ namespace SchemaManager.Tests
             return context;
         }
 
+        private const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Private).GetValue(owner);
+        }
+
+        /// <summary>The main window as SSMConsole_Load builds it after the licence check, on the test's context, not shown.</summary>
+        private static SSMConsoleMainUI MainWindow(SSMContext context)
+        {
+            SSMConsoleMainUI console = new SSMConsoleMainUI();
+            Action<string, object> set = (name, value) => typeof(SSMConsoleMainUI).GetField(name, Private).SetValue(console, value);
+            set("m_context", context);
+            set("m_serverUC", new SSMConsole.User_Controls.ServerUC(console, context));
+            set("m_databaseUC", new SSMConsole.User_Controls.DatabaseUC(console, context));
+            set("m_managementPlansUC", new SSMConsole.User_Controls.PlansUC(console, context));
+            set("m_homePage", new SSMConsole.User_Controls.HomePageUC(console, context));
+            typeof(SSMConsoleMainUI).GetMethod("LoadServerTreeView", Private).Invoke(console, null);
+            return console;
+        }
+
         /// <summary>
         /// Runs a console job on the UI thread against a stand-in server prepared for it, with the
         /// service hosted for the test and, unless told otherwise, the server registered.
@@ -658,6 +679,35 @@ namespace SchemaManager.Tests
         }
 
         [Fact]
+        public void ChangeServerLogin_FromTheServerNode_TheTreeListsTheServersDatabasesAgain()
+        {
+            WithService(CreateShop, (server, context) =>
+            {
+                SSMConsoleMainUI console = MainWindow(context);
+                TreeView tree = Field<TreeView>(console, "tvServerGroups");
+                // a database the service's tree does not list yet: the refresh after the login change finds it
+                server.Execute("master", "CREATE DATABASE ShopLate");
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                Drive(Field<ToolStripMenuItem>(console, "changeServerLoginToolStripMenuItem").PerformClick, f =>
+                {
+                    if (!(f is ChangeRegisterServerLoginDlg)) return false;
+                    Find<TextBox>(f).Last().Text = StandIn.Password;
+                    f.BeginInvoke((Action)((Button)f.AcceptButton).PerformClick);
+                    return true;
+                });
+                // the main window reads the service's tree again on its own
+                Func<bool> listed = () => tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Any(n => n.Text == "ShopLate") && !tree.Nodes[0].Nodes[0].Text.Contains("(");
+                for (int i = 0; i < 300 && !listed(); i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(100);
+                }
+                Assert.True(listed());
+                console.Dispose();
+            });
+        }
+
+        [Fact]
         public void SynchronizationPlan_SavedByItsWizardThenEditedFromThePlansView()
         {
             WithService(server =>
@@ -756,6 +806,39 @@ namespace SchemaManager.Tests
                 Assert.Equal(1, context.m_schemaManager.LoadPlan("Plan" + kind, ref loaded));
                 Assert.Equal("described", loaded.m_longName);
                 Assert.Equal(new[] { "Shop" }, loaded.m_targetDatabases.Select(t => t.m_databaseName));
+            });
+        }
+
+        [Fact]
+        public void DeletePlan_OnTheRibbonAsksThenDeletesThePlanSelectedInThePlansView()
+        {
+            WithService(CreateShop, (server, context) =>
+            {
+                MaintenancePlan plan = PlanTests.NewPlan<MonitoringPlan>(server, "Doomed", SQLPlanType.SM_MONITORING, SQLSourceType.SM_LIVE_DB, "Shop");
+                plan.m_source.m_databaseName = "Shop";
+                Assert.Equal(1, context.m_schemaManager.SavePlan(ref plan));
+                SSMConsoleMainUI console = MainWindow(context);
+                SSMConsole.User_Controls.PlansUC plans = Field<SSMConsole.User_Controls.PlansUC>(console, "m_managementPlansUC");
+                Form window = new Form();
+                plans.Dock = DockStyle.Fill;
+                window.Controls.Add(plans);
+                window.Show();
+                plans.LoadPlanView((int)PlanTreeViewNodes.AllPlans);
+                object deletePlan = Field<object>(console, "bnDeletePlan");
+                string asked = null;
+                Drive(() => deletePlan.GetType().GetMethod("RaiseClick").Invoke(deletePlan, null), f =>
+                {
+                    if (f == window) return false;
+                    asked = Said(f);
+                    Click(f, "Yes");
+                    return true;
+                });
+                Assert.Equal("Delete the plan Doomed?", asked);
+                MaintenancePlan loaded = null;
+                Assert.NotEqual(1, context.m_schemaManager.LoadPlan("Doomed", ref loaded));
+                Assert.Equal(0, Find<DataGridView>(plans).First().Rows.Count);
+                window.Close();
+                console.Dispose();
             });
         }
     }
