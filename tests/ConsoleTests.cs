@@ -283,9 +283,7 @@ namespace SchemaManager.Tests
         {
             WithService(server =>
             {
-                server.Execute("master", "CREATE DATABASE Shop");
-                server.Execute("Shop", "CREATE TABLE Orders (id int NOT NULL, note varchar(20) NULL)");
-                server.Execute("Shop", "CREATE VIEW vOrders AS SELECT id FROM Orders");
+                CreateShop(server);
                 server.Execute("master", "CREATE DATABASE ShopCopy");
                 server.Execute("ShopCopy", "CREATE TABLE Orders (id int NOT NULL)");
                 server.Execute("ShopCopy", "CREATE TABLE Products (id int NOT NULL)");

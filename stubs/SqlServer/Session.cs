@@ -834,7 +834,6 @@ namespace SqlServerStandIn
                 NonQuery("PRAGMA schema_version = " + (version + 1));
                 NonQuery("PRAGMA writable_schema = OFF");
             }
-            m_columnTypes.Clear();
         }
 
         private void Principal(PrincipalStmt ps)
