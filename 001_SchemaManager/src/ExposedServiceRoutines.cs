@@ -330,15 +330,16 @@ namespace SchemaManager
         }
 
         /// <summary>
-        /// Overloaded security check that passes the windows username of the logged in user.  since this version
-        /// is using the windows user name, impersonation cannot happen.
+        /// Overloaded security check without impersonation: the windows user name checked is the caller's own, taken
+        /// from the identity the channel authenticated, not the name passed in.
         /// </summary>
-        /// <param name="userName">windows user name, passed in to this function (obtained from ssmgui)</param>
+        /// <param name="userName">windows user name, passed in to this function (obtained from ssmgui); not trusted</param>
         /// <returns>bool</returns>
         public Boolean SecurityCheck(String userName)
         {
 
-            bool retValue = m_schemaManager.IsUserASysAdmin(userName);
+            String callerName = ((WindowsIdentity)Thread.CurrentPrincipal.Identity).Name;
+            bool retValue = m_schemaManager.IsUserASysAdmin(callerName);
             return retValue;
         }
 
