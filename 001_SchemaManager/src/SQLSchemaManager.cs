@@ -1162,6 +1162,8 @@ namespace SchemaManager
             catch (Exception comm)
             {
                 SCMLog.Log.Error("Commit generated a " + comm.Message);
+                targetConnection.Close();
+                return (int)ReturnValues.SYNC_SCRIPT_FAILED;
             }
 
             targetConnection.Close();
@@ -4134,7 +4136,9 @@ namespace SchemaManager
         public int DeleteRegisteredServer(string serverName)
         {
             SQLServerInfo foo = null;
-            m_Repository.LookupSQLServer(serverName, ref foo);
+            int result = m_Repository.LookupSQLServer(serverName, ref foo);
+            if (result != (int)ReturnValues.SUCCEEDED)
+                return result;
             return m_Repository.DeleteRegisteredServer((uint)foo.m_recNo); 
         }
 
@@ -4698,6 +4702,7 @@ namespace SchemaManager
                 string tmp = plan.ToUpper();
 
                 // A plan that is already waiting or running is not queued a second time.
+                lock (m_queuedPlanNames)
                 if (!m_queuedPlanNames.Contains(tmp) && !m_activePlans.ContainsKey(tmp))
                 {
                     // Queuing does not signal the dispatch thread, so a newly queued plan can wait
@@ -4723,6 +4728,7 @@ namespace SchemaManager
                         plan.RunPlan(m_schemaManager, true);
                     }
                 }
+                lock (m_queuedPlanNames)
                 m_activePlans.Remove(planName);
             }
 
@@ -4731,6 +4737,7 @@ namespace SchemaManager
                 while (!m_bStopRunning)
                 {
                     // Free slots are filled from the queue in arrival order.
+                    lock (m_queuedPlanNames)
                     while (m_activePlans.Count < m_maxPlanThreads && m_queuedPlanNames.Count > 0)
                     {
                         //Start a thread with the name
