@@ -1752,8 +1752,8 @@ END";
             // The object-type flags go into the @compareSyncObjectType slot and the options into
             // @compareSyncOptions, in the order the procedure text lists them, which is the
             // reverse of this method's argument order.
-            command.Parameters.Add("@compareSyncObjectType", SqlDbType.BigInt, 8).Value = compareObjects;
-            command.Parameters.Add("@compareSyncOptions", SqlDbType.BigInt, 8).Value = compareOptions;
+            command.Parameters.Add("@compareSyncObjectType", SqlDbType.BigInt, 8).Value = unchecked((long)compareObjects);
+            command.Parameters.Add("@compareSyncOptions", SqlDbType.BigInt, 8).Value = unchecked((long)compareOptions);
             command.Parameters.Add("@sourceDBName", SqlDbType.NVarChar, 200).Value = sourceDBName;
             command.Parameters.Add("@targetDBName", SqlDbType.NVarChar, 200).Value = targetDBName;
             command.Parameters.Add("@recno", SqlDbType.Int, 4);
@@ -2383,8 +2383,8 @@ END";
             command.Parameters.Add("@createdBy", SqlDbType.VarChar, 100).Value = planRec.m_createdByUserName.Trim();
             command.Parameters.Add("@lastModifiedTime", SqlDbType.DateTime, 8).Value = planRec.m_lastModifiedTime;
             command.Parameters.Add("@lastModifedByName", SqlDbType.VarChar, 100).Value = planRec.m_lastModifiedByUserName.Trim();
-            command.Parameters.Add("@compareSyncObjectType", SqlDbType.BigInt, 8).Value = planRec.m_compareSyncObjectTypes;
-            command.Parameters.Add("@compareSyncOptions", SqlDbType.BigInt, 8).Value = planRec.m_compareSyncOptions;
+            command.Parameters.Add("@compareSyncObjectType", SqlDbType.BigInt, 8).Value = unchecked((long)planRec.m_compareSyncObjectTypes);
+            command.Parameters.Add("@compareSyncOptions", SqlDbType.BigInt, 8).Value = unchecked((long)planRec.m_compareSyncOptions);
             command.Parameters.Add("@sourceManagedDatabaseIndex", SqlDbType.Int, 4).Value = planRec.m_sourceManagedDatabaseIndex;
             command.Parameters.Add("@sourceSchemaMapIndex", SqlDbType.Int, 4).Value = planRec.m_sourceSchemaMapIndex;
             command.Parameters.Add("@comments", SqlDbType.VarChar, 200).Value = planRec.m_comments.Trim();
