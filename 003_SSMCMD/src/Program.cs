@@ -216,7 +216,7 @@ namespace SSMCMD
                 // get the login type for the repository
                 try
                 {
-                    loginType = (int)Microsoft.Win32.Registry.GetValue(keyName, "LoginType", 0);
+                    loginType = (int)(Microsoft.Win32.Registry.GetValue(keyName, "LoginType", 0) ?? 0);
 
                     if (loginType == 1)
                     {
