@@ -55,6 +55,7 @@ namespace SSMConsole
 		private bool m_bHideComparisonOptions = false;
 		private mibeDex.SchemaCompare.SchemaCompare m_schemaCompare = null;
 		private DataTable m_syncDataTable = null;
+		private Exception m_compareException = null;
 
 		private System.ComponentModel.IContainer components;
 		private DevComponents.DotNetBar.PanelEx pnSyncDirection;
@@ -1052,8 +1053,8 @@ namespace SSMConsole
 
 		/// <summary>
 		/// Order matters here. Direction and sync permission are settled before the compare.
-		/// HandleGreyItems runs after DoCompareAndLoadGrid because that method resets the direction
-		/// arrow to point right. The snapshot check needs the m_schemaCompare that the compare
+		/// HandleGreyItems runs again after DoCompareAndLoadGrid so the arrow and labels match the
+		/// settled direction. The snapshot check needs the m_schemaCompare that the compare
 		/// creates.
 		/// </summary>
 		private void CompareSyncUI_Load(object sender, System.EventArgs e)
@@ -1292,20 +1293,28 @@ namespace SSMConsole
 
 			m_schemaCompare.SchemaFilters = schemaFilters;
 			
-			StatusForm.SetStatusText("Reading Schemas");
-			m_schemaCompare.ReadSchema();
+			try
+			{
+				StatusForm.SetStatusText("Reading Schemas");
+				m_schemaCompare.ReadSchema();
 
-			StatusForm.SetStatusText("Initializing comparable objects");
-			m_schemaCompare.PairObjects();
+				StatusForm.SetStatusText("Initializing comparable objects");
+				m_schemaCompare.PairObjects();
 
-			StatusForm.SetStatusText("Comparing Schemas");
-			m_schemaCompare.CompareSchema();
+				StatusForm.SetStatusText("Comparing Schemas");
+				m_schemaCompare.CompareSchema();
             
-			StatusForm.SetStatusText("Generating synchronization scripts");
-			// Set before every SynchronizeSchema call, here and again when running
-			// synchronization.
-			SchemaScriptFormats.SetAPIDescription( SSMConsole.Properties.Resources.ProductName );
-			m_schemaCompare.SynchronizeSchema();
+				StatusForm.SetStatusText("Generating synchronization scripts");
+				// Set before every SynchronizeSchema call, here and again when running
+				// synchronization.
+				SchemaScriptFormats.SetAPIDescription( SSMConsole.Properties.Resources.ProductName );
+				m_schemaCompare.SynchronizeSchema();
+			}
+			catch ( Exception Ex )
+			{
+				Log.Error( "CompareSyncUI.RunCompare: Failed to compare schemas.  Error message: " + Ex.Message );
+				m_compareException = Ex;
+			}
 		}
 
 		/// <summary>
@@ -1455,8 +1464,8 @@ namespace SSMConsole
 			else
 				this.ulDB2DatabaseName.Text     = m_compareSetting.m_target.m_databaseName;
 
-			// Always points right here; HandleGreyItems sets the real arrow afterwards.
-			this.upSyncDirection.DefaultImage = SSMConsole.Properties.Resources.ArrowRight32;
+			// Shows the arrow for the current direction and sync permission.
+			HandleGreyItems();
 
 			// Compare
 			StatusForm tempForm = new StatusForm();
@@ -1464,7 +1473,10 @@ namespace SSMConsole
 			
 			// RunCompare runs on a worker thread while this loop pumps messages every 50 ms so the
 			// status window repaints. RunCompare must therefore not touch this form's controls.
-			// DoEvents also lets menu and grid events on this form run before the compare ends.
+			// DoEvents also lets grid events on this form run before the compare ends; the menu
+			// stays disabled until it does.
+			m_compareException = null;
+			this.mainmenu.Enabled = false;
 			Thread thread = new Thread( new ThreadStart( RunCompare ) );
 			thread.Start();
 			while( thread.IsAlive )
@@ -1473,6 +1485,15 @@ namespace SSMConsole
 				// has a chance to finish any paint operations
 				System.Threading.Thread.Sleep( 50 );
 				Application.DoEvents();
+			}
+			this.mainmenu.Enabled = true;
+
+			if ( m_compareException != null )
+			{
+				tempForm.Close();
+				this.Cursor = Cursors.Default;
+				MessageBox.Show( "The schema comparison failed: " + m_compareException.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error );
+				return;
 			}
 						
 			// Grid loading happens back on the UI thread, after the worker has finished and
@@ -1811,6 +1832,8 @@ namespace SSMConsole
 				case ObjectRelation.ObjectRelation_Inconsistent_Missing:
 				case ObjectRelation.ObjectRelation_Inconsistent_Dependents:
 				default:
+					sSummaryText = String.Format( "{0} objects are inconsistent.", groupByRow.Rows.FilteredInRowCount );
+					strategyUI      = new ImageUIElement( parent, SSMConsole.Properties.Resources.DBs_cant_compare );
 					break;
 			}
 
