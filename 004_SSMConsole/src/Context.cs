@@ -100,9 +100,8 @@ namespace SSMConsole
                 return false;
             }
 
-            // The flag is cleared only on the success path at the end. Every early return below
-            // (repository unreachable, dialog cancelled) leaves it true, so any later call also
-            // returns false straight away.
+            // The flag is cleared before every return below (repository unreachable, dialog
+            // cancelled, success), so a later call can test and reconnect again.
             m_bInReconnectDialog = true;
             // With no service path there is nothing to reconnect to. Application.Exit only asks
             // the message loop to stop, so execution carries on into the loop below.
@@ -132,6 +131,7 @@ namespace SSMConsole
                                                           "Service error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             SCMLog.Log.Error("The service can NOT connect to the repository.");
                             m_SSMService = null;
+                            m_bInReconnectDialog = false;
                             return false;
                         }
                         // Refreshing the cached repository path is part of the health check. The
@@ -155,6 +155,7 @@ namespace SSMConsole
                     ReconnectDlg dlgReconnect = new ReconnectDlg(this, reportString);
                     if (dlgReconnect.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
                     {
+                        m_bInReconnectDialog = false;
                         return false;
                     }
                     // A failed connect can return null. In that case the next pass skips the test
