@@ -846,6 +846,13 @@ namespace SSMConsole
 
 		private void bnOk_Click(object sender, EventArgs e)
 		{
+			if(this.rbArchivedSchema.Checked && (this.comboArchivedLabel.ActiveRow == null))
+			{
+				MessageBox.Show(this, "Select a snapshot label before saving the plan.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				this.DialogResult = DialogResult.None;
+				return;
+			}
+
 			this.UpdatePlanFromDialog();
 
 			this.DialogResult = DialogResult.OK;
@@ -858,6 +865,12 @@ namespace SSMConsole
 		/// </summary>
 		private void bnSaveAs_Click(object sender, EventArgs e)
 		{
+			if(this.rbArchivedSchema.Checked && (this.comboArchivedLabel.ActiveRow == null))
+			{
+				MessageBox.Show(this, "Select a snapshot label before saving the plan.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return;
+			}
+
 			this.UpdatePlanFromDialog();
 
 			SaveAsPlansDlg dlg = new SaveAsPlansDlg(m_context);
@@ -870,11 +883,12 @@ namespace SSMConsole
 				int planId = 0;
 				int result = m_context.m_schemaManager.SavePlanAs(m_plan, dlg.m_planName.Trim(), ref planId);
 
-				// A result of 1 is treated as success. Any other code is only written to the
-				// console, and the dialog stays open.
+				// A result of 1 is treated as success. Any other code is written to the
+				// console and shown to the user, and the dialog stays open.
 				if(result != 1)
 				{
 					System.Console.WriteLine("Unable to save plan during a Save As operation. Result code: {0}", result);
+					MessageBox.Show(this, "Unable to save the plan. Result code: " + result.ToString(), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 
 				// Reloading makes the newly saved name count as taken by the uniqueness check in
