@@ -90,13 +90,13 @@ namespace SSMConsole
         }
 
         /// <summary>
-        /// The flag is set after the base overload has already bound and loaded once, so it only
-        /// filters the loads that follow.
+        /// The flag is set before the base overload binds and loads, so it filters the first load
+        /// as well as the ones that follow.
         /// </summary>
         public void SetUpControl(SSMContext context, ComboBox databaseBox, bool hideReadOnly)
         {
-            SetUpControl(context, databaseBox);
             m_hideReadonlyDBs = hideReadOnly;
+            SetUpControl(context, databaseBox);
         }
         /// <summary>
         /// m_databaseComboBox is cleared because OnSelectedIndexChanged picks the list box path
@@ -194,6 +194,11 @@ namespace SSMConsole
             // value.
             if (SelectedIndex == -1)
             {
+                if (Items.Count == 0)
+                {
+                    parent.Cursor = Cursors.Default;
+                    return;
+                }
                 SelectedIndex = 0;
             }
             int serverDex = (int)SelectedValue;// get server index
@@ -236,6 +241,11 @@ namespace SSMConsole
         {
             Control parent = SSMSupport.FindFormParent(this);
             parent.Cursor = Cursors.WaitCursor;
+            if (SelectedValue == null)
+            {
+                parent.Cursor = Cursors.Default;
+                return;
+            }
             int serverDex = (int)SelectedValue;// get server index
             bool bIsRegulated = false;
             if (m_context.m_bInReconnectDialog)
