@@ -42,6 +42,7 @@ namespace SSMConsole
 			{
 				throw new System.Exception("Unable to enum plan short names.");
 			}
+			tbNewPlanName_TextChanged(tbNewPlanName, EventArgs.Empty);
 		}
 
 		private void tbNewPlanName_KeyPress(object sender, KeyPressEventArgs e)
