@@ -210,6 +210,10 @@ namespace SSMConsole
             // value.
             if (SelectedIndex < 0)
             {
+                if (Items.Count == 0)
+                {
+                    return;
+                }
                 SelectedIndex = 0;
             }
             int serverDex = (int)SelectedValue;// get server index
