@@ -681,8 +681,22 @@ namespace SSMConsole
                     m_plan.m_EventLogAlertFlags |= SchemaManager.SQLAlertEvents.ALERT_ON_ERROR;
             }
         }
+        private bool ArchivedLabelMissing()
+        {
+            if (!rbRunningServer.Checked && comboArchivedLabel.ActiveRow == null)
+            {
+                MessageBox.Show(this, "Select a label for the archived schema.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return true;
+            }
+            return false;
+        }
         private void bnOk_Click(object sender, EventArgs e)
         {
+            if (ArchivedLabelMissing())
+            {
+                DialogResult = DialogResult.None;
+                return;
+            }
             UpdatePlanFromDialog();
 
             // bnOk also carries DialogResult.OK from the designer. Setting it here before Close
@@ -694,6 +708,8 @@ namespace SSMConsole
         {
             // m_plan takes the dialog's edits before the Save As dialog appears, so the changes
             // stay in m_plan even if that dialog is cancelled.
+            if (ArchivedLabelMissing())
+                return;
             UpdatePlanFromDialog();
 
             SaveAsPlansDlg dlg = new SaveAsPlansDlg(m_context);
@@ -706,9 +722,10 @@ namespace SSMConsole
                 int result = m_context.m_schemaManager.SavePlanAs(m_plan, dlg.m_planName.Trim(), ref planId);
                 if (result != 1)
                 {
-                    // Any result other than 1 is only written to the console. No message is shown,
-                    // and the short names are still reloaded.
+                    // Any result other than 1 is written to the console and shown to the user, and
+                    // the short names are still reloaded.
                     Console.WriteLine("Unable to save plan during a Save As operation. Result code: {0}", result);
+                    MessageBox.Show(this, "Unable to save the plan. Result code: " + result, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 // The reload makes the newly saved name count as taken when this dialog validates
                 // its own short name.
