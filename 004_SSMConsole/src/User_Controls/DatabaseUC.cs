@@ -92,7 +92,9 @@ namespace SSMConsole.User_Controls
                 // The call fills the dataset through the ref argument.
                 m_context.m_schemaManager.GetDatabaseViewDetails(m_currentDBIndex, ref dsPlanCountInformationForSelectedDB);
                 if (dsPlanCountInformationForSelectedDB.Tables == null ||
-                    dsPlanCountInformationForSelectedDB.Tables[0].Rows == null)
+                    dsPlanCountInformationForSelectedDB.Tables.Count == 0 ||
+                    dsPlanCountInformationForSelectedDB.Tables[0].Rows == null ||
+                    dsPlanCountInformationForSelectedDB.Tables[0].Rows.Count == 0)
                 {
                     SCMLog.Log.Error("GetDatabaseViewDetails returned no rows for DBIndex:" + m_currentDBIndex);
                 }
