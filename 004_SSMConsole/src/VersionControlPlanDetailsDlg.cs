@@ -615,10 +615,13 @@ namespace SSMConsole
 			{
 				int			_planid		 = 0;
 				int			_ret		 = m_context.m_schemaManager.SavePlanAs(m_plan, _dlg.m_planName.Trim(), ref _planid);
-				// Only a return of 1 counts as saved; anything else is just written to the
-				// console.
+				// Only a return of 1 counts as saved; anything else is written to the
+				// console and reported to the user.
 				if (_ret != 1)
+				{
 					Console.WriteLine("Unable to save plan during a Save As operation. Result code: {0}", _ret);
+					MessageBox.Show(this, "Unable to save the plan under the new name. Result code: " + _ret, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}
 				// Reloads the taken names so the newly saved one can no longer be reused, though
 				// the OK state is not recomputed until the next input event.
 				LoadShortNames();
