@@ -220,7 +220,7 @@ namespace mibeDex.ObjectSchema.Extension
 
         public override bool Equals(object obj)
         {
-            return base.Equals((SnapshotHelper)obj);
+            return this.Equals(obj as SnapshotHelper);
         }
 
         /// <summary>
