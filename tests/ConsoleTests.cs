@@ -130,6 +130,22 @@ namespace SchemaManager.Tests
             });
         }
 
+        /// <summary>Presses Ok in the first plan's details with a snapshot source and no label chosen; returns the warning, once the details stayed open to be cancelled.</summary>
+        private static string OkWithoutSnapshotLabel(SSMContext context, PlanTreeViewNodes kind)
+        {
+            string warning = null;
+            DetailsFromPlansView(context, kind, f =>
+            {
+                RadioButton archived = Find<RadioButton>(f).FirstOrDefault(r => r.Name == "rbArchivedSchema");
+                if (archived == null) { warning = Said(f); f.Close(); return true; }
+                if (!archived.Checked) { archived.Checked = true; Click(f, "Ok"); return false; }
+                if (warning == null) return false;
+                Click(f, "Cancel");
+                return true;
+            });
+            return warning;
+        }
+
         /// <summary>The console's context as SSMConsole_Load builds it, on the service hosted for the test.</summary>
         private static SSMContext Context(StandIn server)
         {
@@ -236,6 +252,19 @@ namespace SchemaManager.Tests
                     Assert.Equal(new[] { "ConnectToServiceDlg", "EnterLicenseDlg" }, seen);
                     Assert.Equal("localhost", Registry.GetValue(@"HKEY_CURRENT_USER\" + User, "ServiceLocation", null));
                     Assert.Equal(1, Registry.GetValue(@"HKEY_CURRENT_USER\" + User + @"\" + server.Server, "LoginType", null));
+
+                    // With the service gone, each test of the connection offers a reconnect, also after one was cancelled.
+                    string report = "";
+                    SSMContext context = new SSMContext { m_servicePath = "localhost", m_SSMService = SSMSupport.ConnectToService("localhost", ref report) };
+                    int offered = 0;
+                    Drive(() => { Assert.False(context.TestAndReconnect()); Assert.False(context.TestAndReconnect()); }, f =>
+                    {
+                        if (!(f is ReconnectDlg)) return false;
+                        offered++;
+                        f.CancelButton.PerformClick();
+                        return true;
+                    });
+                    Assert.Equal(2, offered);
                 }
             });
         }
@@ -739,6 +768,7 @@ namespace SchemaManager.Tests
                 MaintenancePlan loaded = null;
                 Assert.Equal(1, context.m_schemaManager.LoadPlan("Push", ref loaded));
                 Assert.Equal("nightly push", loaded.m_longName);
+                Assert.Contains("label", OkWithoutSnapshotLabel(context, PlanTreeViewNodes.Synchronization));
 
                 // Save As refuses a taken name, then keeps a copy under a new one
                 List<bool> okEnabled = new List<bool>();
@@ -803,6 +833,7 @@ namespace SchemaManager.Tests
                 EditDescriptionFromPlansView(context, kind == SQLPlanType.SM_MONITORING ? PlanTreeViewNodes.Monitoring : PlanTreeViewNodes.VersionControl, "described");
                 Assert.Equal(1, context.m_schemaManager.LoadPlan("Plan" + kind, ref loaded));
                 Assert.Equal("described", loaded.m_longName);
+                if (kind == SQLPlanType.SM_MONITORING) Assert.Contains("label", OkWithoutSnapshotLabel(context, PlanTreeViewNodes.Monitoring));
                 Assert.Equal(new[] { "Shop" }, loaded.m_targetDatabases.Select(t => t.m_databaseName));
             });
         }

@@ -90,6 +90,7 @@ namespace SchemaManager.Tests
 
                 Assert.Equal(1, manager.DeleteRegisteredServer(server.Server));
                 Assert.Equal(-49, manager.LookupSQLServer(server.Server, ref index));
+                Assert.Equal(-49, manager.DeleteRegisteredServer(server.Server));
                 Assert.Equal(-49, manager.AddSearchManagedDatabase("NOSUCHSERVER", "Sales", false, ref mdb));
             }
         }
