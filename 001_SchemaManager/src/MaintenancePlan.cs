@@ -242,7 +242,7 @@ namespace SchemaManager
         public virtual int GetSelfSchema(SQLSchemaManager schemaManager, ref DatabaseSource targetAsSource, string label, ref SSMDatabase database)
         {
             int iRet = schemaManager.GetSourceSchema(ref targetAsSource, label, ref database);
-            int nWhoCares = 0;
+            int snapshotIndex = 0;
 
             //No baseline exists, create a snapshot now to simulate the first run.
 
@@ -250,7 +250,7 @@ namespace SchemaManager
             if (iRet == -12)
             {
                 // The snapshot index is not needed here, so it is discarded.
-                iRet = schemaManager.SnapshotSchema(targetAsSource.m_fullServerName, targetAsSource.m_databaseName, label, false, ref nWhoCares);
+                iRet = schemaManager.SnapshotSchema(targetAsSource.m_fullServerName, targetAsSource.m_databaseName, label, false, ref snapshotIndex);
                 if (iRet != 1)
                     return iRet;
 

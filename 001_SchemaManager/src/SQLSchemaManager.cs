@@ -4135,11 +4135,11 @@ namespace SchemaManager
 
         public int DeleteRegisteredServer(string serverName)
         {
-            SQLServerInfo foo = null;
-            int result = m_Repository.LookupSQLServer(serverName, ref foo);
+            SQLServerInfo serverInfo = null;
+            int result = m_Repository.LookupSQLServer(serverName, ref serverInfo);
             if (result != (int)ReturnValues.SUCCEEDED)
                 return result;
-            return m_Repository.DeleteRegisteredServer((uint)foo.m_recNo); 
+            return m_Repository.DeleteRegisteredServer((uint)serverInfo.m_recNo); 
         }
 
         /// <summary>
