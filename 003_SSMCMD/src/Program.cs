@@ -220,8 +220,8 @@ namespace SSMCMD
 
                     if (loginType == 1)
                     {
-                        username = (string)Utility.UsefulFunctions.GetEncryptedStringFromRegistry(keyName, "username", "Schema Manager");
-                        password = (string)Utility.UsefulFunctions.GetEncryptedStringFromRegistry(keyName, "password", "Schema Manager");
+                        username = Utility.UsefulFunctions.GetEncryptedStringFromRegistry(keyName, "username", "Schema Manager");
+                        password = Utility.UsefulFunctions.GetEncryptedStringFromRegistry(keyName, "password", "Schema Manager");
                     }
                 }
                 catch (Exception)
