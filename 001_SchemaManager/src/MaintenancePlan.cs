@@ -247,7 +247,7 @@ namespace SchemaManager
             //No baseline exists, create a snapshot now to simulate the first run.
 
 
-            if (iRet == -12)
+            if (iRet == SQLSchemaStatusCodes.SM_MANAGEDDATABASERECORDNOTFOUND)
             {
                 // The snapshot index is not needed here, so it is discarded.
                 iRet = schemaManager.SnapshotSchema(targetAsSource.m_fullServerName, targetAsSource.m_databaseName, label, false, ref snapshotIndex);
@@ -288,7 +288,7 @@ namespace SchemaManager
             iRet = GetSourceSchema(schemaManager, ref m_source, strLabel, ref context.m_sourceDB);
             // A -49 result only sets a flag on the context; the run goes on and the source fields
             // below are still copied.
-            if (iRet == -49)
+            if (iRet == SQLSchemaStatusCodes.SM_SERVERNOTREGISTERED)
             {
                 context.m_bSourceNotRegistered = true;
             }
@@ -312,7 +312,7 @@ namespace SchemaManager
                     m_source.m_databaseName = target.m_databaseName;
 
                     iRet = GetSelfSchema(schemaManager, ref m_source, "Automatic baseline created.", ref context.m_sourceDB);
-                    if (iRet == -49)
+                    if (iRet == SQLSchemaStatusCodes.SM_SERVERNOTREGISTERED)
                     {
                         context.m_bSourceNotRegistered = true;
                     }
@@ -330,7 +330,7 @@ namespace SchemaManager
                 // target in this run shares one label.
                 SCMLog.Log.Info("going to attempt to get a snapshot for "+ target.m_fullServerName + "." + target.m_databaseName);
                 iRet = schemaManager.SnapshotSchema(target.m_fullServerName, target.m_databaseName, targetLabel, false, ref context.m_targetSchemaMapIndex);
-                if (iRet == -49)
+                if (iRet == SQLSchemaStatusCodes.SM_SERVERNOTREGISTERED)
                 {
                     context.m_bTargetNotRegistered = true;
                 }
@@ -378,7 +378,7 @@ namespace SchemaManager
             // Any failed target makes the whole run return -55, but the other targets are still
             // processed first.
             if(hasError)
-                return -55;
+                return SQLSchemaStatusCodes.SM_SUBPLANFAILED;
 
             return 1;
         }

@@ -552,9 +552,9 @@ namespace SchemaManager
                 if (runContext.m_bSourceNotRegistered)
                 {
                     string reason = "Schema compare failed. " + runContext.m_sourceServer + " not registered";
-                    schemaManager.UpdateExecutionHistoryDetail(recno, -49, reason, 0);
+                    schemaManager.UpdateExecutionHistoryDetail(recno, SQLSchemaStatusCodes.SM_SERVERNOTREGISTERED, reason, 0);
                     GenerateErrorAlerts(recno, schemaManager, reason);
-                    return -49;
+                    return SQLSchemaStatusCodes.SM_SERVERNOTREGISTERED;
                 }
                 else
                 {
@@ -572,9 +572,9 @@ namespace SchemaManager
                 if (runContext.m_bTargetNotRegistered)
                 {
                     string reason = "Schema compare failed. " + runContext.m_targetServer + " not registered";
-                    schemaManager.UpdateExecutionHistoryDetail(recno, -49, reason, 0);
+                    schemaManager.UpdateExecutionHistoryDetail(recno, SQLSchemaStatusCodes.SM_SERVERNOTREGISTERED, reason, 0);
                     GenerateErrorAlerts(recno, schemaManager, reason);
-                    return -49;
+                    return SQLSchemaStatusCodes.SM_SERVERNOTREGISTERED;
                 }
                 else
                 {

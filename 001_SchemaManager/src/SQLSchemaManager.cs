@@ -391,7 +391,7 @@ namespace SchemaManager
             catch (Exception e)
             {
                 SCMLog.Log.Error("ReadSchemaInformation failed. Details: " + e.Message);
-                return -47;
+                return SQLSchemaStatusCodes.SM_FAILURETTOREADDATABASESCHEMA;
             }
 
             // Schema errors are only logged as warnings. The snapshot is still stored with

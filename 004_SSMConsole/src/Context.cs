@@ -246,7 +246,7 @@ namespace SSMConsole
                 if (m_sourceSchemaMapIndex == 0)
                 {
                     SCMLog.Log.Error("Unable to snapshot source schema");
-                    return -53;
+                    return SchemaManager.SQLSchemaStatusCodes.SM_UNABLETOSNAPSHOTSCHEMA;
                 }
                 SCMLog.Log.Info("Loaded Live source for " + SSMSupport.FormatServerDatabase(m_source.m_fullServerName, m_source.m_databaseName) + ". MapIndex: " + m_sourceSchemaMapIndex);
             }
@@ -293,7 +293,7 @@ namespace SSMConsole
                 if (m_targetSchemaMapIndex == 0)
                 {
                     SCMLog.Log.Error("Unable to snapshot target schema");
-                    return -53;
+                    return SchemaManager.SQLSchemaStatusCodes.SM_UNABLETOSNAPSHOTSCHEMA;
                 }
 
                 SCMLog.Log.Info("Loaded Live target for " + SSMSupport.FormatServerDatabase(m_target.m_fullServerName, m_target.m_databaseName) + ". MapIndex: " + m_targetSchemaMapIndex);
