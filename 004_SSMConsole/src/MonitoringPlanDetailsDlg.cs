@@ -844,11 +844,20 @@ namespace SSMConsole
 			}
 		}
 
-		private void bnOk_Click(object sender, EventArgs e)
+		private bool ArchivedLabelMissing()
 		{
 			if(this.rbArchivedSchema.Checked && (this.comboArchivedLabel.ActiveRow == null))
 			{
 				MessageBox.Show(this, "Select a snapshot label before saving the plan.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return true;
+			}
+			return false;
+		}
+
+		private void bnOk_Click(object sender, EventArgs e)
+		{
+			if(this.ArchivedLabelMissing())
+			{
 				this.DialogResult = DialogResult.None;
 				return;
 			}
@@ -865,9 +874,8 @@ namespace SSMConsole
 		/// </summary>
 		private void bnSaveAs_Click(object sender, EventArgs e)
 		{
-			if(this.rbArchivedSchema.Checked && (this.comboArchivedLabel.ActiveRow == null))
+			if(this.ArchivedLabelMissing())
 			{
-				MessageBox.Show(this, "Select a snapshot label before saving the plan.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 
