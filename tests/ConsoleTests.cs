@@ -347,6 +347,24 @@ namespace SchemaManager.Tests
                 Assert.Contains("ALTER TABLE [dbo].[Orders] ADD [note] varchar(20) NULL", script);
                 Assert.Contains("CREATE VIEW vOrders", script);
                 Assert.DoesNotContain("Products", script);
+
+                // Change source/target with a saved schema that is gone: OK says so and the dialog stays open
+                CompareParameters settings = new CompareParameters(context);
+                settings.m_source.m_sourceType = SQLSourceType.SM_ARCHIVED_SCHEMA;
+                settings.m_source.m_fullServerName = server.Server;
+                settings.m_source.m_databaseName = "Shop";
+                settings.m_target.m_sourceType = SQLSourceType.SM_LIVE_DB;
+                PickDatabasesDlg pick = new PickDatabasesDlg(context) { m_compareSettings = settings };
+                string refused = null;
+                DialogResult picked = DialogResult.None;
+                Drive(() => picked = pick.ShowDialog(), f =>
+                {
+                    if (f != pick) { refused = Said(f); f.Close(); return true; }
+                    Click(f, refused == null ? "OK" : "Cancel");
+                    return refused != null;
+                });
+                Assert.Equal("Select a snapshot label for each saved schema.", refused);
+                Assert.Equal(DialogResult.Cancel, picked);
             });
         }
 
@@ -400,7 +418,8 @@ namespace SchemaManager.Tests
             WithService(CreateShop, (server, context) =>
             {
                 List<string> rows = new List<string>();
-                bool asked = false;
+                bool asked = false, fromSnapshot = false;
+                string refused = null;
                 Drive(() => SSMSupport.RunRollOutWizard(context, server.Server.ToUpper(), "Shop"), f =>
                 {
                     if (CompareRows(f, rows)) return true;
@@ -410,7 +429,12 @@ namespace SchemaManager.Tests
                         Click(f, "OK");
                         return true;
                     }
+                    if (f.GetType().Name == "MessageBoxForm") { refused = Said(f); f.Close(); return true; }
                     if (!(f is RollOutWizard)) return false;
+                    // first Finish from a snapshot while none is saved: refused, then from the live database
+                    if (!fromSnapshot) { fromSnapshot = true; Find<RadioButton>(f).First(r => r.Name == "rbArchivedSchema").Checked = true; Click(f, "Finish"); return false; }
+                    if (refused == null) return false;
+                    Find<RadioButton>(f).First(r => r.Name == "rbRunningServer").Checked = true;
                     Find<CheckBox>(f).First(c => c.Name == "cbRunNow").Checked = true;
                     Find<CheckBox>(f).First(c => c.Name == "cbCreatePlan").Checked = false;
                     Button create = Find<Button>(f).First(b => b.Name == "bnCreateDatabase");
@@ -423,6 +447,7 @@ namespace SchemaManager.Tests
                         Click(f, Find<Button>(f).First(b => b.Text == "Next >").Enabled ? "Next >" : "Finish");
                     return false;
                 });
+                Assert.Equal("Invalid source database. Please try again.", refused);
                 server.Execute("ShopNew", "SELECT 1");
                 Assert.Contains("ObjectRelation_Missing Table dbo.Orders | ", rows);
                 Assert.Contains("ObjectRelation_Missing View dbo.vOrders | ", rows);

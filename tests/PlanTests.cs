@@ -136,6 +136,9 @@ namespace SchemaManager.Tests
 
                 Assert.Equal((int)ReturnValues.PLAN_EXECUTION_FAILED, plan.RunPlan(manager, false));
                 Assert.Equal(SQLSchemaStatusCodes.SM_POSTSYNCSCRIPTEXECUTEFAILED, History(manager, server, "Copy1", plan).Rows[0]["ExecutionResult"]);
+                DataSet plans = null;
+                manager.EnumAllPlansWithScheduleDetails(ref plans);
+                Assert.Equal("Failed", plans.Tables[0].Rows[0]["ExecutionResultText"]);
                 Assert.Equal("kept", Scalar(server, "Copy1", "SELECT Name FROM Customers"));
                 Assert.Null(Scalar(server, "Copy1", "SELECT OBJECT_ID('Orders')"));
             }

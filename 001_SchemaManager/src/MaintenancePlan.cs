@@ -373,7 +373,7 @@ namespace SchemaManager
 
 
             //update plan execution status
-            iRet = schemaManager.UpdatePlanExecutionHistory(context.m_executionHistoryIndex, SQLPlanExecutionResult.SM_PLAN_SUCCESS, "Success");
+            iRet = schemaManager.UpdatePlanExecutionHistory(context.m_executionHistoryIndex, hasError ? SQLPlanExecutionResult.SM_PLAN_FAILED : SQLPlanExecutionResult.SM_PLAN_SUCCESS, hasError ? "Failed" : "Success");
             
             // Any failed target makes the whole run return -55, but the other targets are still
             // processed first.

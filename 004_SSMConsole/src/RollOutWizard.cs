@@ -867,7 +867,13 @@ namespace SSMConsole
 			//
 			if (m_plan.m_source.m_sourceType == SchemaManager.SQLSourceType.SM_ARCHIVED_SCHEMA)
 			{
-				//
+				// Finish shows on every page, so the source page's check may not have run.
+				if (comboArchivedLabel.ActiveRow == null)
+				{
+					MessageBox.Show("Invalid source database. Please try again.", "Cannot proceed.");
+					e.Cancel = true;
+					return;
+				}
 				m_plan.m_source.m_archiveIndex = (int) comboArchivedLabel.ActiveRow.Cells["recno"].Value;
 			}
 			//

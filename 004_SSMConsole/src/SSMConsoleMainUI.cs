@@ -456,7 +456,7 @@ namespace SSMConsole
             if (item.Name == "bnConnectToServer")
             {
                 // The old repository connection stays open until a new one passes the sysadmin
-                // check, and it is disconnected only after the loop.
+                // check, and it is disconnected only after the loop; a cancel puts it back.
                 SchemaManager.SQLSchemaManager oldSchemaManager = null;
                 if (m_context.m_schemaManager != null)
                 {
@@ -471,7 +471,7 @@ namespace SSMConsole
                     if (dlg.ShowDialog() != DialogResult.OK)
                         if (oldSchemaManager != null)
                         {
-                            oldSchemaManager = null;
+                            m_context.m_schemaManager = oldSchemaManager;
                             return;
                         }
                         else

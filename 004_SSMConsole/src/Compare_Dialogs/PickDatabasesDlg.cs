@@ -244,6 +244,15 @@ namespace SSMConsole.Compare_Dialogs
 
 		private void bnOK_Click(object sender, System.EventArgs e)
 		{
+			// Without a label row for an archived side, the dialog says so and stays open.
+			if( (!rbDB1RunningServer.Checked && uComboDB1Label.ActiveRow == null) ||
+				(!rbDB2RunningServer.Checked && uComboDB2Label.ActiveRow == null) )
+			{
+				MessageBox.Show(this, "Select a snapshot label for each saved schema.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				DialogResult = DialogResult.None;
+				return;
+			}
+
 			m_compareSettings.m_source = FigureOutSource();
 			// An archived side needs an active label row. Its hidden recno cell, the combo's
 			// ValueMember, is unboxed to int.
